@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Serialization;
-using Integra_7Editor.Properties;
 using Microsoft.Win32;
 
 namespace Integra_7Editor

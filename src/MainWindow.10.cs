@@ -21,30 +21,19 @@ public partial class MainWindow : System.Windows.Window, IDisposable, System.Win
     /// <summary>
     /// Studio Setting Parameter
     /// </summary>
-    private StudioSetPara Sav_StudioSetPara;
 
 	/// <summary>
 	/// Maximum number of characters in A voice name
 	/// </summary>
-	private const int MaxPNameLen = 32;
 
-	public static string[][] PresetToneTable;
 
-	public static string[][] UserToneTable;
 
-	internal System.Windows.Controls.ComboBox ToneTypeComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_Type02ComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_Type03ComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_Bank02ComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_Bank03ComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_ToneNum02ComboBox;
 
-	internal System.Windows.Controls.ComboBox PartView_ToneNum03ComboBox;
 
     /// <summary>
 	/// PartNo.2 Bank Select Setup List

@@ -12,10 +12,6 @@ namespace Integra_7Editor
     /// </summary>
     public partial class MainWindow : System.Windows.Window, System.IDisposable, System.Windows.Markup.IComponentConnector
     {
-        private StudioSetPara Sav_StudioSetPara = new StudioSetPara();
-        private const int MaxPNameLen = 32;
-        public static string[][] PresetToneTable;
-        public static string[][] UserToneTable;
 
         /// <summary>
         /// Rebuilds the tone list for part 8 whenever its bank changes. SetFlag is raised first so

@@ -5,12 +5,6 @@ namespace Integra_7Editor
 {
 	public partial class MainWindow : Window, IDisposable
 	{
-		StudioSetPara Sav_StudioSetPara;
-		MS_Common Sav_MS_Common;
-		CompEQOutput Sav_CompEQOutput;
-		ChorusPara Sav_ChorusPara;
-		ReverbPara Sav_ReverbPara;
-		MasterEQPara Sav_MasterEQPara;
 
 		#region Master-Setup Data Set
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Ink;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Commons;
 
 
 namespace Integra_7Editor

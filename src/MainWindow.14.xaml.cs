@@ -42,7 +42,6 @@ namespace Integra_7Editor
         // コンボボックスの設定
         // Chorus
         #region "Chorus"
-        private ChorusPara[] TempChorus = new ChorusPara[5];
 
         // コンボボックスの初期化中はtrue、イベントを無効にする
         static bool ChorusSetFlag = false;
@@ -450,7 +449,6 @@ namespace Integra_7Editor
 
         // Reverb
         #region "Reverb"
-        private ReverbPara[] TempReverb = new ReverbPara[7];
         /// <summary>
         /// Plays the same role for the reverb lists as ChorusSetFlag does for the chorus lists.
         /// </summary>

@@ -13,13 +13,10 @@ namespace Integra_7Editor
 {
 	public partial class MainWindow : Window
 	{
-		private const int MaxPNameLen = 32;
-		public static string OutPortStr, InPortStr, KeyboardPortStr;
 
 		public static int[,] GM2BankProg = new int[128,2];
 		public static int[] GM2BankDrumProg = new int[128];
 
-		private NativeMethods.MidiInProc midiInProc;
 		private IntPtr headerPtr;
 
 		#region MIDIIn long
@@ -860,9 +857,6 @@ namespace Integra_7Editor
 		}
 
 		#region Element
-		internal MainWindow EditorWindow;
-		internal Button SND_ChangeCurrent;
-		internal Button PCMD_ChangeCurrent;
 		#endregion Element
 	}
 }

@@ -8,10 +8,8 @@ namespace Integra_7Editor
     /// </summary>
     public partial class MainWindow : Window
     {
-        StudioSetPara Sav_StudioSetPara;
         /// <summary>
         /// Address distance between neighbouring parts in byte 8; four parts use 0, 32, 64 and 96.
         /// </summary>
-        const Int32 MaxPNameLen = 32;
     }
 }

@@ -11,7 +11,6 @@ namespace Integra_7Editor
     /// </summary>
     public partial class MainWindow : Window, IDisposable
     {
-        const int MaxPNameLen = 32;
 
         /// <summary>
         /// Builds a data-request SysEx for the block named by Para, sends it, and blocks the

@@ -1,7 +1,5 @@
 using System.Text; //StringBuilder用
 using System.Windows;
-using Common.Instruments;
-using Common;
 
 namespace Integra_7Editor
 {

@@ -8,8 +8,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        private BackgroundWorker DumpWorker;
-        private PartPara[] Sav_PartPara;
         
         private static bool MIDIInOpenFlag;
         private static bool MIDIOutOpenFlag;

@@ -1,4 +1,3 @@
-using comboitem;
 using System.Windows.Controls;
 using System.Windows;
 

@@ -16,50 +16,24 @@ namespace Integra_7Editor
 {
 public partial class MainWindow : Window
 {
-    StudioSetPara Sav_StudioSetPara;
 
     /// <summary>
     /// Link selectors for waves 1 to 4. A change is copied only when linking is on and both the
     /// source box and the target box are checked.
     /// </summary>
-    internal CheckBox  PCMD_PartialSelBox1;
-    internal CheckBox  PCMD_PartialSelBox2;
-    internal CheckBox  PCMD_PartialSelBox3;
-    internal CheckBox  PCMD_PartialSelBox4;
 
-    internal System.Windows.Controls.Primitives.ScrollBar PCMD_WavePan1ScrollBar;
-    internal TextBlock PCMD_WavePan1TextBlock;
 
-    internal RadioButton PCMD_WaveRandomPanSwOff1RadioBtn;
-    internal RadioButton PCMD_WaveRandomPanSwOn1RadioBtn;
 
-    internal ComboBox PCMD_WaveAlterPanSw1ComboBox;
 
-    internal ComboBox PCMD_WMTVeloCtrlComboBox;
 
-    internal System.Windows.Controls.Primitives.ScrollBar PCMD_WavePan2ScrollBar;
-    internal TextBlock PCMD_WavePan2TextBlock;
 
-    internal RadioButton PCMD_WaveRandomPanSwOff2RadioBtn;
-    internal RadioButton PCMD_WaveRandomPanSwOn2RadioBtn;
 
-    internal ComboBox PCMD_WaveAlterPanSw2ComboBox;
 
-    internal System.Windows.Controls.Primitives.ScrollBar PCMD_WavePan3ScrollBar;
-    internal TextBlock PCMD_WavePan3TextBlock;
 
-    internal RadioButton PCMD_WaveRandomPanSwOff3RadioBtn;
-    internal RadioButton PCMD_WaveRandomPanSwOn3RadioBtn;
 
-    internal ComboBox PCMD_WaveAlterPanSw3ComboBox;
 
-    internal System.Windows.Controls.Primitives.ScrollBar PCMD_WavePan4ScrollBar;
-    internal TextBlock PCMD_WavePan4TextBlock;
 
-    internal RadioButton PCMD_WaveRandomPanSwOff4RadioBtn;
-    internal RadioButton PCMD_WaveRandomPanSwOn4RadioBtn;
 
-    internal ComboBox PCMD_WaveAlterPanSw4ComboBox;
 
 
     /// <summary>

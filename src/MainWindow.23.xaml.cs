@@ -9,7 +9,6 @@ namespace Integra_7Editor {
     /// Interaction logic for MainWindow.xaml
     /// </summary>
     public partial class MainWindow : Window, IDisposable {
-        public static string[][] UserToneTable;
         public static int[][] CategoryNumTable;
 
         private void SaveUserToneData() {

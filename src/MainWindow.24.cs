@@ -8,7 +8,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        private StudioSetPara                   Sav_StudioSetPara;
 
         /// <summary>
         /// Handles the fade-upper slider for layer slot 0 of the current partial in the selected

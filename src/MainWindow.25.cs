@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using static Integra_7Editor.MainWindow;
-using static Integra_7Editor.GMLib;
 using System.IO;
-using static Integra_7Editor.SysExDataStore;
 
 
 namespace Integra_7Editor

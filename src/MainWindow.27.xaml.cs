@@ -11,7 +11,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        StudioSetPara Sav_StudioSetPara;
 
         private NativeMethods.MidiInProc midiInProc;
 
@@ -21,7 +20,6 @@ namespace Integra_7Editor
 
         private byte I7EditorSaveDataVersion = 0;
 
-        public static string[][] UserToneTable;
 
         private void EditorWindow_Loaded(object sender, RoutedEventArgs e)
         {

@@ -16,29 +16,7 @@ namespace Integra_7Editor
 	public partial class MainWindow : Window, IDisposable, IComponentConnector
 	{
 
-		private MainWindow.StudioSetPara Sav_StudioSetPara;
-		private const int MaxPNameLen = 32;
-		public static string[][] PresetToneTable;
-		public static string[][] UserToneTable;
 
-		internal ComboBox ToneTypeComboBox;
-		internal ComboBox PartView_Type01ComboBox;
-		internal ComboBox PartView_Bank01ComboBox;
-		internal ComboBox PartView_ToneNum01ComboBox;
-		internal ComboBox PartView_ToneNum03ComboBox;
-		internal ComboBox PartView_ToneNum04ComboBox;
-		internal ComboBox PartView_ToneNum05ComboBox;
-		internal ComboBox PartView_ToneNum06ComboBox;
-		internal ComboBox PartView_ToneNum07ComboBox;
-		internal ComboBox PartView_ToneNum08ComboBox;
-		internal ComboBox PartView_ToneNum09ComboBox;
-		internal ComboBox PartView_ToneNum10ComboBox;
-		internal ComboBox PartView_ToneNum11ComboBox;
-		internal ComboBox PartView_ToneNum12ComboBox;
-		internal ComboBox PartView_ToneNum13ComboBox;
-		internal ComboBox PartView_ToneNum14ComboBox;
-		internal ComboBox PartView_ToneNum15ComboBox;
-		internal ComboBox PartView_ToneNum16ComboBox;
 	
 		/// <summary>
 		/// Focusing on hover lets the mouse wheel change this part's tone without a click first.

@@ -8,27 +8,16 @@ namespace Integra_7Editor
 {
 	public partial class MainWindow : Window, IDisposable, IComponentConnector
 	{
-		private MainWindow.StudioSetPara Sav_StudioSetPara;
 
-		private const int MaxPNameLen = 32;
 
-		public static string[][] PresetToneTable;
 
-		public static string[][] UserToneTable;
 
-		internal ComboBox ToneTypeComboBox;
 
-		internal ComboBox PartView_Type03ComboBox;
 
-		internal ComboBox PartView_Type04ComboBox;
 
-		internal ComboBox PartView_Bank03ComboBox;
 
-		internal ComboBox PartView_Bank04ComboBox;
 
-		internal ComboBox PartView_ToneNum03ComboBox;
 
-		internal ComboBox PartView_ToneNum04ComboBox;
 
 		/// <summary>
 		/// Rebuilds the tone list of part 3 (index 2) for the bank just picked. The tone table

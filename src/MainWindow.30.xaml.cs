@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Microsoft.Win32; // SaveFileDialog, OpenFileDialog
 
-using static Integra_7Editor.SupportingFunction;
-using static Integra_7Editor.CsvFileIo;
 
 namespace Integra_7Editor
 {
@@ -16,12 +14,9 @@ namespace Integra_7Editor
     /// </summary>
     public partial class MainWindow : Window
     {
-        StudioSetPara Sav_StudioSetPara;
 
-        private const int MaxPNameLen = 32;
 
         // Master Tone list
-        public static string[][] PresetToneTable, UserToneTable;
 
         /// <summary>
         /// Fills the part 5 tone list for the chosen type and bank, then restores the stored tone.

@@ -13,19 +13,8 @@ namespace Integra_7Editor
     /// </summary>
     public partial class MainWindow : Window
     {
-        StudioSetPara Sav_StudioSetPara;       //StudioSetのみ メモリのデータ
-        const int MaxPNameLen = 32;              // 最大のParam Name Size
 
-        public static string[][] PresetToneTable;   // PresetToneTable
-        public static string[][] UserToneTable; // UserToneTable
 
-        ComboBox ToneTypeComboBox;
-        ComboBox PartView_Type06ComboBox;
-        ComboBox PartView_Type07ComboBox;
-        ComboBox PartView_Bank06ComboBox;
-        ComboBox PartView_Bank07ComboBox;
-        ComboBox PartView_ToneNum06ComboBox;
-        ComboBox PartView_ToneNum07ComboBox;
 
         /// <summary>
         /// Runs only when SetFlag is clear, so changes made while the list is being rebuilt cannot

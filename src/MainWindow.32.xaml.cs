@@ -7,17 +7,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        private StudioSetPara Sav_StudioSetPara;
-        private const int MaxPNameLen = 32;
-        public static string[][] PresetToneTable = null;
-        public static string[][] UserToneTable = null;
-        internal ComboBox ToneTypeComboBox;
-        internal ComboBox PartView_Type07ComboBox;
-        internal ComboBox PartView_Type08ComboBox;
-        internal ComboBox PartView_Bank07ComboBox;
-        internal ComboBox PartView_Bank08ComboBox;
-        internal ComboBox PartView_ToneNum07ComboBox;
-        internal ComboBox PartView_ToneNum08ComboBox;
 
         private void PartView_Bank07ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -8,12 +8,8 @@ namespace Integra_7Editor
     {
 
         // ***** Part Slot Definition ******
-        private StudioSetPara Sav_StudioSetPara;
 
-        private const int MaxPNameLen = 32;
 
-        public static string[][] PresetToneTable;
-        public static string[][] UserToneTable;
 
         // ===================================
         // Sound Part 09 Select (Bank Select)

@@ -7,18 +7,7 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        private StudioSetPara Sav_StudioSetPara;
-        private const int MaxPNameLen = 32;
-        public static string[][] PresetToneTable = null;
-        public static string[][] UserToneTable = null;
 
-        internal System.Windows.Controls.ComboBox ToneTypeComboBox;
-        internal System.Windows.Controls.ComboBox PartView_Type10ComboBox;
-        internal System.Windows.Controls.ComboBox PartView_Type11ComboBox;
-        internal System.Windows.Controls.ComboBox PartView_Bank10ComboBox;
-        internal System.Windows.Controls.ComboBox PartView_Bank11ComboBox;
-        internal System.Windows.Controls.ComboBox PartView_ToneNum10ComboBox;
-        internal System.Windows.Controls.ComboBox PartView_ToneNum11ComboBox;
 
         /// <summary>
         /// Rebuilds the tone list for part index 9 when its bank changes. SetFlag guards against

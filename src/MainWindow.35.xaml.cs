@@ -13,7 +13,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        private StudioSetPara Sav_StudioSetPara;
 
         /// <summary>
         /// This is the maximum length of a preset tone name.

@@ -14,11 +14,7 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        StudioSetPara Sav_StudioSetPara;
 
-        const int MaxPNameLen = 32;
-        public static string[][] PresetToneTable;
-        public static string[][] UserToneTable;
 
         private void PartView_Bank12ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -8,17 +8,6 @@ namespace Integra_7Editor
 {
 	public partial class MainWindow : Window
 	{
-		private MainWindow.StudioSetPara Sav_StudioSetPara;
-		private const int MaxPNameLen = 32;
-		public static string[][] PresetToneTable;
-		public static string[][] UserToneTable;
-		internal ComboBox ToneTypeComboBox;
-		internal ComboBox PartView_Type13ComboBox;
-		internal ComboBox PartView_Type14ComboBox;
-		internal ComboBox PartView_Bank13ComboBox;
-		internal ComboBox PartView_Bank14ComboBox;
-		internal ComboBox PartView_ToneNum13ComboBox;
-		internal ComboBox PartView_ToneNum14ComboBox;
 
 		private void PartView_Bank13ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{

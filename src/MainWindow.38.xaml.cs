@@ -15,10 +15,6 @@ namespace Integra_7Editor
 	/// </summary>
 	public partial class MainWindow : Window
 	{
-		StudioSetPara Sav_StudioSetPara = new StudioSetPara();
-		const int MaxPNameLen = 32;
-		public static string[][] PresetToneTable;
-		public static string[][] UserToneTable;
 
      /// <summary>
      /// Handles a bank change on part 15 by rebuilding the tone list from the table for the current

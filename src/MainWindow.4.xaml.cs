@@ -9,32 +9,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        internal ComboBox PartView_Bank01ComboBox;
-        internal ComboBox PartView_Bank02ComboBox;
-        internal ComboBox PartView_Bank03ComboBox;
-        internal ComboBox PartView_Bank04ComboBox;
-        internal ComboBox PartView_Bank05ComboBox;
-        internal ComboBox PartView_Bank06ComboBox;
-        internal ComboBox PartView_Bank07ComboBox;
-        internal ComboBox PartView_Bank08ComboBox;
-        internal ComboBox PartView_Bank09ComboBox;
-        internal ComboBox PartView_Bank10ComboBox;
-        internal ComboBox PartView_Bank11ComboBox;
-        internal ComboBox PartView_Bank12ComboBox;
-        internal ComboBox PartView_Bank13ComboBox;
-        internal ComboBox PartView_Bank14ComboBox;
-        internal ComboBox PartView_Bank15ComboBox;
-        internal ComboBox PartView_Bank16ComboBox;
-        internal ComboBox SNA_BankComboBox;
-        internal ComboBox SND_BankComboBox;
-        internal ComboBox PCMS_WaveGroup1ComboBox;
-        internal ComboBox PCMS_WaveGroup2ComboBox;
-        internal ComboBox PCMS_WaveGroup3ComboBox;
-        internal ComboBox PCMS_WaveGroup4ComboBox;
-        internal ComboBox PCMD_WaveGroup1ComboBox;
-        internal ComboBox PCMD_WaveGroup2ComboBox;
-        internal ComboBox PCMD_WaveGroup3ComboBox;
-        internal ComboBox PCMD_WaveGroup4ComboBox;
 
 
         // ――――――――――――――――――――――――――――――――――――――――――――――――――――――――

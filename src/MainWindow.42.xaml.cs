@@ -1,8 +1,4 @@
-using Integra_7Editor.Properties;
 using Microsoft.Win32;
-using Syncfusion.Windows.Controls.Input;
-using Syncfusion.Windows.Controls.RichTextBoxAdv;
-using Syncfusion.Windows.Shared;
 using System;
 using System.IO.Compression;
 using System.Security.Cryptography;
@@ -10,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using Xceed.Wpf.Toolkit;
 
 namespace Integra_7Editor
 {

@@ -5,35 +5,14 @@ namespace Integra_7Editor {
 
     public partial class MainWindow : Window {
 
-        private StudioSetPara Sav_StudioSetPara;
         /// <summary>
         /// Mirrors Part_Tone_TypeComboBox. It is updated under ToneTypeSetFlag whenever the part's
         /// tone type changes.
         /// </summary>
-        internal ComboBox ToneTypeComboBox;
-        internal ComboBox PartView_VeloCrv01ComboBox;
-        internal ComboBox PartView_VeloCrv02ComboBox;
-        internal ComboBox PartView_VeloCrv03ComboBox;
-        internal ComboBox PartView_VeloCrv04ComboBox;
-        internal ComboBox PartView_VeloCrv05ComboBox;
-        internal ComboBox PartView_VeloCrv06ComboBox;
-        internal ComboBox PartView_VeloCrv07ComboBox;
-        internal ComboBox PartView_VeloCrv08ComboBox;
-        internal ComboBox PartView_VeloCrv09ComboBox;
-        internal ComboBox PartView_VeloCrv10ComboBox;
-        internal ComboBox PartView_VeloCrv11ComboBox;
-        internal ComboBox PartView_VeloCrv12ComboBox;
-        internal ComboBox PartView_VeloCrv13ComboBox;
-        internal ComboBox PartView_VeloCrv14ComboBox;
-        internal ComboBox PartView_VeloCrv15ComboBox;
-        internal ComboBox PartView_VeloCrv16ComboBox;
         /// <summary>
         /// The type, bank and tone boxes together supply the three values used for the program
         /// change.
         /// </summary>
-        internal ComboBox Part_Tone_TypeComboBox;
-        internal ComboBox Part_Tone_BankComboBox;
-        internal ComboBox Part_Tone_ToneComboBox;
 
         /// <summary>
         /// Expression box 07 is part index 6. The value sent is 0, matching the false stored in

@@ -1,4 +1,3 @@
-using Midi.Lib.Recording;
 using System.Windows;
 using System.Windows.Controls;
 

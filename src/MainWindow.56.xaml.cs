@@ -8,7 +8,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        private StudioSetPara Sav_StudioSetPara;
 
         // æ³¢åž‹APIãƒ†ãƒ¼ãƒ–ãƒ«
         private static string[][] WaveTable;

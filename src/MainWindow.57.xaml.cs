@@ -1,18 +1,11 @@
-using Melanchall.DryWetMidi.Core;
-using Melanchall.DryWetMidi.Devices;
-using Melanchall.DryWetMidi.Multimedia;
 using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Controls;
 using static System.Windows.Input.Mouse;
-using static Integra_7Editor.Integra_7_MIDIIF;
-using static Integra_7Editor.Integra_7_PresetTemporary;
 using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls.Primitives;
-using static Integra_7Editor.Integra_7_PresetPATCH;
 using System.Windows.Media.Effects;
-using Melanchall.DryWetMidi.Common;
 using System.Windows.Media.Animation;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;

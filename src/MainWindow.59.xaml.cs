@@ -8,9 +8,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
-using static Integra_7Editor.Const;
-using static Integra_7Editor.InHermeSystemExclusive;
-using static Integra_7Editor.Integra7TempFileXML;
 
 namespace Integra_7Editor
 {

@@ -15,10 +15,7 @@ namespace Integra_7Editor {
     /// Interaction logic for MainWindow.xaml
     /// </summary>
     public partial class MainWindow : Window {
-        private SystemPara Sav_SystemPara;
-        private StudioSetPara Sav_StudioSetPara;
         // For saving/loading purposes
-        private const int MaxPNameLen = 32;
 
         /// <summary>
         /// Resets the system block to factory values. The fields are stored as raw parameter

@@ -2,10 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using Create_WAVE_Files;
-using Unison_Detune;
-using SourceChord.FluentWPF;
-using Igor.BLM;
 
 namespace Integra_7Editor {
     /// <summary>

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using System.Security.Cryptography;
-using Integra_7Editor.Properties;
 using System.Media;
 using Microsoft.Win32.SafeHandles;
 using static System.Net.Mime.MediaTypeNames;

@@ -9,15 +9,10 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        private MainWindow.StudioSetPara Sav_StudioSetPara;
-        private const int MaxPNameLen = 32;
         private static byte[][][,] SNAInstParaTable;
         private static byte[] SNS_FilterModeTable;
         private static byte[,] SND_VariationTable;
         private static string[][] SND_VariationStr;
-        internal ComboBox SND_VariationComboBox;
-        internal ScrollBar SND_StereoWidthScrollBar;
-        internal ComboBox SND_CurrentPartialComboBox;
 
         /// <summary>
         /// Sends one SNA instrument parameter. The table for the chosen bank and instrument gives

@@ -19,7 +19,6 @@ namespace Integra_7Editor
         /// Holds the part selection. SelectedPart picks the first index of both Sav_PCMD_Wave_WMT
         /// and Sav_PCMD_Common in every handler below.
         /// </summary>
-        private MainWindow.StudioSetPara Sav_StudioSetPara = new StudioSetPara();
 
          /// <summary>
          /// Handles the wave tempo sync "on" button of partial 2. The third index of

@@ -8,45 +8,11 @@ namespace Integra_7Editor
     public partial class MainWindow : Window, System.IDisposable, IComponentConnector
     {
         // 文字列最大長
-        private const Int32 MaxPNameLen = 32;
         // GM2バンクプログラム数値
-        public static Int32[,] GM2BankProg;
         // GM2 Drumバンクプログラム
-        public static Int32[] GM2BankDrumProg;
-        internal MainWindow EditorWindow;
-        internal ComboBox SNA_BankComboBox;
-        internal ComboBox SND_BankComboBox;
-        internal ComboBox PCMS_WaveGroup1ComboBox;
-        internal ComboBox PCMD_WaveGroup1ComboBox;
 
-        private Progress ProgressWindow;
 
         // SYX 変換用レコード データ
-        private Byte[] Rec_SystemCommon; // システム共通
-        private Byte[] Rec_StudioSetCommon; // スタジオセット - 共通 
-        private Byte[] Rec_StudioSetCommonChorus; // スタジオセット - 共通コーラス
-        private Byte[] Rec_StudioSetCommonReverb; // スタジオセット - 共通リバーブ
-        private Byte[] Rec_StudioSetCommonMS; // スタジオセット - 共通M-S
-        private Byte[] Rec_StudioSetMasterEQ; // スタジオセット - マスターEQ
-        private Byte[,] Rec_StudioSetMIDI; // スタジオセット - Part別MIDI設定
-        private Byte[,] Rec_StudioSetPart; // スタジオセット - Part設定
-        private Byte[,] Rec_StudioSetPartEQ; // スタジオセット - PartEQ
-        private Byte[,] Rec_SNA; // SN-A
-        private Byte[,] Rec_SNS; // SN-S
-        private Byte[,,] Rec_SNS_Partial; // SN-S パーシャル
-        private Byte[,] Rec_SNS_MISC; // SN-S パーシャル MISC
-        private Byte[,] Rec_SND; // SN-D
-        private Byte[,,] Rec_SND_Partial; // SN-D パーシャル
-        private Byte[,] Rec_PCMS; // PCM-SYNTH
-        private Byte[,] Rec_PCMS_PMT; // PCM-SYNTH PMT
-        private Byte[,,] Rec_PCMS_Partial; // PCM-SYNTH パーシャル
-        private Byte[,] Rec_PCMS2; // PCM-SYNTH2
-        private Byte[,] Rec_PCMD; // PCM-DRUM
-        private Byte[,,] Rec_PCMD_Partial; // PCM-DRUM パーシャル
-        private Byte[,] Rec_PCMD2; // PCM-DRUM2
-        private Byte[,] Rec_MFX; // MFX
-        private Byte[,] Rec_CompEQ;
-        public static String[] VSlot;
         private static Boolean FirstTimeDataBackup;
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using System.Runtime.Remoting.Contexts;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -822,15 +821,12 @@ namespace Integra_7Editor
 			Mouse.OverrideCursor = Cursors.Hand;
 		}
 
-		private MainWindow.StudioSetPara Sav_StudioSetPara;
 
 		/// <summary>
 		/// A named zero.
 		/// </summary>
 		private const uint None = 0U;
 
-		internal TabControl SNS_TabCtrl;
 
-		internal TabControl PCMS_TabCtrl;
 	}
 }

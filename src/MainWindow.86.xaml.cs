@@ -13,8 +13,6 @@ namespace Integra_7Editor
         /// This holds the studio set settings. SelectedPart picks which part every drop in this
         /// file reads from and writes to.
         /// </summary>
-        private MainWindow.StudioSetPara Sav_StudioSetPara;
-        private const uint None = 0u;
 
         // ── Pitch envelope drag & drop ──────────────────────────────────────
 

@@ -8,8 +8,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        private StudioSetPara Sav_StudioSetPara;
-        const uint None = 0x00000000; 
 
         /// <summary>
         /// Drag-over check for envelope 4. It accepts any envelope canvas except this one, so a

@@ -10,9 +10,7 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        StudioSetPara Sav_StudioSetPara;
 
-        private const uint None = 0;
         private void PCMD_WaveSw3TextBlock_MouseMove(object sender, MouseEventArgs e)
         {
             // A drag starts only if the press began on this label, which is tracked by the clicked

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Tordenia_UI_Library;
 using Microsoft.Win32;
 
 namespace Integra_7Editor

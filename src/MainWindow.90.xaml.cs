@@ -5,8 +5,6 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window
     {
-        private StudioSetPara Sav_StudioSetPara;
-        private const int MaxPNameLen = 32;
 
         /// <summary>
         /// Search handlers for parts 12 to 16 are identical apart from the part number. A change to

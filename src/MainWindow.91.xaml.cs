@@ -13,23 +13,15 @@ using System.Windows.Input;
 
 namespace Integra_7Editor
 {
-    using static Integra_7Editor.Constant;
-    using static Integra_7Editor.Function;
-    using static Integra_7Editor.SecondWindow;
-    using static Integra_7Editor.ThirdWindow;
 
     /// <summary>
     /// MainWindow.xaml の相互作用ロジック
     /// </summary>
     public partial class MainWindow : Window
     {
-        SystemPara Sav_SystemPara;
-        StudioSetPara Sav_StudioSetPara;
 
         public const ushort Synthesizer = 2;
 
-        public static string[][] UserToneTable;
-        public static int[][] CategoryNumTable;
         public static string[] CategoryStrTable;
 
         //--------------

@@ -12,11 +12,6 @@ public partial class MainWindow
 {
     #region Save Data
 
-    MS_Common Sav_MS_Common;
-    CompEQOutput Sav_CompEQOutput;
-    ChorusPara Sav_ChorusPara;
-    ReverbPara Sav_ReverbPara;
-    MasterEQPara Sav_MasterEQPara;
     #endregion
 
 

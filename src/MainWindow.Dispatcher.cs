@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.ComponentModel;
 using System.Windows.Threading;
 using Microsoft.Win32;
-using static Integra_7Editor.IntegradataInformation;
 
 namespace Integra_7Editor
 {

@@ -9,17 +9,7 @@ using System.Xml.Serialization;
 using WF = System.Windows.Forms;
 using DR = System.Drawing;
 using SIO = System.IO.Ports;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
-using Config.Net;
-using TranspositionCS;
-using ExcelEssentialsLibrary;
-using static ExcelEssentialsLibrary.ExcelLibrary;
 using static System.Net.Mime.MediaTypeNames;
-using DocumentFormat.OpenXml.Packaging;
-using DocumentFormat.OpenXml.Spreadsheet;
-using DocumentFormat.OpenXml.Drawing.Charts;
-using NAudio.Midi;
 using System.Collections.Concurrent;
 using System.Security.Policy;
 

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using static Integra_7Editor.SysEx_Generator;
 
 namespace Integra_7Editor
 {

@@ -8,11 +8,7 @@ namespace Integra_7Editor {
     /// MainWindow.xaml 的交互逻辑
     /// </summary>
     public partial class MainWindow : Window {
-        StudioSetPara Sav_StudioSetPara;
-        const int MaxPNameLen = 32;
 
-        public static string[][] PresetToneTable;
-        public static string[][] UserToneTable;
 
         /// <summary>
         /// Rebuilds the tone list for part 4 whenever its bank changes. SetFlag is the re-entrancy

@@ -19,9 +19,6 @@ namespace Integra_7Editor {
     /// MainWindow クラスの部分クラス
     /// </summary>
     public partial class MainWindow : Window, IDisposable {
-        private SystemPara    Sav_SystemPara;
-        private StudioSetPara Sav_StudioSetPara;
-        private const uint None = 0u;
 
         // イベントハンドラ処理
         //

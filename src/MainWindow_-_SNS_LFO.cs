@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
-using static Integra_7Editor.Utility.MidiTransmission;
 
 namespace Integra_7Editor
 {

@@ -17,40 +17,11 @@ namespace Integra_7Editor
         /// <summary>
         /// PCMS Partial Select
         /// </summary>
-        internal CheckBox PCMS_PartialSelBox1;
-        internal CheckBox PCMS_PartialSelBox2;
-        internal CheckBox PCMS_PartialSelBox3;
-        internal CheckBox PCMS_PartialSelBox4;
-        private StudioSetPara Sav_StudioSetPara;
 
 
         /// <summary>
         /// PCMS Pitch
         /// </summary>
-        internal ComboBox PCMS_RandomPitchDepth1ComboBox;
-        internal ComboBox PCMS_PitchKF1ComboBox;
-        internal ScrollBar PCMS_PitchEnvDepth1ScrollBar;
-        internal TextBlock PCMS_PitchEnvDepth1TextBlock;
-        internal ScrollBar PCMS_PitchEnvVSens1ScrollBar;
-        internal TextBlock PCMS_PitchEnvVSens1TextBlock;
-        internal ComboBox PCMS_RandomPitchDepth2ComboBox;
-        internal ComboBox PCMS_PitchKF2ComboBox;
-        internal ScrollBar PCMS_PitchEnvDepth2ScrollBar;
-        internal TextBlock PCMS_PitchEnvDepth2TextBlock;
-        internal ScrollBar PCMS_PitchEnvVSens2ScrollBar;
-        internal TextBlock PCMS_PitchEnvVSens2TextBlock;
-        internal ComboBox PCMS_RandomPitchDepth3ComboBox;
-        internal ComboBox PCMS_PitchKF3ComboBox;
-        internal ScrollBar PCMS_PitchEnvDepth3ScrollBar;
-        internal TextBlock PCMS_PitchEnvDepth3TextBlock;
-        internal ScrollBar PCMS_PitchEnvVSens3ScrollBar;
-        internal TextBlock PCMS_PitchEnvVSens3TextBlock;
-        internal ComboBox PCMS_RandomPitchDepth4ComboBox;
-        internal ComboBox PCMS_PitchKF4ComboBox;
-        internal ScrollBar PCMS_PitchEnvDepth4ScrollBar;
-        internal TextBlock PCMS_PitchEnvDepth4TextBlock;
-        internal ScrollBar PCMS_PitchEnvVSens4ScrollBar;
-        internal TextBlock PCMS_PitchEnvVSens4TextBlock;
 
         #region PCM Synth Tone Pitch
 

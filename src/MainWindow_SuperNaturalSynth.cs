@@ -1,8 +1,5 @@
 using System.Windows.Controls;
 using System.Windows;
-using static Integra_7Editor.MIDI_SendFunctions;
-using static Integra_7Editor.SysEx_RecieveFunctions;
-using static Integra_7Editor.Integra_7_Consts;
 using System.Windows.Input;
 
 namespace Integra_7Editor

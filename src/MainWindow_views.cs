@@ -9,14 +9,10 @@ namespace Integra_7Editor
 {
     public partial class MainWindow : Window, IDisposable
     {
-        private StudioSetPara Sav_StudioSetPara;
 
         #region StudioSet Variables
-        private const int MaxPNameLen = 32;
 
         // Representing Strings
-        public static string[][] PresetToneTable;
-        public static string[][] UserToneTable;
         #endregion
 
         /// <summary>

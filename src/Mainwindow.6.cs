@@ -6,7 +6,6 @@ using System.Windows.Controls;
 
 namespace Integra_7Editor {
     public partial class MainWindow : global::System.Windows.Window, global::System.IDisposable, global::System.Windows.Markup.IComponentConnector {
-        StudioSetPara Sav_StudioSetPara;
         internal global::System.Windows.Controls.TabControl VoiceEditorTabCtrl;
         internal global::System.Windows.Controls.TabControl PartView_TabCtrl;
         internal global::System.Windows.Controls.TabControl SNS_TabCtrl;

@@ -9,7 +9,6 @@ namespace Integra_7Editor {
         /// Holds the studio set state. SelectedPart is the first index into the per-part tone
         /// arrays used by every handler in this file.
         /// </summary>
-        private StudioSetPara Sav_StudioSetPara;
 
         /// <summary>
         /// Handles Delay Time Key Follow for the fourth partial, which is partial index 3. Control
