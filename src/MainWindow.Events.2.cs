@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using WF = System.Windows.Forms;
 using DR = System.Drawing;
 using SIO = System.IO.Ports;
 using static System.Net.Mime.MediaTypeNames;
