@@ -6,6 +6,8 @@ namespace Integra_7Editor
 {
     public partial class MainWindow
     {
+        private bool SNA_SetFlag = false;
+
         /// <summary>
         /// Reconfigures the sound-edit panel for the instrument at zero-based position InstNum in
         /// Bank. It shows the controls that instrument uses, refills every parameter list, sets the

@@ -82,9 +82,9 @@ namespace Integra_7Editor
             // Every Para handled above is at least 8 characters, so this prefix test is safe for
             // them. A shorter name would make Substring throw.
             if (Para.Substring(0, 8) == "Rev_Para")
-                this.SendLongMessage(this.SysexType4);
+                SendLongMessage(SysexType4);
             else
-                this.SendLongMessage(this.SysexType1);
+                SendLongMessage(SysexType1);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Integra_7Editor
                     bool flag = true;
                     for (int index1 = 0; index1 <= 3; ++index1)
                     {
-                        if (this.VSlot[index1].Substring(0, 5) == "ExPCM")
+                        if (VSlot[index1].Substring(0, 5) == "ExPCM")
                         {
                             flag = false;
                             break;
@@ -256,7 +256,7 @@ namespace Integra_7Editor
             bool flag = true;
             for (int index1 = 0; index1 <= 3; ++index1)
             {
-                if (this.VSlot[index1].Substring(0, 5) == "ExPCM")
+                if (VSlot[index1].Substring(0, 5) == "ExPCM")
                 {
                     flag = false;
                     break;
@@ -371,13 +371,13 @@ namespace Integra_7Editor
             this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Scale_TuneA = (byte)this.Part_Scale_TuneAComboBox.SelectedIndex;
             this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Scale_TuneBFlat = (byte)this.Part_Scale_TuneBFlatComboBox.SelectedIndex;
             this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Scale_TuneB = (byte)this.Part_Scale_TuneBComboBox.SelectedIndex;
-            this.SetFlag = true;
+            SetFlag = true;
             // The key is reset only when leaving a preset scale type. A part that is already on
             // type 0 keeps its key.
             if (this.Part_Scale_TypeComboBox.SelectedIndex != 0)
                 this.Part_Scale_KeyComboBox.SelectedIndex = 0;
             this.Part_Scale_TypeComboBox.SelectedIndex = 0;
-            this.SetFlag = false;
+            SetFlag = false;
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace Integra_7Editor
         /// </summary>
         private void KeyScaleDataSet()
         {
-            this.SetFlag = true;
+            SetFlag = true;
             if (this.Part_Scale_TypeComboBox.SelectedIndex > 0)
             {
                 // The branch is chosen from the combo box, but the table row comes from the stored
@@ -421,7 +421,7 @@ namespace Integra_7Editor
                 this.Part_Scale_TuneBFlatComboBox.SelectedIndex = (int)this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Scale_TuneBFlat;
                 this.Part_Scale_TuneBComboBox.SelectedIndex = (int)this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Scale_TuneB;
             }
-            this.SetFlag = false;
+            SetFlag = false;
         }
 
         /// <summary>
@@ -471,54 +471,54 @@ namespace Integra_7Editor
             this.PCMD_TVAEnvCanvas.ClipToBounds = true;
             // Byte 2 of each message template is the device ID, so every outgoing message is
             // addressed to the same unit.
-            this.SysexType1[2] = (byte)this.DeviceID;
-            this.SysexType2[2] = (byte)this.DeviceID;
-            this.SysexType3[2] = (byte)this.DeviceID;
-            this.SysexType4[2] = (byte)this.DeviceID;
-            this.SysexType8[2] = (byte)this.DeviceID;
-            this.SysexType12[2] = (byte)this.DeviceID;
-            this.SysexType16[2] = (byte)this.DeviceID;
-            this.SysexDataRequest[2] = (byte)this.DeviceID;
+            SysexType1[2] = (byte)DeviceID;
+            SysexType2[2] = (byte)DeviceID;
+            SysexType3[2] = (byte)DeviceID;
+            SysexType4[2] = (byte)DeviceID;
+            SysexType8[2] = (byte)DeviceID;
+            SysexType12[2] = (byte)DeviceID;
+            SysexType16[2] = (byte)DeviceID;
+            SysexDataRequest[2] = (byte)DeviceID;
             for (int index1 = 0; index1 < 16; ++index1)
-                this.PartToneChangedFlag[index1] = false;
+                PartToneChangedFlag[index1] = false;
 
             // Copies the 7-byte header from SysexType1 into each recorded buffer. Bytes 0 to 6 are
             // filled from SysexType1 after its device ID byte was set above.
             for (int index1 = 0; index1 < 7; ++index1)
             {
-                this.Rec_SystemCommon[index1] = this.SysexType1[index1];
-                this.Rec_StudioSetCommon[index1] = this.SysexType1[index1];
-                this.Rec_StudioSetCommonChorus[index1] = this.SysexType1[index1];
-                this.Rec_StudioSetCommonReverb[index1] = this.SysexType1[index1];
-                this.Rec_StudioSetCommonMS[index1] = this.SysexType1[index1];
-                this.Rec_StudioSetMasterEQ[index1] = this.SysexType1[index1];
+                this.Rec_SystemCommon[index1] = SysexType1[index1];
+                this.Rec_StudioSetCommon[index1] = SysexType1[index1];
+                this.Rec_StudioSetCommonChorus[index1] = SysexType1[index1];
+                this.Rec_StudioSetCommonReverb[index1] = SysexType1[index1];
+                this.Rec_StudioSetCommonMS[index1] = SysexType1[index1];
+                this.Rec_StudioSetMasterEQ[index1] = SysexType1[index1];
                 for (int index2 = 0; index2 < 16; ++index2)
                 {
-                    this.Rec_StudioSetMIDI[index2, index1] = this.SysexType1[index1];
-                    this.Rec_StudioSetPart[index2, index1] = this.SysexType1[index1];
-                    this.Rec_StudioSetPartEQ[index2, index1] = this.SysexType1[index1];
-                    this.Rec_SNA[index2, index1] = this.SysexType1[index1];
-                    this.Rec_SNS[index2, index1] = this.SysexType1[index1];
-                    this.Rec_SNS_MISC[index2, index1] = this.SysexType1[index1];
-                    this.Rec_SND[index2, index1] = this.SysexType1[index1];
-                    this.Rec_PCMS[index2, index1] = this.SysexType1[index1];
-                    this.Rec_PCMS_PMT[index2, index1] = this.SysexType1[index1];
-                    this.Rec_PCMS2[index2, index1] = this.SysexType1[index1];
-                    this.Rec_PCMD[index2, index1] = this.SysexType1[index1];
-                    this.Rec_PCMD2[index2, index1] = this.SysexType1[index1];
-                    this.Rec_MFX[index2, index1] = this.SysexType1[index1];
-                    this.Rec_CompEQ[index2, index1] = this.SysexType1[index1];
+                    this.Rec_StudioSetMIDI[index2, index1] = SysexType1[index1];
+                    this.Rec_StudioSetPart[index2, index1] = SysexType1[index1];
+                    this.Rec_StudioSetPartEQ[index2, index1] = SysexType1[index1];
+                    this.Rec_SNA[index2, index1] = SysexType1[index1];
+                    this.Rec_SNS[index2, index1] = SysexType1[index1];
+                    this.Rec_SNS_MISC[index2, index1] = SysexType1[index1];
+                    this.Rec_SND[index2, index1] = SysexType1[index1];
+                    this.Rec_PCMS[index2, index1] = SysexType1[index1];
+                    this.Rec_PCMS_PMT[index2, index1] = SysexType1[index1];
+                    this.Rec_PCMS2[index2, index1] = SysexType1[index1];
+                    this.Rec_PCMD[index2, index1] = SysexType1[index1];
+                    this.Rec_PCMD2[index2, index1] = SysexType1[index1];
+                    this.Rec_MFX[index2, index1] = SysexType1[index1];
+                    this.Rec_CompEQ[index2, index1] = SysexType1[index1];
                     // 88 is the largest partial count (PCMD). The smaller partial arrays, with 3,
                     // 4 and 62 partials, are filled only up to their own size.
                     for (int index3 = 0; index3 < 88; ++index3)
                     {
                         if (index3 < 3)
-                            this.Rec_SNS_Partial[index2, index3, index1] = this.SysexType1[index1];
+                            this.Rec_SNS_Partial[index2, index3, index1] = SysexType1[index1];
                         if (index3 < 4)
-                            this.Rec_PCMS_Partial[index2, index3, index1] = this.SysexType1[index1];
+                            this.Rec_PCMS_Partial[index2, index3, index1] = SysexType1[index1];
                         if (index3 < 62)
-                            this.Rec_SND_Partial[index2, index3, index1] = this.SysexType1[index1];
-                        this.Rec_PCMD_Partial[index2, index3, index1] = this.SysexType1[index1];
+                            this.Rec_SND_Partial[index2, index3, index1] = SysexType1[index1];
+                        this.Rec_PCMD_Partial[index2, index3, index1] = SysexType1[index1];
                     }
                 }
             }

@@ -34,7 +34,7 @@ namespace Integra_7Editor
 			// While ParaDataSetFlag is set, the handler only refreshes the text. It does not
 			// store, send or copy the value to other partials. This keeps a bulk load of values
 			// into the controls from echoing each one back to the instrument.
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				// The first index is the selected part and the second is the partial (0 for
 				// partial 1). The cast to byte drops any fraction of the slider value.
@@ -42,9 +42,9 @@ namespace Integra_7Editor
 				// The value must be stored before this call, because the call reads it back from
 				// the stored array. The last argument is the partial index and must match the
 				// second array index above.
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT1VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 0U);
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 0);
 				// Linking only applies when partial selection is turned on.
-				if (this.PartialSelectFlag)
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
 					bool flag = true;
@@ -96,11 +96,11 @@ namespace Integra_7Editor
 				this.PCMS_PitchEnvT1VSens2TextBlock.Text = ((int)this.PCMS_PitchEnvT1VSens2ScrollBar.Value - 63).ToString();
 			}
 			// Skipped during a bulk load for the same reason as in the partial 1 handler.
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT1VSens = (byte)this.PCMS_PitchEnvT1VSens2ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT1VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 1U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 1);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
 					bool flag = true;
@@ -143,11 +143,11 @@ namespace Integra_7Editor
 			{
 				this.PCMS_PitchEnvT1VSens3TextBlock.Text = ((int)this.PCMS_PitchEnvT1VSens3ScrollBar.Value - 63).ToString();
 			}
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT1VSens = (byte)this.PCMS_PitchEnvT1VSens3ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT1VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 2U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 2);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
 					bool flag = true;
@@ -190,11 +190,11 @@ namespace Integra_7Editor
 			{
 				this.PCMS_PitchEnvT1VSens4TextBlock.Text = ((int)this.PCMS_PitchEnvT1VSens4ScrollBar.Value - 63).ToString();
 			}
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT1VSens = (byte)this.PCMS_PitchEnvT1VSens4ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT1VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 3U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 3);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
 					bool flag = true;
@@ -240,11 +240,11 @@ namespace Integra_7Editor
 				this.PCMS_PitchEnvT4VSens1TextBlock.Text = ((int)this.PCMS_PitchEnvT4VSens1ScrollBar.Value - 63).ToString();
 			}
 			// During a bulk load only the text is refreshed.
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT4VSens = (byte)this.PCMS_PitchEnvT4VSens1ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT4VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 0U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 0);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
 					bool flag = true;
@@ -288,11 +288,11 @@ namespace Integra_7Editor
 			{
 				this.PCMS_PitchEnvT4VSens2TextBlock.Text = ((int)this.PCMS_PitchEnvT4VSens2ScrollBar.Value - 63).ToString();
 			}
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT4VSens = (byte)this.PCMS_PitchEnvT4VSens2ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT4VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 1U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 1);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
 					bool flag = true;
@@ -334,11 +334,11 @@ namespace Integra_7Editor
 			{
 				this.PCMS_PitchEnvT4VSens3TextBlock.Text = ((int)this.PCMS_PitchEnvT4VSens3ScrollBar.Value - 63).ToString();
 			}
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT4VSens = (byte)this.PCMS_PitchEnvT4VSens3ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT4VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 2U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 2);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
 					bool flag = true;
@@ -380,11 +380,11 @@ namespace Integra_7Editor
 			{
 				this.PCMS_PitchEnvT4VSens4TextBlock.Text = ((int)this.PCMS_PitchEnvT4VSens4ScrollBar.Value - 63).ToString();
 			}
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT4VSens = (byte)this.PCMS_PitchEnvT4VSens4ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT4VSens, (uint)this.Sav_StudioSetPara.SelectedPart, 3U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 3);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
 					bool flag = true;
@@ -423,12 +423,12 @@ namespace Integra_7Editor
 		{
 			// During a bulk load, selection changes are ignored so loaded values are not sent
 			// back.
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				// Store before sending, because the send reads the stored value.
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTimeKF = (byte)this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTimeKF, (uint)this.Sav_StudioSetPara.SelectedPart, 0U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 0);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
 					bool flag = true;
@@ -465,11 +465,11 @@ namespace Integra_7Editor
 		/// </summary>
 		private void PCMS_PitchEnvTimeKF2ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTimeKF = (byte)this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTimeKF, (uint)this.Sav_StudioSetPara.SelectedPart, 1U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 1);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
 					bool flag = true;
@@ -503,11 +503,11 @@ namespace Integra_7Editor
 		/// </summary>
 		private void PCMS_PitchEnvTimeKF3ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTimeKF = (byte)this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTimeKF, (uint)this.Sav_StudioSetPara.SelectedPart, 2U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 2);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
 					bool flag = true;
@@ -541,11 +541,11 @@ namespace Integra_7Editor
 		/// </summary>
 		private void PCMS_PitchEnvTimeKF4ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvTimeKF = (byte)this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvTimeKF, (uint)this.Sav_StudioSetPara.SelectedPart, 3U);
-				if (this.PartialSelectFlag)
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 3);
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
 					bool flag = true;
@@ -583,15 +583,15 @@ namespace Integra_7Editor
 			this.PCMS_PitchEnvTime1_1TextBlock.Text = ((int)this.PCMS_PitchEnvTime1_1ScrollBar.Value).ToString();
 			// During a bulk load only the text changes. The graph is not redrawn here either, so
 			// whatever does the loading has to redraw it.
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTime1 = (byte)this.PCMS_PitchEnvTime1_1ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTime1, (uint)this.Sav_StudioSetPara.SelectedPart, 0U);
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTime1, (int)this.Sav_StudioSetPara.SelectedPart, 0);
 				// Redraws the graph for partial 1 only, after the new value is stored, since the
 				// drawing works from the stored values. Linked partials redraw their own graphs
 				// when their handlers run from the copies below.
 				this.PCM_PitchEnvImageRendering(0);
-				if (this.PartialSelectFlag)
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
 					bool flag = true;
@@ -629,13 +629,13 @@ namespace Integra_7Editor
 		private void PCMS_PitchEnvTime1_2ScrollBar_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
 		{
 			this.PCMS_PitchEnvTime1_2TextBlock.Text = ((int)this.PCMS_PitchEnvTime1_2ScrollBar.Value).ToString();
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTime1 = (byte)this.PCMS_PitchEnvTime1_2ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTime1, (uint)this.Sav_StudioSetPara.SelectedPart, 1U);
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTime1, (int)this.Sav_StudioSetPara.SelectedPart, 1);
 				// Redraws partial 2's graph from the value just stored.
 				this.PCM_PitchEnvImageRendering(1);
-				if (this.PartialSelectFlag)
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
 					bool flag = true;
@@ -671,13 +671,13 @@ namespace Integra_7Editor
 		private void PCMS_PitchEnvTime1_3ScrollBar_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
 		{
 			this.PCMS_PitchEnvTime1_3TextBlock.Text = ((int)this.PCMS_PitchEnvTime1_3ScrollBar.Value).ToString();
-			if (!this.ParaDataSetFlag)
+			if (!ParaDataSetFlag)
 			{
 				this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTime1 = (byte)this.PCMS_PitchEnvTime1_3ScrollBar.Value;
-				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTime1, (uint)this.Sav_StudioSetPara.SelectedPart, 2U);
+				this.SendPCMSParaMIDIData("PCMS_PitchEnvTime1", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTime1, (int)this.Sav_StudioSetPara.SelectedPart, 2);
 				// Redraws partial 3's graph from the value just stored.
 				this.PCM_PitchEnvImageRendering(2);
-				if (this.PartialSelectFlag)
+				if (PartialSelectFlag)
 				{
 					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
 					bool flag = true;

@@ -192,13 +192,13 @@ namespace Integra_7Editor
             // device, although the screen and Sav_ data are already restored.
             if (!this.DumpWorker.IsBusy)
             {
-                this.BulkDataSendFlag = true;
+                BulkDataSendFlag = true;
                 // The editor stays disabled while the worker runs, which keeps the user from
                 // changing data during the send.
                 this.EditorWindow.IsEnabled = false;
                 this.ProgressWindow.Owner = this;
                 this.ProgressWindow.Show();
-                this.BulkDumpSendReceiveFlag = false;
+                BulkDumpSendReceiveFlag = false;
                 // Tells the worker which part to send; it must be set before RunWorkerAsync
                 // starts.
                 BulkDumpSendReceivePartNum = UndoPart;
@@ -295,13 +295,13 @@ namespace Integra_7Editor
             // device.
             if (!this.DumpWorker.IsBusy)
             {
-                this.BulkDataSendFlag = true;
+                BulkDataSendFlag = true;
                 this.EditorWindow.IsEnabled = false;
                 this.ProgressWindow.Owner = this;
                 this.ProgressWindow.Show();
-                this.BulkDumpSendReceiveFlag = false;
+                BulkDumpSendReceiveFlag = false;
                 // Only the destination part is sent, since it is the only part that changed.
-                this.BulkDumpSendReceivePartNum = Dest;
+                BulkDumpSendReceivePartNum = Dest;
                 this.DumpWorker.RunWorkerAsync();
             }
             // Set to tab 1 before the final tab choice below, so that choosing a tone tab

@@ -17,6 +17,22 @@ namespace Integra_7Editor
         public static string OutPortStr;
         public static string InPortStr;
         public static string KeyboardPortStr;
+        /// <summary>
+        /// Device ID byte sent in every message, 16 to 31 (shown as 17 to 32).
+        /// </summary>
+        public static int DeviceID;
+        public static bool SettingReadFlag;
+        /// <summary>
+        /// Virtual slot names stored in the settings, as chosen before the MIDI dialog opens.
+        /// </summary>
+        public static string[] VSlotBkup = new string[4];
+        /// <summary>
+        /// Virtual slot names saved with the setup file.
+        /// </summary>
+        public static string[] Sav_VS_Slot = new string[4];
+
+        private bool FirstDataSetFlag;
+        private string SaveFileName = "";
 
         private byte I7EditorSaveDataVersion = 0;
 

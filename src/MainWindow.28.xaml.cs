@@ -16,7 +16,11 @@ namespace Integra_7Editor
 	public partial class MainWindow : Window, IDisposable, IComponentConnector
 	{
 
-
+		/// <summary>
+		/// True while a combo box is filled or set by code, so its SelectionChanged handler does
+		/// not treat the change as an edit.
+		/// </summary>
+		private static bool SetFlag = false;
 	
 		/// <summary>
 		/// Focusing on hover lets the mouse wheel change this part's tone without a click first.
@@ -264,7 +268,7 @@ namespace Integra_7Editor
 			}
 			// ProgChange is sent with the tone index that is still selected. SelectedValue is null
 			// if the bank list is empty, and ToString would then throw.
-			this.ProgChange(this.PartView_Type01ComboBox.SelectedIndex, this.PartView_Bank01ComboBox.SelectedValue.ToString(), this.PartView_ToneNum01ComboBox.SelectedIndex, 0);
+			ProgChange(this.PartView_Type01ComboBox.SelectedIndex, this.PartView_Bank01ComboBox.SelectedValue.ToString(), this.PartView_ToneNum01ComboBox.SelectedIndex, 0);
 		}
 
 		/// <summary>
@@ -508,7 +512,7 @@ namespace Integra_7Editor
 			if (!MainWindow.SetFlag && !MainWindow.ParaDataSetFlag)
 			{
 				this.Sav_PartPara[0].Tone_Tone = (short)this.PartView_ToneNum01ComboBox.SelectedIndex;
-				this.ProgChange(this.PartView_Type01ComboBox.SelectedIndex, this.PartView_Bank01ComboBox.SelectedValue.ToString(), this.PartView_ToneNum01ComboBox.SelectedIndex, 0);
+				ProgChange(this.PartView_Type01ComboBox.SelectedIndex, this.PartView_Bank01ComboBox.SelectedValue.ToString(), this.PartView_ToneNum01ComboBox.SelectedIndex, 0);
 			}
 		}
 	}

@@ -451,7 +451,7 @@ namespace Integra_7Editor
 				this.Sav_PartPara[2].Tone_Tone = (short)this.PartView_ToneNum03ComboBox.SelectedIndex;
 				// The bank is passed by its display text, so ProgChange has to recognise the same
 				// names used in the bank list.
-				this.ProgChange(this.PartView_Type03ComboBox.SelectedIndex, this.PartView_Bank03ComboBox.SelectedValue.ToString(), this.PartView_ToneNum03ComboBox.SelectedIndex, 2);
+				ProgChange(this.PartView_Type03ComboBox.SelectedIndex, this.PartView_Bank03ComboBox.SelectedValue.ToString(), this.PartView_ToneNum03ComboBox.SelectedIndex, 2);
 			}
 		}
 
@@ -655,7 +655,7 @@ namespace Integra_7Editor
 			}
 			// Sends the program change right away, using whatever tone index the tone combo holds
 			// after the bank selection above.
-			this.ProgChange(this.PartView_Type04ComboBox.SelectedIndex, this.PartView_Bank04ComboBox.SelectedValue.ToString(), this.PartView_ToneNum04ComboBox.SelectedIndex, 3);
+			ProgChange(this.PartView_Type04ComboBox.SelectedIndex, this.PartView_Bank04ComboBox.SelectedValue.ToString(), this.PartView_ToneNum04ComboBox.SelectedIndex, 3);
 		}
 
 	}

@@ -223,7 +223,7 @@ namespace Integra_7Editor
 			{
 				Sav_PartPara[12].Tone_Tone=(short)this.PartView_ToneNum13ComboBox.SelectedIndex;
 				// Part index 12 is the thirteenth part, matching the 13 in the control names.
-				this.ProgChange(this.PartView_Type13ComboBox.SelectedIndex, this.PartView_Bank13ComboBox.SelectedValue.ToString(), this.PartView_ToneNum13ComboBox.SelectedIndex, 12);
+				ProgChange(this.PartView_Type13ComboBox.SelectedIndex, this.PartView_Bank13ComboBox.SelectedValue.ToString(), this.PartView_ToneNum13ComboBox.SelectedIndex, 12);
 			}
 		}
 
@@ -398,7 +398,7 @@ namespace Integra_7Editor
 			}
 			// The program change is sent after the bank is chosen so it carries the new type, bank
 			// and tone together.
-			this.ProgChange(this.PartView_Type14ComboBox.SelectedIndex, this.PartView_Bank14ComboBox.SelectedValue.ToString(), this.PartView_ToneNum14ComboBox.SelectedIndex, 13);
+			ProgChange(this.PartView_Type14ComboBox.SelectedIndex, this.PartView_Bank14ComboBox.SelectedValue.ToString(), this.PartView_ToneNum14ComboBox.SelectedIndex, 13);
 		}
 	}
 }

@@ -10,6 +10,7 @@ namespace Integra_7Editor
     public partial class MainWindow : Window
     {
 
+        private static bool BankComboBoxInitFlag = false;
 
         // ――――――――――――――――――――――――――――――――――――――――――――――――――――――――
         private void BankComboBoxInitialize()

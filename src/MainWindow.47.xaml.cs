@@ -547,7 +547,7 @@ namespace Integra_7Editor {
             // The bank is passed as the selected item's text, so ProgChange receives names like
             // "Preset", "User", "GM2" or a VSlot string, not an index. This must run after the
             // bank selection above so it sees the rebuilt list.
-            this.ProgChange(this.Part_Tone_TypeComboBox.SelectedIndex, this.Part_Tone_BankComboBox.SelectedValue.ToString(), this.Part_Tone_ToneComboBox.SelectedIndex, this.Sav_StudioSetPara.SelectedPart);
+            ProgChange(this.Part_Tone_TypeComboBox.SelectedIndex, this.Part_Tone_BankComboBox.SelectedValue.ToString(), this.Part_Tone_ToneComboBox.SelectedIndex, this.Sav_StudioSetPara.SelectedPart);
         }
     }
 }

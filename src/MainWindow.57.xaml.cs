@@ -30,7 +30,7 @@ namespace Integra_7Editor
         {
             // While SetFlag is true, this handler neither stores nor sends anything. That lets
             // code fill the combo boxes without echoing each value back to the instrument.
-            if (this.SetFlag != true)
+            if (SetFlag != true)
             {
                 int PCMSCardCode = 0;
                 // The first five characters of the wave group name pick the card code. For
@@ -100,7 +100,7 @@ namespace Integra_7Editor
                 // Copying happens only when partial selection is on and this partial's own box is
                 // ticked. A change made on an unticked partial stays local even if other boxes are
                 // ticked.
-                if (this.PartialSelectFlag)
+                if (PartialSelectFlag)
                 {
                     if (this.PCMS_PartialSelBox4.IsChecked == true)
                     {
@@ -141,7 +141,7 @@ namespace Integra_7Editor
             SendPCMSParaMIDIData("PCMS_WaveGain", Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 0].WaveGain, Sav_StudioSetPara.SelectedPart, 0);
             // Unlike the wave number handler, this one has no SetFlag check. Setting the combo
             // from code also stores and sends.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 // The value spreads only when the source partial's box is ticked as well as the
                 // target's.
@@ -177,7 +177,7 @@ namespace Integra_7Editor
             SendPCMSParaMIDIData("PCMS_WaveGain", Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 1].WaveGain, Sav_StudioSetPara.SelectedPart, 1);
             // Copying follows the same rule as for partial 1. The source box must be ticked, and
             // each ticked target gets the index.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox2.IsChecked == true)
                 {
@@ -209,7 +209,7 @@ namespace Integra_7Editor
             // Partial 3 uses slot 2 of the selected part.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].WaveGain = (byte)PCMS_WaveGain3ComboBox.SelectedIndex;
             SendPCMSParaMIDIData("PCMS_WaveGain", Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].WaveGain, Sav_StudioSetPara.SelectedPart, 2);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 // Copying requires partial 3's own box to be ticked.
                 if (this.PCMS_PartialSelBox3.IsChecked == true)
@@ -240,7 +240,7 @@ namespace Integra_7Editor
             // Partial 4 uses slot 3 of the selected part.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 3].WaveGain = (byte)PCMS_WaveGain4ComboBox.SelectedIndex;
             SendPCMSParaMIDIData("PCMS_WaveGain", Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 3].WaveGain, Sav_StudioSetPara.SelectedPart, 3);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 // Copying requires partial 4's own box to be ticked.
                 if (this.PCMS_PartialSelBox4.IsChecked == true)
@@ -276,7 +276,7 @@ namespace Integra_7Editor
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 0, Sav_StudioSetPara.SelectedPart, 0);
             // There is no SetFlag check here, so checking these buttons from code also stores and
             // sends.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox1.IsChecked == true)
                 {
@@ -311,7 +311,7 @@ namespace Integra_7Editor
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 0].WaveTempoSync = true;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 1, Sav_StudioSetPara.SelectedPart, 0);
             // This copies only when partial selection is on and partial 1's box is ticked.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox1.IsChecked == true)
                 {
@@ -341,7 +341,7 @@ namespace Integra_7Editor
             // Partial 2 is index 1 here. This sends 0 for off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 1].WaveTempoSync = false;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 0, Sav_StudioSetPara.SelectedPart, 1);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 // The source box, partial 2, must be ticked for the change to spread.
                 if (this.PCMS_PartialSelBox2.IsChecked == true)
@@ -372,7 +372,7 @@ namespace Integra_7Editor
             // Partial 2 is index 1 here. This sends 1 for on.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 1].WaveTempoSync = true;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 1, Sav_StudioSetPara.SelectedPart, 1);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox2.IsChecked == true)
                 {
@@ -402,7 +402,7 @@ namespace Integra_7Editor
             // Partial 3 is index 2 here. This sends 0 for off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].WaveTempoSync = false;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 0, Sav_StudioSetPara.SelectedPart, 2);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox3.IsChecked == true)
                 {
@@ -432,7 +432,7 @@ namespace Integra_7Editor
             // Partial 3 is index 2 here. This sends 1 for on.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].WaveTempoSync = true;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 1, Sav_StudioSetPara.SelectedPart, 2);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox3.IsChecked == true)
                 {
@@ -462,7 +462,7 @@ namespace Integra_7Editor
             // Partial 4 is index 3 here. This sends 0 for off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 3].WaveTempoSync = false;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 0, Sav_StudioSetPara.SelectedPart, 3);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox4.IsChecked == true)
                 {
@@ -492,7 +492,7 @@ namespace Integra_7Editor
             // Partial 4 is index 3 here. This sends 1 for on.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 3].WaveTempoSync = true;
             SendPCMSParaMIDIData("PCMS_WaveTempoSync", 1, Sav_StudioSetPara.SelectedPart, 3);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox4.IsChecked == true)
                 {
@@ -524,7 +524,7 @@ namespace Integra_7Editor
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 0].FXMSw = false;
             SendPCMSParaMIDIData("PCMS_FXMSw", 0, Sav_StudioSetPara.SelectedPart, 0);
             // This copies to the other ticked partials only when partial 1's own box is ticked.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox1.IsChecked == true)
                 {
@@ -556,7 +556,7 @@ namespace Integra_7Editor
             // This sends 1 for FXMSw on, for partial 1 (index 0).
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 0].FXMSw = true;
             SendPCMSParaMIDIData("PCMS_FXMSw", 1, Sav_StudioSetPara.SelectedPart, 0);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox1.IsChecked == true)
                 {
@@ -586,7 +586,7 @@ namespace Integra_7Editor
             // Partial 2 is index 1 here. This sends 0 for FXMSw off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 1].FXMSw = false;
             SendPCMSParaMIDIData("PCMS_FXMSw", 0, Sav_StudioSetPara.SelectedPart, 1);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox2.IsChecked == true)
                 {
@@ -616,7 +616,7 @@ namespace Integra_7Editor
             // Partial 2 is index 1 here. This sends 1 for FXMSw on.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 1].FXMSw = true;
             SendPCMSParaMIDIData("PCMS_FXMSw", 1, Sav_StudioSetPara.SelectedPart, 1);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox2.IsChecked == true)
                 {
@@ -646,7 +646,7 @@ namespace Integra_7Editor
             // Partial 3 is index 2 here. This sends 0 for FXMSw off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].FXMSw = false;
             SendPCMSParaMIDIData("PCMS_FXMSw", 0, Sav_StudioSetPara.SelectedPart, 2);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox3.IsChecked == true)
                 {
@@ -676,7 +676,7 @@ namespace Integra_7Editor
             // Partial 3 is index 2 here. This sends 1 for FXMSw on.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 2].FXMSw = true;
             SendPCMSParaMIDIData("PCMS_FXMSw", 1, Sav_StudioSetPara.SelectedPart, 2);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox3.IsChecked == true)
                 {
@@ -706,7 +706,7 @@ namespace Integra_7Editor
             // Partial 4 is index 3 here. This sends 0 for FXMSw off.
             Sav_PCMS_Wave[(int)Sav_StudioSetPara.SelectedPart, 3].FXMSw = false;
             SendPCMSParaMIDIData("PCMS_FXMSw", 0, Sav_StudioSetPara.SelectedPart, 3);
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox4.IsChecked == true)
                 {
@@ -738,7 +738,7 @@ namespace Integra_7Editor
             SendPCMSParaMIDIData("PCMS_FXMSw", 1, Sav_StudioSetPara.SelectedPart, 3);
             // The change spreads only when partial 4's box is ticked. Each ticked target's On
             // button is checked, which sends its own message.
-            if (this.PartialSelectFlag)
+            if (PartialSelectFlag)
             {
                 if (this.PCMS_PartialSelBox4.IsChecked == true)
                 {

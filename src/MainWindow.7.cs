@@ -36,7 +36,7 @@ namespace Integra_7Editor
             // must stay before SendLongMessage.
             if ((Bank == 0 & Inst == 73 || Bank == 0 & Inst == 74) && (ParaNum == 2 && (int)MainWindow.SysexType1[11] != 0))
                 ++MainWindow.SysexType1[11];
-            this.SendLongMessage(MainWindow.SysexType1);
+            SendLongMessage(MainWindow.SysexType1);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Integra_7Editor
                     MainWindow.SysexType4[12] = checked((byte)((Data + 1) / 256));
                     MainWindow.SysexType4[13] = checked((byte)((Data + 1) / 16 & 15));
                     MainWindow.SysexType4[14] = checked((byte)((Data + 1) % 16));
-                    this.SendLongMessage(MainWindow.SysexType4);
+                    SendLongMessage(MainWindow.SysexType4);
                     break;
                 case "SNS_WaveGain":
                     MainWindow.SysexType1[10] = (byte)52;
@@ -268,7 +268,7 @@ namespace Integra_7Editor
             // half-filled SysexType1 from going out as well.
             if (Para == "SNS_WaveNum")
                 return;
-            this.SendLongMessage(MainWindow.SysexType1);
+            SendLongMessage(MainWindow.SysexType1);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace Integra_7Editor
                     MainWindow.SysexType4[12] = (byte)0;
                     MainWindow.SysexType4[13] = checked((byte)((Data + 8) / 16 & 15));
                     MainWindow.SysexType4[14] = checked((byte)((Data + 8) % 16));
-                    this.SendLongMessage(MainWindow.SysexType4);
+                    SendLongMessage(MainWindow.SysexType4);
                     break;
                 case "SND_Attack":
                     MainWindow.SysexType1[10] = (byte)12;
@@ -338,7 +338,7 @@ namespace Integra_7Editor
             // SysexType1 from being sent too.
             if (Para == "SND_Tune")
                 return;
-            this.SendLongMessage(MainWindow.SysexType1);
+            SendLongMessage(MainWindow.SysexType1);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Integra_7Editor
             MainWindow.SysexType4[12] = checked((byte)(Inst / 256));
             MainWindow.SysexType4[13] = checked((byte)(Inst / 16 & 15));
             MainWindow.SysexType4[14] = checked((byte)(Inst % 16));
-            this.SendLongMessage(MainWindow.SysexType4);
+            SendLongMessage(MainWindow.SysexType4);
             // Column 0 of the variation table decides whether stereo width applies to this
             // instrument. A zero disables the scroll bar.
             if (MainWindow.SND_VariationTable[Inst, 0] == (byte)0)
@@ -453,7 +453,7 @@ namespace Integra_7Editor
                         MainWindow.SysexType1[11] = (byte)1;
                     else
                         MainWindow.SysexType1[11] = (byte)0;
-                    this.SendLongMessage(MainWindow.SysexType1);
+                    SendLongMessage(MainWindow.SysexType1);
                     MainWindow.SysexType4[7] = checked((byte)(25 + Part / 4));
                     MainWindow.SysexType4[8] = checked((byte)(32 * (Part - 4 * (Part / 4))));
                     MainWindow.SysexType4[9] = checked((byte)(32 + Partial * 2));
@@ -466,7 +466,7 @@ namespace Integra_7Editor
                     else
                         MainWindow.SysexType4[14] = (byte)1;
                     // Both the flag and the id are sent, in this order, each in its own message.
-                    this.SendLongMessage(MainWindow.SysexType4);
+                    SendLongMessage(MainWindow.SysexType4);
                     break;
                 case "PCMS_WaveNumL":
                     MainWindow.SysexType8[7] = checked((byte)(25 + Part / 4));
@@ -486,7 +486,7 @@ namespace Integra_7Editor
                     MainWindow.SysexType8[16] = checked((byte)(WaveNumL / 256));
                     MainWindow.SysexType8[17] = checked((byte)(WaveNumL / 16 & 15));
                     MainWindow.SysexType8[18] = checked((byte)(WaveNumL % 16));
-                    this.SendLongMessage(MainWindow.SysexType8);
+                    SendLongMessage(MainWindow.SysexType8);
                     break;
                 case "PCMS_WaveNumR":
                     MainWindow.SysexType12[7] = checked((byte)(25 + Part / 4));
@@ -510,7 +510,7 @@ namespace Integra_7Editor
                     MainWindow.SysexType12[20] = checked((byte)(WaveNumR / 256));
                     MainWindow.SysexType12[21] = checked((byte)(WaveNumR / 16 & 15));
                     MainWindow.SysexType12[22] = checked((byte)(WaveNumR % 16));
-                    this.SendLongMessage(MainWindow.SysexType12);
+                    SendLongMessage(MainWindow.SysexType12);
                     break;
             }
         }
@@ -560,7 +560,7 @@ namespace Integra_7Editor
                     MainWindow.SysexType2[10] = (byte)10;
                     MainWindow.SysexType2[11] = checked((byte)(Data / 16));
                     MainWindow.SysexType2[12] = checked((byte)(Data % 16));
-                    this.SendLongMessage(MainWindow.SysexType2);
+                    SendLongMessage(MainWindow.SysexType2);
                     break;
                 case "PCMS_KeyFadeUpper":
                     MainWindow.SysexType1[9] = (byte)16;
@@ -883,7 +883,7 @@ namespace Integra_7Editor
             // a duplicate single-byte send.
             if (Para == "PCMS_PartialDelayTime")
                 return;
-            this.SendLongMessage(MainWindow.SysexType1);
+            SendLongMessage(MainWindow.SysexType1);
         }
 
         /// <summary>
@@ -917,7 +917,7 @@ namespace Integra_7Editor
                         // Rate uses two nibbles in SysexType2. For example, 150 goes out as 9, 6.
                         MainWindow.SysexType2[11] = checked((byte)(Data / 16));
                         MainWindow.SysexType2[12] = checked((byte)(Data % 16));
-                        this.SendLongMessage(MainWindow.SysexType2);
+                        SendLongMessage(MainWindow.SysexType2);
                         break;
                     case "PCMS_LFORateDetune":
                         MainWindow.SysexType1[10] = (byte)113;
@@ -979,7 +979,7 @@ namespace Integra_7Editor
                         MainWindow.SysexType2[10] = (byte)124;
                         MainWindow.SysexType2[11] = checked((byte)(Data / 16));
                         MainWindow.SysexType2[12] = checked((byte)(Data % 16));
-                        this.SendLongMessage(MainWindow.SysexType2);
+                        SendLongMessage(MainWindow.SysexType2);
                         break;
                     case "PCMS_LFORateDetune":
                         MainWindow.SysexType1[9] = checked((byte)(32 + Partial * 2));
@@ -1027,7 +1027,7 @@ namespace Integra_7Editor
             // message is skipped.
             if (Para == "PCMS_LFORate")
                 return;
-            this.SendLongMessage(MainWindow.SysexType1);
+            SendLongMessage(MainWindow.SysexType1);
         }
     }
 }

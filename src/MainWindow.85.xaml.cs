@@ -69,6 +69,8 @@ namespace Integra_7Editor
 			}
 		}
 
+		static private bool SNS_PartialSwTextBlock2MouseClicked = false;
+
 		/// <summary>
 		/// The pressed flag is set here and checked in MouseMove. A drag then starts only when the
 		/// button went down on this block, not when a pressed mouse enters it from elsewhere.
@@ -181,6 +183,8 @@ namespace Integra_7Editor
 			}
 		}
 
+		static private bool SNS_PartialSwTextBlock3MouseClicked = false;
+
 		private void SNS_PartialSw3TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			MainWindow.SNS_PartialSwTextBlock3MouseClicked = true;
@@ -269,6 +273,8 @@ namespace Integra_7Editor
 				MainWindow.PartialSelectFlag = true;
 			}
 		}
+
+		static private bool PCMS_PartialSwTextBlock1MouseClicked = false;
 
 		private void PCMS_PartialSw1TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
@@ -374,6 +380,8 @@ namespace Integra_7Editor
 			}
 		}
 
+		static private bool PCMS_PartialSwTextBlock2MouseClicked = false;
+
 		private void PCMS_PartialSw2TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			MainWindow.PCMS_PartialSwTextBlock2MouseClicked = true;
@@ -469,6 +477,8 @@ namespace Integra_7Editor
 			}
 		}
 
+		static private bool PCMS_PartialSwTextBlock3MouseClicked = false;
+
 		private void PCMS_PartialSw3TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			MainWindow.PCMS_PartialSwTextBlock3MouseClicked = true;
@@ -563,6 +573,8 @@ namespace Integra_7Editor
 				MainWindow.PartialSelectFlag = true;
 			}
 		}
+
+		static private bool PCMS_PartialSwTextBlock4MouseClicked = false;
 
 		private void PCMS_PartialSw4TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
@@ -660,6 +672,8 @@ namespace Integra_7Editor
 			}
 		}
 
+		static private bool PCMS_PitchEnv1CanvasMouseClicked = false;
+
 		private void PCMS_PitchEnv1Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			MainWindow.PCMS_PitchEnv1CanvasMouseClicked = true;
@@ -735,6 +749,8 @@ namespace Integra_7Editor
 			MainWindow.PartialSelectFlag = true;
 		}
 
+		static private bool PCMS_PitchEnv2CanvasMouseClicked = false;
+
 		private void PCMS_PitchEnv2Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			MainWindow.PCMS_PitchEnv2CanvasMouseClicked = true;
@@ -799,6 +815,8 @@ namespace Integra_7Editor
 			MainWindow.BulkDataSendFlag = false;
 			MainWindow.PartialSelectFlag = true;
 		}
+
+		static private bool PCMS_PitchEnv3CanvasMouseClicked = false;
 
 		private void PCMS_PitchEnv3Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{

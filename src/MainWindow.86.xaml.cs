@@ -81,6 +81,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_PitchEnv4CanvasMouseClicked = false;
+
         /// <summary>
         /// The press only arms the drag. The drag itself starts on the next mouse move while the
         /// button is held.
@@ -162,6 +164,8 @@ namespace Integra_7Editor
 
         // ── TVF envelope drag & drop ────────────────────────────────────────
 
+        static private bool PCMS_TVFEnv1CanvasMouseClicked = false;
+
         private void PCMS_TVFEnv1Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVFEnv1CanvasMouseClicked = true;
@@ -230,6 +234,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_TVFEnv2CanvasMouseClicked = false;
+
         private void PCMS_TVFEnv2Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVFEnv2CanvasMouseClicked = true;
@@ -290,6 +296,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_TVFEnv3CanvasMouseClicked = false;
+
         private void PCMS_TVFEnv3Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVFEnv3CanvasMouseClicked = true;
@@ -349,6 +357,8 @@ namespace Integra_7Editor
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
+
+        static private bool PCMS_TVFEnv4CanvasMouseClicked = false;
 
         private void PCMS_TVFEnv4Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
@@ -411,6 +421,8 @@ namespace Integra_7Editor
         }
 
         // ── LFO drag & drop ─────────────────────────────────────────────────
+
+        static private bool PCMS_LFO1TextBlockMouseClicked = false;
 
         private void PCMS_LFO1TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
@@ -487,6 +499,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_LFO2TextBlockMouseClicked = false;
+
         private void PCMS_LFO2TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_LFO2TextBlockMouseClicked = true;
@@ -555,6 +569,8 @@ namespace Integra_7Editor
 
         // ── TVA envelope drag & drop ────────────────────────────────────────
 
+        static private bool PCMS_TVAEnv1CanvasMouseClicked = false;
+
         private void PCMS_TVAEnv1Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVAEnv1CanvasMouseClicked = true;
@@ -620,6 +636,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_TVAEnv2CanvasMouseClicked = false;
+
         private void PCMS_TVAEnv2Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVAEnv2CanvasMouseClicked = true;
@@ -680,6 +698,8 @@ namespace Integra_7Editor
             PartialSelectFlag = true;
         }
 
+        static private bool PCMS_TVAEnv3CanvasMouseClicked = false;
+
         private void PCMS_TVAEnv3Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMS_TVAEnv3CanvasMouseClicked = true;
@@ -739,6 +759,8 @@ namespace Integra_7Editor
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
+
+        static private bool PCMS_TVAEnv4CanvasMouseClicked = false;
 
         private void PCMS_TVAEnv4Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {

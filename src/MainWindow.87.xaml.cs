@@ -721,6 +721,8 @@ namespace Integra_7Editor
 //---------------------------------------------------------------------------------------------
 
 
+        static private bool PCMD_WaveSwTextBlock1MouseClicked = false;
+
         private void PCMD_WaveSw1TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // The wave-switch press flags are declared elsewhere in this class. Each label uses
@@ -817,6 +819,8 @@ namespace Integra_7Editor
 
 // --------------------------------------------------------------------------------------
 
+        static private bool PCMD_WaveSwTextBlock2MouseClicked = false;
+
         private void PCMD_WaveSw2TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMD_WaveSwTextBlock2MouseClicked = true;
@@ -895,6 +899,8 @@ namespace Integra_7Editor
         }
 
 //---------------------------------------------------------------------------------------------
+
+        static private bool PCMD_WaveSwTextBlock3MouseClicked = false;
 
         private void PCMD_WaveSw3TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {

@@ -60,6 +60,8 @@ namespace Integra_7Editor
                 BulkDataSendFlag = false; PartialSelectFlag = true;
             }
         }
+        static private bool PCMD_WaveSwTextBlock4MouseClicked = false;
+
         private void PCMD_WaveSw4TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             PCMD_WaveSwTextBlock4MouseClicked = true;

@@ -70,6 +70,19 @@ namespace Integra_7Editor
         }
 
         /// <summary>
+        /// Shared with WriteWindow: 99 in WritePartNum means a studio set write, 9999 in
+        /// WriteToneNum that no slot was chosen. The *Before fields keep the last choice.
+        /// </summary>
+        public static int WritePartNum;
+        public static int WriteToneType;
+        public static int WriteToneNum;
+        public static string WriteToneName;
+        public static int WriteStudioNumBefore;
+        public static int WritePartNumBefore;
+        public static int WriteToneTypeBefore;
+        public static int WriteToneNumBefore;
+
+        /// <summary>
         /// Writes the current studio set to a user slot chosen in WriteWindow. WriteWindow reads
         /// WritePartNum, WriteToneName and the other shared fields from this window and writes back
         /// WriteToneNum and WriteToneName.
@@ -424,6 +437,14 @@ namespace Integra_7Editor
                 }
             }
         }
+
+        /// <summary>
+        /// Shared with SearchWindow: the 1-based part being searched, and whether the search was
+        /// cancelled or changed the program.
+        /// </summary>
+        public static int CatSearchPartNum;
+        public static bool CatSearchCancelFlag;
+        public static bool CatSearchPGMChangedFlag;
 
         /// <summary>
         /// Category search for part 1. CatSearchPartNum is 1-based, while the part arrays and

@@ -644,6 +644,8 @@ namespace Integra_7Editor
             }
         }
 
+        private bool SNS_InitBtnClickFlag = false;
+
         /// <summary>
         /// This runs locally: it resets the stored common values and then writes them out through
         /// SNS_CommonDataSet, with no SysEx init request and no reload.
@@ -806,6 +808,8 @@ namespace Integra_7Editor
             SND_InstDataSet(PartNum, PartialNum);
         }
         
+        private bool PCMS_InitBtnClickFlag = false;
+
         /// <summary>
         /// Resets PCMS common data locally and writes it back without setting
         /// PCMS_InitBtnClickFlag.

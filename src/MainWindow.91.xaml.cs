@@ -194,6 +194,8 @@ namespace Integra_7Editor
             PCMD_TVADataSet(part, partialNo);
         }
 
+        private bool PCMD_InitBtnClickFlag = false;
+
         private void PCMD_Wave1InitBtn_Click(object sender, RoutedEventArgs e)
         {
             // The wave reset only runs when the PCMD tab at index 1 is showing. On other tabs the
@@ -340,6 +342,8 @@ namespace Integra_7Editor
         //--------------
         //MS
         //--------------
+        private bool MS_InitBtnClickFlag = false;
+
         private void MS_CommonInitBtn_Click(object sender, RoutedEventArgs e)
         {
             UndoDataCreate();

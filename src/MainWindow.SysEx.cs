@@ -12,6 +12,11 @@ namespace Integra_7Editor
 	public partial class MainWindow : Window
     {       
 
+        /// <summary>
+        /// Part index 0 to 15, as used for the rows of Rec_StudioSetMIDI.
+        /// </summary>
+        private enum MIDI_TX_RxCh { Part1, Part2, Part3, Part4, Part5, Part6, Part7, Part8, Part9, Part10, Part11, Part12, Part13, Part14, Part15, Part16 }
+
         // システムエクスクルーシブデータセットの送信ルーチン
         private void SendSysExDataSet(string Para, int Part, int Partial)
         {

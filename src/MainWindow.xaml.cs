@@ -116,8 +116,21 @@ namespace Integra_7Editor {
 		MasterEQPara Undo_MasterEQPara = new MasterEQPara();
 		MS_Common Undo_MS_Common = new MS_Common();
 		MS_PartPara[] Undo_MS_PartPara = new MS_PartPara[17];
+		/// <summary>
+		/// Part the undo copy belongs to; 99 when it holds studio-set or system-wide data.
+		/// </summary>
+		private static int UndoPart;
+
+		//Copy,Paste用変数
+		private int CopyPart;
+		private int SND_CopyPartial;
+		private int PCMD_CopyPartial;
+		private bool SND_PasteEnable;
+		private bool PCMD_PasteEnable;
 
 		//Extract
+		SystemPara Bkup_SystemPara = new SystemPara();
+		StudioSetPara Bkup_StudioSetPara = new StudioSetPara();
 		PartPara[] Bkup_PartPara = new PartPara[17];
 		SNA_Common[] Bkup_SNA_Common = new SNA_Common[16];
 		SNA_Inst[] Bkup_SNA_Inst = new SNA_Inst[16];
@@ -150,6 +163,11 @@ namespace Integra_7Editor {
 		MFX_MFXCtrl[] Bkup_MFX_MFXCtrl = new MFX_MFXCtrl[16];
 		CompEQ[,] Bkup_CompEQ = new CompEQ[16,6];
 		MS_PartPara[] Bkup_MS_PartPara = new MS_PartPara[17];
+		ChorusPara Bkup_ChorusPara = new ChorusPara();
+		ReverbPara Bkup_ReverbPara = new ReverbPara();
+		CompEQOutput Bkup_CompEQOutput = new CompEQOutput();
+		MasterEQPara Bkup_MasterEQPara = new MasterEQPara();
+		MS_Common Bkup_MS_Common = new MS_Common();
 
 		//Mixing系ファイル保存用Temp変数
 		MFX_MFXCtrl[,] TempMFX_MFXCtrl = new MFX_MFXCtrl[16,68];
@@ -238,6 +256,15 @@ namespace Integra_7Editor {
 			Dispose(false);
 		}
 
+
+		/// <summary>
+		/// Copy，Paste，Undo のコマンド（Ctrl+C, Ctrl+V, Ctrl+Shift+C, Ctrl+Shift+V, Ctrl+Z）
+		/// </summary>
+		internal static RoutedCommand CtrlC_RoutedCommand      = new RoutedCommand("CtrlC", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.C, ModifierKeys.Control) });
+		internal static RoutedCommand CtrlV_RoutedCommand      = new RoutedCommand("CtrlV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control) });
+		internal static RoutedCommand CtrlShiftC_RoutedCommand = new RoutedCommand("CtrlShiftC", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.C, ModifierKeys.Control | ModifierKeys.Shift) });
+		internal static RoutedCommand CtrlShiftV_RoutedCommand = new RoutedCommand("CtrlShiftV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control | ModifierKeys.Shift) });
+		internal static RoutedCommand CtrlZ_RoutedCommand      = new RoutedCommand("CtrlZ", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.Z, ModifierKeys.Control) });
 
 		/// <summary>
 		/// Copy，Paste，Undo

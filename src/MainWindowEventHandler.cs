@@ -478,6 +478,8 @@ namespace Integra_7Editor {
         #endregion
 
         #region SNS_AMPEnv
+        static private bool SNS_AMPEnvCanvas1MouseClicked = false;
+
         /// <summary>
         /// AMP Envglobe1 mouse trace Event Handler
         /// </summary>
@@ -538,6 +540,8 @@ namespace Integra_7Editor {
         }
 
 
+        static private bool SNS_AMPEnvCanvas2MouseClicked = false;
+
         /// <summary>
         /// AMP Envglobe2 mouse trace Event Handler
         /// </summary>
@@ -592,6 +596,8 @@ namespace Integra_7Editor {
             PartialSelectFlag = true;
         }
 
+
+        static private bool SNS_AMPEnvCanvas3MouseClicked = false;
 
         /// <summary>
         /// AMP Envglobe3 mouse trace Event Handler
@@ -650,6 +656,8 @@ namespace Integra_7Editor {
         #endregion
 
         #region "SNS_Partial"
+        static private bool SNS_PartialSwTextBlock1MouseClicked = false;
+
         /// <summary>
         /// Partial-Sw1 mouse trace Event Handler
         /// </summary>

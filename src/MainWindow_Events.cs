@@ -242,6 +242,7 @@ DumpWorker.RunWorkerAsync();
 // it without a click first.
 ToneTypeComboBox.Focus();
 }
+private static bool ToneTypeSetFlag = false;
 private void ToneTypeComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 {
 // The part radio buttons raise this flag while they load the stored tone type into the combo box.
@@ -364,6 +365,7 @@ InputMethod.Current.ImeState = InputMethodState.Off;
 Sav_StudioSetPara.StudioSetName = StudioSetNameTextBox.Text;
 SendNameMIDIData("Studio", StudioSetNameTextBox.Text, 0, 0);
 }
+private bool StudioSetFlag = false;
 // イベント ( Studio セット選択コンボボックス)
 private void StudioSetComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
 {

@@ -238,6 +238,383 @@ namespace Integra_7Editor
             public byte PitchEnvDepth;          //ピッチエンベロープデプス
         }
         //パラメーター構造体
+        private struct PCMS_Common
+        {
+            public string ToneName;         //トーン名
+            public byte ToneCategory;       //トーンカテゴリー
+            public byte PhraseNum;          //フレーズ番号
+            public byte PhraseOctShift;     //フレーズオクターブシフト
+            public byte ToneLvl;            //トーンレベル
+            public byte TonePan;            //トーンパン
+            public bool TonePriority;       //トーンプライオリティ
+            public byte OctShift;           //オクターブシフト
+            public byte ToneCoarseTune;     //トーンコースチューン
+            public byte ToneFineTune;       //トーンファインチューン
+            public byte StretchTuneDepth;   //ストレッチチューンデプス
+            public byte AnalogFeel;         //アナログフィール
+            public byte CutoffOffset;       //カットオフオフセット
+            public byte ResonanceOffset;    //レゾナンスオフセット
+            public byte AttackTimeOffset;   //アタックタイムオフセット
+            public byte ReleaseTimeOffset;  //リリースタイムオフセット
+            public byte VelocitySensOffset; //ベロシティセンシティビティオフセット
+            public bool MonoPoly;           //モノ/ポリ
+            public bool LegatoSw;           //レガートSw
+            public bool LegatoRetrigger;    //レガートリトリガー
+            public bool PortaSw;            //ポルタメントSw
+            public bool PortaMode;          //ポルタメントモード
+            public bool PortaType;          //ポルタメントタイプ
+            public bool PortaStart;         //ポルタメントスタート
+            public byte PortaTime;          //ポルタメントタイム
+            public byte PMT_StructureType12; //ストラクチャータイプ1&2
+            public byte PMT_StructureType34; //ストラクチャータイプ3&4
+            public byte PMT_Booster12;      //ブースター1&2
+            public byte PMT_Booster34;      //ブースター3&4
+            public byte PMT_VeloCtrl;       //PMTベロシティコントロール
+            public bool PMT_CtrlSw;         //PMTコントロールSw
+            public byte Pitch_BendRangeDown; //ピッチベンドレンジ低音側
+            public byte Pitch_BendRangeUp;  //ピッチベンドレンジ高音側
+            /// <summary>
+            /// LFO_Current is not a tone setting: it records which of the two LFOs (0 or 1) the
+            /// editor shows, and is used as the third index of Sav_PCMS_LFO.
+            /// </summary>
+            public byte LFO_Current;        //表示中のLFO番号
+        }
+
+        //パラメーター構造体
+        private struct PCMS_Wave
+        {
+            public bool PartialSw;          //パーシャルSw
+            public byte WaveGroup;          //ウェーブグループ
+            /// <summary>
+            /// WaveNumL and WaveNumR are short, like WaveNum in SNS_OSC, so they can hold wave
+            /// numbers above 255.
+            /// </summary>
+            public short WaveNumL;          //ウェーブナンバーL
+            public short WaveNumR;          //ウェーブナンバーR
+            public byte WaveGain;           //ウェーブゲイン
+            public bool WaveTempoSync;      //ウェーブテンポシンク
+            public bool FXMSw;              //FXM Sw
+            public byte FXMColor;           //FXMカラー
+            public byte FXMDepth;           //FXMデプス
+            public byte PartialDelayMode;   //パーシャルディレイモード
+            public byte PartialDelayTime;   //パーシャルディレイタイム
+        }
+
+        //パラメーター構造体
+        private struct PCMS_PMT
+        {
+            public byte KeyFadeUpper;       //キーフェードアッパー
+            public byte KeyRangeUpper;      //キーレンジアッパー
+            public byte KeyRangeLower;      //キーレンジロアー
+            public byte KeyFadeLower;       //キーフェードロアー
+            public byte VeloFadeUpper;      //ベロシティフェードアッパー
+            public byte VeloRangeUpper;     //ベロシティレンジアッパー
+            public byte VeloRangeLower;     //ベロシティレンジロアー
+            public byte VeloFadeLower;      //ベロシティフェードロアー
+        }
+
+        //パラメーター構造体
+        private struct PCMS_Pitch
+        {
+            public byte PartialCoarseTune;  //パーシャルコースチューン
+            public byte PartialFineTune;    //パーシャルファインチューン
+            public byte RandomPitchDepth;   //ランダムピッチデプス
+            public byte PitchKF;            //ピッチキーフォロー
+            public byte PitchEnvDepth;      //ピッチエンベロープデプス
+            public byte PitchEnvVSens;      //ピッチエンベロープベロシティセンス
+            public byte PitchEnvT1VSens;    //ピッチエンベロープタイム1ベロシティセンス
+            public byte PitchEnvT4VSens;    //ピッチエンベロープタイム4ベロシティセンス
+            public byte PitchEnvTimeKF;     //ピッチエンベロープタイムキーフォロー
+            public byte PitchEnvLvl0;       //ピッチエンベロープレベル0
+            public byte PitchEnvLvl1;       //ピッチエンベロープレベル1
+            public byte PitchEnvTime1;      //ピッチエンベロープタイム1
+            public byte PitchEnvLvl2;       //ピッチエンベロープレベル2
+            public byte PitchEnvTime2;      //ピッチエンベロープタイム2
+            public byte PitchEnvLvl3;       //ピッチエンベロープレベル3
+            public byte PitchEnvTime3;      //ピッチエンベロープタイム3
+            public byte PitchEnvLvl4;       //ピッチエンベロープレベル4
+            public byte PitchEnvTime4;      //ピッチエンベロープタイム4
+        }
+
+        //パラメーター構造体
+        private struct PCMS_TVF
+        {
+            public byte FilterType;         //フィルタータイプ
+            public byte CutoffFreq;         //カットオフ周波数
+            public byte Resonance;          //レゾナンス
+            public byte CutoffKF;           //カットオフキーフォロー
+            public byte CutoffVCurve;       //カットオフベロシティカーブ
+            public byte CutoffVSens;        //カットオフベロシティセンス
+            public byte ResonanceVSens;     //レゾナンスベロシティセンス
+            public byte TVFEnvDepth;        //TVFエンベロープデプス
+            public byte TVFEnvVCurve;       //TVFエンベロープベロシティカーブ
+            public byte TVFEnvVSens;        //TVFエンベロープベロシティセンス
+            public byte TVFEnvT1VSens;      //TVFエンベロープタイム1ベロシティセンス
+            public byte TVFEnvT4VSens;      //TVFエンベロープタイム4ベロシティセンス
+            public byte TVFEnvTimeKF;       //TVFエンベロープタイムキーフォロー
+            public byte TVFEnvLvl0;         //TVFエンベロープレベル0
+            public byte TVFEnvLvl1;         //TVFエンベロープレベル1
+            public byte TVFEnvTime1;        //TVFエンベロープタイム1
+            public byte TVFEnvLvl2;         //TVFエンベロープレベル2
+            public byte TVFEnvTime2;        //TVFエンベロープタイム2
+            public byte TVFEnvLvl3;         //TVFエンベロープレベル3
+            public byte TVFEnvTime3;        //TVFエンベロープタイム3
+            public byte TVFEnvLvl4;         //TVFエンベロープレベル4
+            public byte TVFEnvTime4;        //TVFエンベロープタイム4
+        }
+
+        //パラメーター構造体
+        private struct PCMS_TVA
+        {
+            public byte PartialLvl;         //パーシャルレベル
+            public byte LvlVCurve;          //レベルベロシティカーブ
+            public byte LvlVSens;           //レベルベロシティセンス
+            public byte BiasLvl;            //バイアスレベル
+            public byte BiasPosition;       //バイアスポジション
+            public byte BiasDirection;      //バイアスディレクション
+            public byte PartialPan;         //パーシャルパン
+            public byte PanKF;              //パンキーフォロー
+            public byte RandomPanDepth;     //ランダムパンデプス
+            public byte AlternatePanDepth;  //オルタネートパンデプス
+            public byte TVAEnvT1VSens;      //TVAエンベロープタイム1ベロシティセンス
+            public byte TVAEnvT4VSens;      //TVAエンベロープタイム4ベロシティセンス
+            public byte TVAEnvTimeKF;       //TVAエンベロープタイムキーフォロー
+            /// <summary>
+            /// The envelope has levels 1 to 3 and times 1 to 4; there is no level 0 or 4, unlike
+            /// PCMS_Pitch and PCMS_TVF.
+            /// </summary>
+            public byte TVAEnvLvl1;         //TVAエンベロープレベル1
+            public byte TVAEnvTime1;        //TVAエンベロープタイム1
+            public byte TVAEnvLvl2;         //TVAエンベロープレベル2
+            public byte TVAEnvTime2;        //TVAエンベロープタイム2
+            public byte TVAEnvLvl3;         //TVAエンベロープレベル3
+            public byte TVAEnvTime3;        //TVAエンベロープタイム3
+            public byte TVAEnvTime4;        //TVAエンベロープタイム4
+        }
+
+        //パラメーター構造体
+        private struct PCMS_LFO
+        {
+            /// <summary>
+            /// One of these is kept per LFO; each partial has two.
+            /// </summary>
+            public byte Waveform;           //LFO波形
+            public byte Rate;               //LFOレート
+            public byte RateDetune;         //LFOレートデチューン
+            public byte Offset;             //LFOオフセット
+            public byte DelayTime;          //LFOディレイタイム
+            public byte DelayTimeKF;        //LFOディレイタイムキーフォロー
+            public byte FadeMode;           //LFOフェードモード
+            public byte FadeTime;           //LFOフェードタイム
+            public bool KeyTrigger;         //LFOキートリガー
+            public byte PitchDepth;         //LFOピッチデプス
+            public byte TVFDepth;           //LFO TVFデプス
+            public byte TVADepth;           //LFO TVAデプス
+            public byte PanDepth;           //LFOパンデプス
+        }
+
+        //パラメーター構造体
+        private struct PCMS_StepLFO
+        {
+            public bool StepType;           //ステップタイプ
+            public byte Step01;             //ステップ1
+            public byte Step02;             //ステップ2
+            public byte Step03;             //ステップ3
+            public byte Step04;             //ステップ4
+            public byte Step05;             //ステップ5
+            public byte Step06;             //ステップ6
+            public byte Step07;             //ステップ7
+            public byte Step08;             //ステップ8
+            public byte Step09;             //ステップ9
+            public byte Step10;             //ステップ10
+            public byte Step11;             //ステップ11
+            public byte Step12;             //ステップ12
+            public byte Step13;             //ステップ13
+            public byte Step14;             //ステップ14
+            public byte Step15;             //ステップ15
+            public byte Step16;             //ステップ16
+        }
+
+        //パラメーター構造体
+        private struct PCMS_OutputCtrl
+        {
+            public byte OutputLvl;          //アウトプットレベル
+            public byte ChorusSendLvl;      //コーラスセンドレベル
+            public byte ReverbSendLvl;      //リバーブセンドレベル
+            public bool EnvMode;            //エンベロープモード
+            public bool RxBender;           //ピッチベンド受信
+            public bool RxExpression;       //エクスプレッション受信
+            public bool RxHold1;            //ホールド1受信
+            public bool RedamperSw;         //リダンパーSw
+        }
+
+        //パラメーター構造体
+        private struct PCMS_MatrixCtrl
+        {
+            public byte Source;             //マトリクスコントロールソース
+            /// <summary>
+            /// Each of the four destinations has its own sense and one switch per partial:
+            /// SwNPartialM belongs to DestN.
+            /// </summary>
+            public byte Dest1;              //デスティネーション1
+            public byte Sens1;              //センス1
+            public byte Sw1Partial1;        //デスティネーション1 パーシャル1Sw
+            public byte Sw1Partial2;        //デスティネーション1 パーシャル2Sw
+            public byte Sw1Partial3;        //デスティネーション1 パーシャル3Sw
+            public byte Sw1Partial4;        //デスティネーション1 パーシャル4Sw
+            public byte Dest2;              //デスティネーション2
+            public byte Sens2;              //センス2
+            public byte Sw2Partial1;        //デスティネーション2 パーシャル1Sw
+            public byte Sw2Partial2;        //デスティネーション2 パーシャル2Sw
+            public byte Sw2Partial3;        //デスティネーション2 パーシャル3Sw
+            public byte Sw2Partial4;        //デスティネーション2 パーシャル4Sw
+            public byte Dest3;              //デスティネーション3
+            public byte Sens3;              //センス3
+            public byte Sw3Partial1;        //デスティネーション3 パーシャル1Sw
+            public byte Sw3Partial2;        //デスティネーション3 パーシャル2Sw
+            public byte Sw3Partial3;        //デスティネーション3 パーシャル3Sw
+            public byte Sw3Partial4;        //デスティネーション3 パーシャル4Sw
+            public byte Dest4;              //デスティネーション4
+            public byte Sens4;              //センス4
+            public byte Sw4Partial1;        //デスティネーション4 パーシャル1Sw
+            public byte Sw4Partial2;        //デスティネーション4 パーシャル2Sw
+            public byte Sw4Partial3;        //デスティネーション4 パーシャル3Sw
+            public byte Sw4Partial4;        //デスティネーション4 パーシャル4Sw
+        }
+
+        //パラメーター構造体
+        private struct PCMD_Common
+        {
+            public string ToneName;         //トーン名
+            public byte PhraseNum;          //フレーズ番号
+            public byte DrumKitLvl;         //ドラムキットレベル
+            /// <summary>
+            /// CurrentPartial is the drum note (0 to 87) open in the editor, used as the second
+            /// index of the PCMD_ arrays, as in SND_Common.
+            /// </summary>
+            public byte CurrentPartial;     //パーシャル番号
+        }
+
+        //パラメーター構造体
+        private struct PCMD_PartialCommon
+        {
+            public string PartialName;      //パーシャル名
+            public bool AssignType;         //アサインタイプ
+            public byte MuteGroup;          //ミュートグループ
+            public bool PartialEnvMode;     //エンベロープモード
+            public byte PartialPBRange;     //ピッチベンドレンジ
+            public bool RxExpression;       //エクスプレッション受信
+            public bool RxHold1;            //ホールド1受信
+            public bool OneShotMode;        //ワンショットモード
+            public byte PartialOutputAssign; //アウトプットアサイン
+            public byte PartialOutputLvl;   //アウトプットレベル
+            public byte PartialChorusSendLvl; //コーラスセンドレベル
+            public byte PartialReverbSendLvl; //リバーブセンドレベル
+            public byte WMT_VeloCtrl;       //WMTベロシティコントロール
+        }
+
+        //パラメーター構造体
+        private struct PCMD_Wave_WMT
+        {
+            public bool WaveSw;             //ウェーブSw
+            public byte WaveGroup;          //ウェーブグループ
+            /// <summary>
+            /// WaveNumL and WaveNumR are short, as in PCMS_Wave.
+            /// </summary>
+            public short WaveNumL;          //ウェーブナンバーL
+            public short WaveNumR;          //ウェーブナンバーR
+            public byte WaveGain;           //ウェーブゲイン
+            public bool WaveTempoSync;      //ウェーブテンポシンク
+            public bool FXMSw;              //FXM Sw
+            public byte FXMColor;           //FXMカラー
+            public byte FXMDepth;           //FXMデプス
+            public byte WaveCoarseTune;     //ウェーブコースチューン
+            public byte WaveFineTune;       //ウェーブファインチューン
+            public byte WaveLvl;            //ウェーブレベル
+            public byte WavePan;            //ウェーブパン
+            public bool WaveRandomPanSw;    //ランダムパンSw
+            /// <summary>
+            /// WaveAlterPanSw is a byte, not a bool like WaveRandomPanSw; it holds a combo box
+            /// index.
+            /// </summary>
+            public byte WaveAlterPanSw;     //オルタネートパンSw
+            public byte VeloFadeUpper;      //ベロシティフェードアッパー
+            public byte VeloRangeUpper;     //ベロシティレンジアッパー
+            public byte VeloRangeLower;     //ベロシティレンジロアー
+            public byte VeloFadeLower;      //ベロシティフェードロアー
+        }
+
+        //パラメーター構造体
+        private struct PCMD_Pitch
+        {
+            public byte PartialCoarseTune;  //パーシャルコースチューン
+            public byte PartialFineTune;    //パーシャルファインチューン
+            public byte RandomPitchDepth;   //ランダムピッチデプス
+            public byte PitchEnvDepth;      //ピッチエンベロープデプス
+            public byte PitchEnvVSens;      //ピッチエンベロープベロシティセンス
+            public byte PitchEnvT1VSens;    //ピッチエンベロープタイム1ベロシティセンス
+            public byte PitchEnvT4VSens;    //ピッチエンベロープタイム4ベロシティセンス
+            public byte PitchEnvLvl0;       //ピッチエンベロープレベル0
+            public byte PitchEnvLvl1;       //ピッチエンベロープレベル1
+            public byte PitchEnvTime1;      //ピッチエンベロープタイム1
+            public byte PitchEnvLvl2;       //ピッチエンベロープレベル2
+            public byte PitchEnvTime2;      //ピッチエンベロープタイム2
+            public byte PitchEnvLvl3;       //ピッチエンベロープレベル3
+            public byte PitchEnvTime3;      //ピッチエンベロープタイム3
+            public byte PitchEnvLvl4;       //ピッチエンベロープレベル4
+            public byte PitchEnvTime4;      //ピッチエンベロープタイム4
+        }
+
+        //パラメーター構造体
+        private struct PCMD_TVF
+        {
+            public byte FilterType;         //フィルタータイプ
+            public byte CutoffFreq;         //カットオフ周波数
+            public byte Resonance;          //レゾナンス
+            public byte CutoffVCurve;       //カットオフベロシティカーブ
+            public byte CutoffVSens;        //カットオフベロシティセンス
+            public byte ResonanceVSens;     //レゾナンスベロシティセンス
+            public byte TVFEnvVCurve;       //TVFエンベロープベロシティカーブ
+            public byte TVFEnvVSens;        //TVFエンベロープベロシティセンス
+            public byte TVFEnvT1VSens;      //TVFエンベロープタイム1ベロシティセンス
+            public byte TVFEnvT4VSens;      //TVFエンベロープタイム4ベロシティセンス
+            public byte TVFEnvDepth;        //TVFエンベロープデプス
+            public byte TVFEnvLvl0;         //TVFエンベロープレベル0
+            public byte TVFEnvLvl1;         //TVFエンベロープレベル1
+            public byte TVFEnvTime1;        //TVFエンベロープタイム1
+            public byte TVFEnvLvl2;         //TVFエンベロープレベル2
+            public byte TVFEnvTime2;        //TVFエンベロープタイム2
+            public byte TVFEnvLvl3;         //TVFエンベロープレベル3
+            public byte TVFEnvTime3;        //TVFエンベロープタイム3
+            public byte TVFEnvLvl4;         //TVFエンベロープレベル4
+            public byte TVFEnvTime4;        //TVFエンベロープタイム4
+        }
+
+        //パラメーター構造体
+        private struct PCMD_TVA
+        {
+            public byte PartialLvl;         //パーシャルレベル
+            public byte LvlVCurve;          //レベルベロシティカーブ
+            public byte LvlVSens;           //レベルベロシティセンス
+            public byte PartialPan;         //パーシャルパン
+            public byte RandomPanDepth;     //ランダムパンデプス
+            public byte AlternatePanDepth;  //オルタネートパンデプス
+            /// <summary>
+            /// RelativeLvl has no counterpart in PCMS_TVA.
+            /// </summary>
+            public byte RelativeLvl;        //相対レベル
+            public byte TVAEnvT1VSens;      //TVAエンベロープタイム1ベロシティセンス
+            public byte TVAEnvT4VSens;      //TVAエンベロープタイム4ベロシティセンス
+            public byte TVAEnvLvl1;         //TVAエンベロープレベル1
+            public byte TVAEnvTime1;        //TVAエンベロープタイム1
+            public byte TVAEnvLvl2;         //TVAエンベロープレベル2
+            public byte TVAEnvTime2;        //TVAエンベロープタイム2
+            public byte TVAEnvLvl3;         //TVAエンベロープレベル3
+            public byte TVAEnvTime3;        //TVAエンベロープタイム3
+            public byte TVAEnvTime4;        //TVAエンベロープタイム4
+        }
+
+        //パラメーター構造体
         private struct StudioSetPara
         {
             public string StudioSetName;        //スタジオセット名
@@ -402,6 +779,85 @@ namespace Integra_7Editor
         }
 
         //パラメーター構造体
+        private struct MFX_MFXCtrl
+        {
+            public bool Sw;
+            public byte Type;               //タイプ
+            public byte ChorusSendLvl;      //コーラスセンドレベル
+            public byte ReverbSendLvl;      //リバーブセンドレベル
+            /// <summary>
+            /// The 27 Para fields are short, like those in ReverbPara, so they can hold values
+            /// above 255.
+            /// </summary>
+            public short Para01;
+            public short Para02;
+            public short Para03;
+            public short Para04;
+            public short Para05;
+            public short Para06;
+            public short Para07;
+            public short Para08;
+            public short Para09;
+            public short Para10;
+            public short Para11;
+            public short Para12;
+            public short Para13;
+            public short Para14;
+            public short Para15;
+            public short Para16;
+            public short Para17;
+            public short Para18;
+            public short Para19;
+            public short Para20;
+            public short Para21;
+            public short Para22;
+            public short Para23;
+            public short Para24;
+            public short Para25;
+            public short Para26;
+            public short Para27;
+            public byte CtrlSource1;        //コントロールソース1
+            public byte CtrlDest1;          //コントロールデスティネーション1
+            public byte CtrlSens1;          //コントロールセンス1
+            public byte CtrlSource2;        //コントロールソース2
+            public byte CtrlDest2;          //コントロールデスティネーション2
+            public byte CtrlSens2;          //コントロールセンス2
+            public byte CtrlSource3;        //コントロールソース3
+            public byte CtrlDest3;          //コントロールデスティネーション3
+            public byte CtrlSens3;          //コントロールセンス3
+            public byte CtrlSource4;        //コントロールソース4
+            public byte CtrlDest4;          //コントロールデスティネーション4
+            public byte CtrlSens4;          //コントロールセンス4
+        }
+
+        //パラメーター構造体
+        private struct ChorusPara
+        {
+            public bool Sw;
+            public byte Type;               //タイプ
+            public byte Lvl;                //レベル
+            public byte OutputAssign;       //アウトプットアサイン
+            public byte OutputSelect;       //アウトプットセレクト
+            /// <summary>
+            /// The 14 Para fields are short, like those in ReverbPara.
+            /// </summary>
+            public short Para01;
+            public short Para02;
+            public short Para03;
+            public short Para04;
+            public short Para05;
+            public short Para06;
+            public short Para07;
+            public short Para08;
+            public short Para09;
+            public short Para10;
+            public short Para11;
+            public short Para12;
+            public short Para13;
+            public short Para14;
+        }
+
+        //パラメーター構造体
         private struct ReverbPara
         {
             public bool Sw;
@@ -420,6 +876,73 @@ namespace Integra_7Editor
             public short Para06;
             public short Para07;
             public short Para08;
+        }
+
+        //パラメーター構造体
+        private struct CompEQ
+        {
+            public bool Comp_Sw;            //コンプSw
+            public byte AttackTime;         //アタックタイム
+            public byte Release;            //リリースタイム
+            public byte Threshold;          //スレッショルド
+            public byte Ratio;              //レシオ
+            public byte OutputGain;         //アウトプットゲイン
+            public bool EQ_Sw;              //EQ Sw
+            public byte LowFreq;            //ローフリケンシー
+            public byte LowGain;            //ローゲイン
+            public byte MidFreq;            //ミッドフリケンシー
+            public byte MidGain;            //ミッドゲイン
+            public byte MidQ;               //ミッドQ
+            public byte HighFreq;           //ハイフリケンシー
+            public byte HighGain;           //ハイゲイン
+        }
+
+        //パラメーター構造体
+        private struct CompEQOutput
+        {
+            public bool CompEQSw;           //コンプ・EQ Sw
+            public byte CompEQ1OutputAssign; //コンプ・EQ1 アウトプットアサイン
+            public byte CompEQ2OutputAssign; //コンプ・EQ2 アウトプットアサイン
+            public byte CompEQ3OutputAssign; //コンプ・EQ3 アウトプットアサイン
+            public byte CompEQ4OutputAssign; //コンプ・EQ4 アウトプットアサイン
+            public byte CompEQ5OutputAssign; //コンプ・EQ5 アウトプットアサイン
+            public byte CompEQ6OutputAssign; //コンプ・EQ6 アウトプットアサイン
+        }
+
+        //パラメーター構造体
+        private struct MasterEQPara
+        {
+            public bool MasterEQSw;         //マスターEQ Sw
+            public byte EQ_LowFreq;         //ローフリケンシー
+            public byte EQ_LowGain;         //ローゲイン
+            public byte EQ_MidFreq;         //ミッドフリケンシー
+            public byte EQ_MidGain;         //ミッドゲイン
+            public byte EQ_MidQ;            //ミッドQ
+            public byte EQ_HighFreq;        //ハイフリケンシー
+            public byte EQ_HighGain;        //ハイゲイン
+        }
+
+        //パラメーター構造体
+        private struct MS_Common
+        {
+            public bool MS_Sw;              //モーショナルサラウンドSw
+            public byte RoomType;           //ルームタイプ
+            public byte RoomSize;           //ルームサイズ
+            public byte Depth;              //デプス
+            public byte AmbienceLvl;        //アンビエンスレベル
+            public byte AmbienceTime;       //アンビエンスタイム
+            public byte AmbienceDensity;    //アンビエンスデンシティ
+            public byte AmbienceHFDamp;     //アンビエンスHFダンプ
+            public byte ExtPartCtrlCh;      //外部パートコントロールチャンネル
+        }
+
+        //パラメーター構造体
+        private struct MS_PartPara
+        {
+            public byte PartL_R;            //パート左右位置
+            public byte PartF_B;            //パート前後位置
+            public byte PartWidth;          //パート幅
+            public byte PartAmbienceSendLvl; //パートアンビエンスセンドレベル
         }
 
         //パラメーター構造体

@@ -7,6 +7,11 @@ namespace Integra_7Editor
     public partial class MainWindow
     {
         /// <summary>
+        /// Partial (oscillator) index of a SuperNATURAL synth tone, as used in the Sav_SNS_ arrays.
+        /// </summary>
+        private enum SNS_OSC_NUM { OSC_1, OSC_2, OSC_3 }
+
+        /// <summary>
         /// Each switch is a pair of radio buttons and only Checked is handled. Checking the other
         /// button of the pair fires that button's own handler, which writes the opposite value.
         /// </summary>

@@ -6,22 +6,16 @@ using System.Windows.Controls;
 
 namespace Integra_7Editor {
     public partial class MainWindow : global::System.Windows.Window, global::System.IDisposable, global::System.Windows.Markup.IComponentConnector {
-        internal global::System.Windows.Controls.TabControl VoiceEditorTabCtrl;
-        internal global::System.Windows.Controls.TabControl PartView_TabCtrl;
-        internal global::System.Windows.Controls.TabControl SNS_TabCtrl;
-        internal global::System.Windows.Controls.TabControl PCMS_TabCtrl;
-        internal global::System.Windows.Controls.ComboBox PCMD_PartialComboBox;
-        internal global::System.Windows.Controls.TabControl PCMD_TabCtrl;
-        internal global::System.Windows.Controls.TextBlock MFX_DrumCompEQ1TextBlock;
-        internal global::System.Windows.Controls.TextBlock MFX_DrumCompEQ2TextBlock;
-        internal global::System.Windows.Controls.GroupBox CompEQGroupBox;
-        internal global::System.Windows.Controls.RadioButton CompEQ1RadioBtn;
-        internal global::System.Windows.Controls.RadioButton CompEQ2RadioBtn;
-        internal global::System.Windows.Controls.RadioButton CompEQ3RadioBtn;
-        internal global::System.Windows.Controls.RadioButton CompEQ4RadioBtn;
-        internal global::System.Windows.Controls.RadioButton CompEQ5RadioBtn;
-        internal global::System.Windows.Controls.RadioButton CompEQ6RadioBtn;
-        internal global::System.Windows.Controls.TabControl MS_TabCtrl;
+
+        /// <summary>
+        /// True while ParaDataSet fills the controls, so their change handlers do not treat the
+        /// values as edits.
+        /// </summary>
+        private static bool ParaDataSetFlag = false;
+        /// <summary>
+        /// Normally true; held false while partial data is written into the controls.
+        /// </summary>
+        private static bool PartialSelectFlag = true;
 
         /// <summary>
         /// Fills the controls of the visible editor page from the saved studio set, part and tone
