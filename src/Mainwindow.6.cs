@@ -313,5 +313,15 @@ namespace Integra_7Editor {
             // selection handler does not act on the value set here.
             PartialSelectFlag = true;
         }
+
+        /// <summary>
+        /// Fills the page or sub-page that comes into view, since ParaDataSet fills only the
+        /// visible one. Selection changes of the lists inside the pages bubble up here too and are
+        /// passed over, as are those raised before the window is loaded or while a fill runs.
+        /// </summary>
+        private void VoiceEditorTabCtrl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (IsLoaded && !ParaDataSetFlag && e.OriginalSource is TabControl) ParaDataSet();
+        }
     }
 }

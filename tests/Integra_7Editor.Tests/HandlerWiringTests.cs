@@ -18,16 +18,17 @@ namespace Integra_7Editor.Tests
     /// </summary>
     public class HandlerWiringTests
     {
-        static readonly string ExePath = FindExe();
+        internal static readonly string SrcDir = FindSrc();
+        internal static readonly string ExePath = Directory.GetFiles(Path.Combine(SrcDir, "bin"), "Integra_7Editor.exe", SearchOption.AllDirectories)
+            .OrderByDescending(File.GetLastWriteTimeUtc).First();
 
-        static string FindExe()
+        static string FindSrc()
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "src", "Integra_7Editor.csproj")))
                 dir = dir.Parent;
             Assert.NotNull(dir);
-            return Directory.GetFiles(Path.Combine(dir.FullName, "src", "bin"), "Integra_7Editor.exe", SearchOption.AllDirectories)
-                .OrderByDescending(File.GetLastWriteTimeUtc).First();
+            return Path.Combine(dir.FullName, "src");
         }
 
         [Theory]
