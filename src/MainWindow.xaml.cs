@@ -261,10 +261,10 @@ namespace Integra_7Editor {
 		/// Copy，Paste，Undo のコマンド（Ctrl+C, Ctrl+V, Ctrl+Shift+C, Ctrl+Shift+V, Ctrl+Z）
 		/// </summary>
 		internal static RoutedCommand CtrlC_RoutedCommand      = new RoutedCommand("CtrlC", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.C, ModifierKeys.Control) });
-		internal static RoutedCommand CtrlV_RoutedCommand      = new RoutedCommand("CtrlV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control) });
-		internal static RoutedCommand CtrlShiftC_RoutedCommand = new RoutedCommand("CtrlShiftC", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.C, ModifierKeys.Control | ModifierKeys.Shift) });
-		internal static RoutedCommand CtrlShiftV_RoutedCommand = new RoutedCommand("CtrlShiftV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control | ModifierKeys.Shift) });
-		internal static RoutedCommand CtrlZ_RoutedCommand      = new RoutedCommand("CtrlZ", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.Z, ModifierKeys.Control) });
+		public static RoutedCommand CtrlV_RoutedCommand        = new RoutedCommand("CtrlV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control) });
+		public static RoutedCommand CtrlShiftC_RoutedCommand   = new RoutedCommand("CtrlShiftC", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.C, ModifierKeys.Control | ModifierKeys.Shift) });
+		public static RoutedCommand CtrlShiftV_RoutedCommand   = new RoutedCommand("CtrlShiftV", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.V, ModifierKeys.Control | ModifierKeys.Shift) });
+		public static RoutedCommand CtrlZ_RoutedCommand        = new RoutedCommand("CtrlZ", typeof(MainWindow), new InputGestureCollection { new KeyGesture(Key.Z, ModifierKeys.Control) });
 
 		/// <summary>
 		/// Copy，Paste，Undo
