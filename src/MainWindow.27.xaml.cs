@@ -200,7 +200,7 @@ namespace Integra_7Editor
                         }
 
                         ParaDataSet();
-                        VSlotLoad();
+                        if (MIDIOutOpenFlag && MIDIInOpenFlag) VSlotLoad();
 
                         if (MIDIOutOpenFlag == true)
                         {
@@ -494,7 +494,7 @@ namespace Integra_7Editor
 
                         // Only a version 0x82 file changes the slots, so VSlotLoad is needed only
                         // then.
-                        VSlotLoad();
+                        if (MIDIOutOpenFlag && MIDIInOpenFlag) VSlotLoad();
                     }
 
                     ParaDataSet();
