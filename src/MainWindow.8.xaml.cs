@@ -133,8 +133,17 @@ namespace Integra_7Editor
                 if (tmp == 0) Sav_PartPara[PartNum].LevelCh_VoiceReserve = 0;
                 else if (Sav_PartPara[PartNum].LevelCh_VoiceReserve >= tmp) Sav_PartPara[PartNum].LevelCh_VoiceReserve = (byte)tmp;
 
-                // The value is set before the maximum is lowered. It is already no greater than
-                // tmp, so the scroll bar does not have to coerce it.
+                // SetFlag is raised only while the maximum changes, so handlers that test it can
+                // tell the change came from loading and not from the user.
+                SetFlag = true;
+                // The scroll bar's upper limit follows the free voices, so the user cannot drag
+                // past the shared pool.
+                Part_LevelCh_VoiceReserveScrollBar.Maximum = tmp;
+                SetFlag = false;
+
+                // The value is set after the maximum has become this part's limit. It is already
+                // no greater than tmp, so the scroll bar does not coerce it to the previous part's
+                // limit, and the handler stores the value unchanged.
                 Part_LevelCh_VoiceReserveScrollBar.Value = Sav_PartPara[PartNum].LevelCh_VoiceReserve;
                 // 64 can only show when every other part reserves 0 and this part holds the whole
                 // pool. It is shown as FULL rather than as a number.
@@ -146,14 +155,6 @@ namespace Integra_7Editor
                 {
                     Part_LevelCh_VoiceReserveTextBlock.Text = Sav_PartPara[PartNum].LevelCh_VoiceReserve.ToString();
                 }
-
-                // SetFlag is raised only while the maximum changes, so handlers that test it can
-                // tell the change came from loading and not from the user.
-                SetFlag = true;
-                // The scroll bar's upper limit follows the free voices, so the user cannot drag
-                // past the shared pool.
-                Part_LevelCh_VoiceReserveScrollBar.Maximum = tmp;
-                SetFlag = false;
 
                 // EQ, key and velocity ranges, pitch and offsets are copied one to one. Nothing
                 // here checks that the lower range sits below the upper one.
@@ -200,6 +201,9 @@ namespace Integra_7Editor
                 // any other type the tune boxes keep the values of the part shown before.
                 if (Part_Scale_TypeComboBox.SelectedIndex == 0)
                 {
+                    // SetFlag is held true while the boxes change, as in KeyScaleDataSet, so their
+                    // handlers do not store the boxes not yet loaded into this part.
+                    SetFlag = true;
                     Part_Scale_TuneCComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneC;
                     Part_Scale_TuneCSharpComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneCSharp;
                     Part_Scale_TuneDComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneD;
@@ -212,6 +216,7 @@ namespace Integra_7Editor
                     Part_Scale_TuneAComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneA;
                     Part_Scale_TuneBFlatComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneBFlat;
                     Part_Scale_TuneBComboBox.SelectedIndex = (int)Sav_PartPara[PartNum].Scale_TuneB;
+                    SetFlag = false;
                 }
 
                 // Each receive switch maps straight to one check box, true for checked.

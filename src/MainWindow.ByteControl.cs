@@ -465,6 +465,9 @@ public partial class MainWindow
         Sav_ChorusPara.Para12 = 0x00;
         Sav_ChorusPara.Para13 = 0x00;
         Sav_ChorusPara.Para14 = 0x00;
+
+        // These are the defaults of chorus type 1, the entry TempChorusInit loads for that type.
+        InitChorus[1] = Sav_ChorusPara;
     }
 
     /// <summary>
@@ -485,6 +488,9 @@ public partial class MainWindow
         Sav_ReverbPara.Para06 = 0x32;
         Sav_ReverbPara.Para07 = 0x7F;
         Sav_ReverbPara.Para08 = 0x40;
+
+        // These are the defaults of reverb type 1, the entry TempReverbInit loads for that type.
+        InitReverb[1] = Sav_ReverbPara;
     }
 
     /// <summary>
