@@ -857,5 +857,243 @@ MotionalSurroundImageRendering();
 PartSelect();
 PartDataSynchronize();
 }
+// Part15 チェック
+private void Part15_RadioBtn_Checked(object sender, RoutedEventArgs e)
+{
+Part_SoloSwCheckBox.IsEnabled = true;
+ToneWriteBtn.IsEnabled = true;
+Sav_StudioSetPara.SelectedPart = 14;
+if (Part_SoloSwCheckBox.IsChecked == true)
+{
+SendMIDIData("PartSolo", 15, 0);
+}
+ToneTypeSetFlag = true;
+if (ToneTypeComboBox.IsEnabled == false)
+{
+ToneTypeComboBox.IsEnabled = true;
+}
+ToneTypeComboBox.SelectedIndex = (int)Sav_PartPara[(int)Sav_StudioSetPara.SelectedPart].Tone_Type;
+ToneTypeSetFlag = false;
+MS_PartSelect15.IsChecked = true;
+if (VoiceEditorTabCtrl.SelectedIndex == 8)
+{
+MotionalSurroundImageRendering();
+}
+PartSelect();
+PartDataSynchronize();
+}
+// Part16 チェック
+private void Part16_RadioBtn_Checked(object sender, RoutedEventArgs e)
+{
+Part_SoloSwCheckBox.IsEnabled = true;
+ToneWriteBtn.IsEnabled = true;
+Sav_StudioSetPara.SelectedPart = 15;
+if (Part_SoloSwCheckBox.IsChecked == true)
+{
+SendMIDIData("PartSolo", 16, 0);
+}
+ToneTypeSetFlag = true;
+if (ToneTypeComboBox.IsEnabled == false)
+{
+ToneTypeComboBox.IsEnabled = true;
+}
+ToneTypeComboBox.SelectedIndex = (int)Sav_PartPara[(int)Sav_StudioSetPara.SelectedPart].Tone_Type;
+ToneTypeSetFlag = false;
+MS_PartSelect16.IsChecked = true;
+if (VoiceEditorTabCtrl.SelectedIndex == 8)
+{
+MotionalSurroundImageRendering();
+}
+PartSelect();
+PartDataSynchronize();
+}
+// イベント ( Soloチェックボックス)
+// Solo follows the selected part: the 1-based part number is stored and sent, and 0 turns it off.
+private void Part_SoloSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+// While ParaDataSet ticks the box for a loaded set, the loaded solo part is kept as it is.
+if (ParaDataSetFlag == false)
+{
+Sav_StudioSetPara.PartSolo = (byte)(Sav_StudioSetPara.SelectedPart + 1);
+SendMIDIData("PartSolo", Sav_StudioSetPara.PartSolo, 0);
+}
+}
+private void Part_SoloSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartSolo = 0;
+SendMIDIData("PartSolo", 0, 0);
+}
+// イベント ( Muteチェックボックス)
+// Parts 1 to 16 are sent as 0 to 15, and EX as 16.
+private void Part01_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute01 = true;
+SendMIDIData("PartMute", 1, 0);
+}
+private void Part01_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute01 = false;
+SendMIDIData("PartMute", 0, 0);
+}
+private void Part02_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute02 = true;
+SendMIDIData("PartMute", 1, 1);
+}
+private void Part02_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute02 = false;
+SendMIDIData("PartMute", 0, 1);
+}
+private void Part03_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute03 = true;
+SendMIDIData("PartMute", 1, 2);
+}
+private void Part03_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute03 = false;
+SendMIDIData("PartMute", 0, 2);
+}
+private void Part04_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute04 = true;
+SendMIDIData("PartMute", 1, 3);
+}
+private void Part04_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute04 = false;
+SendMIDIData("PartMute", 0, 3);
+}
+private void Part05_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute05 = true;
+SendMIDIData("PartMute", 1, 4);
+}
+private void Part05_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute05 = false;
+SendMIDIData("PartMute", 0, 4);
+}
+private void Part06_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute06 = true;
+SendMIDIData("PartMute", 1, 5);
+}
+private void Part06_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute06 = false;
+SendMIDIData("PartMute", 0, 5);
+}
+private void Part07_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute07 = true;
+SendMIDIData("PartMute", 1, 6);
+}
+private void Part07_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute07 = false;
+SendMIDIData("PartMute", 0, 6);
+}
+private void Part08_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute08 = true;
+SendMIDIData("PartMute", 1, 7);
+}
+private void Part08_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute08 = false;
+SendMIDIData("PartMute", 0, 7);
+}
+private void Part09_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute09 = true;
+SendMIDIData("PartMute", 1, 8);
+}
+private void Part09_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute09 = false;
+SendMIDIData("PartMute", 0, 8);
+}
+private void Part10_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute10 = true;
+SendMIDIData("PartMute", 1, 9);
+}
+private void Part10_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute10 = false;
+SendMIDIData("PartMute", 0, 9);
+}
+private void Part11_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute11 = true;
+SendMIDIData("PartMute", 1, 10);
+}
+private void Part11_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute11 = false;
+SendMIDIData("PartMute", 0, 10);
+}
+private void Part12_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute12 = true;
+SendMIDIData("PartMute", 1, 11);
+}
+private void Part12_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute12 = false;
+SendMIDIData("PartMute", 0, 11);
+}
+private void Part13_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute13 = true;
+SendMIDIData("PartMute", 1, 12);
+}
+private void Part13_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute13 = false;
+SendMIDIData("PartMute", 0, 12);
+}
+private void Part14_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute14 = true;
+SendMIDIData("PartMute", 1, 13);
+}
+private void Part14_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute14 = false;
+SendMIDIData("PartMute", 0, 13);
+}
+private void Part15_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute15 = true;
+SendMIDIData("PartMute", 1, 14);
+}
+private void Part15_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute15 = false;
+SendMIDIData("PartMute", 0, 14);
+}
+private void Part16_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute16 = true;
+SendMIDIData("PartMute", 1, 15);
+}
+private void Part16_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMute16 = false;
+SendMIDIData("PartMute", 0, 15);
+}
+private void PartEX_MuteSwCheckBox_Checked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMuteEX = true;
+SendMIDIData("PartMute", 1, 16);
+}
+private void PartEX_MuteSwCheckBox_Unchecked(object sender, RoutedEventArgs e)
+{
+Sav_StudioSetPara.PartMuteEX = false;
+SendMIDIData("PartMute", 0, 16);
+}
 }
 }
