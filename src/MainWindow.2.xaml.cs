@@ -11,8 +11,8 @@ namespace Integra_7Editor
         #region Edit Undo
         /// <summary>
         /// Restores every saved setting from the Undo_ copies, shows the restored tone for
-        /// UndoPart, then sends that part to the device. UndoPart must be 0 to 15; outside that the
-        /// switch updates no part view, and Undo_PartPara[UndoPart] must still exist.
+        /// UndoPart, then sends that part to the device. UndoPart is 0 to 15, or 99 after an
+        /// Initialize, which restores and sends everything but sets no part's tone boxes.
         /// </summary>
         private void Undo(int UndoPart)
         {
@@ -24,9 +24,13 @@ namespace Integra_7Editor
             VoiceEditorTabCtrl.SelectedIndex = 1;
             // These three are set in order type, bank, tone, because each selection changes what
             // the next list holds; setting them in another order can land on the wrong entry.
-            Part_Tone_TypeComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Type;
-            Part_Tone_BankComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Bank;
-            Part_Tone_ToneComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Tone;
+            // Only a real part has tone boxes to set; Undo_PartPara has no entry 99.
+            if (UndoPart < 16)
+            {
+                Part_Tone_TypeComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Type;
+                Part_Tone_BankComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Bank;
+                Part_Tone_ToneComboBox.SelectedIndex = (int)Undo_PartPara[UndoPart].Tone_Tone;
+            }
             // Goes back to the first tab so the part view boxes below are set on the tab that
             // shows them.
             VoiceEditorTabCtrl.SelectedIndex = 0;

@@ -287,7 +287,11 @@ namespace Integra_7Editor
                     // Tab 1 is selected while its combo item is replaced, then tab 0 while the
                     // part view combos are updated. Tab 1 is selected again at the end.
                     VoiceEditorTabCtrl.SelectedIndex = 1;
+                    // Replacing the selected item deselects it; SetFlag keeps the tone handler from
+                    // storing -1 and sending it as a program change.
+                    SetFlag = true;
                     Part_Tone_ToneComboBox.Items[WriteToneNum] = UserToneTable[(WriteToneType + 1)][WriteToneNum];
+                    SetFlag = false;
                     VoiceEditorTabCtrl.SelectedIndex = 0;
                     // Every combo change below happens while SetFlag is true. It is cleared only
                     // after all sixteen parts are done.

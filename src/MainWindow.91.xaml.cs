@@ -437,11 +437,13 @@ namespace Integra_7Editor
             // null as no export.
             if (sfd.ShowDialog() == true)
             {
-                SaveFileName = sfd.FileName;
+                // Kept apart from SaveFileName, the setup file's name, so a later Save does not
+                // write the setup over this list.
+                string _fileName = sfd.FileName;
                 Encoding _enc = Encoding.GetEncoding("utf-8");
                 // The second argument false overwrites any existing file instead of appending to
                 // it. An exception thrown before Close leaves the writer open.
-                StreamWriter sw = new StreamWriter(SaveFileName, false, _enc);
+                StreamWriter sw = new StreamWriter(_fileName, false, _enc);
 
                 //Header
                 sw.WriteLine("-----------------------");

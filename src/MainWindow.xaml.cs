@@ -362,10 +362,12 @@ namespace Integra_7Editor {
 				// This flag stays true for the whole sequence of setters below and is cleared once
 				// they finish. Every exit from this block must reset it.
 				BulkDataSendFlag = true;
-				if (VoiceEditorTabCtrl.SelectedIndex == 4) {
+				// Each page pastes only a note copied on that same page, so a copy from the other
+				// kind of kit is not written here.
+				if (VoiceEditorTabCtrl.SelectedIndex == 4 && SND_PasteEnable) {
 					SND_InstDataSet(Sav_StudioSetPara.SelectedPart, SND_CopyPartial);
 				}
-				else if (VoiceEditorTabCtrl.SelectedIndex == 6) {
+				else if (VoiceEditorTabCtrl.SelectedIndex == 6 && PCMD_PasteEnable) {
 					// The user's current sub-tab is saved here and restored at the end. Each group
 					// of values below is written while its own sub-tab (0 common/output, 1 wave, 2
 					// pitch/TVF/TVA) is selected.

@@ -318,10 +318,14 @@ namespace Integra_7Editor {
         /// Fills the page or sub-page that comes into view, since ParaDataSet fills only the
         /// visible one. Selection changes of the lists inside the pages bubble up here too and are
         /// passed over, as are those raised before the window is loaded or while a fill runs.
+        /// Also passed over while the dump worker runs or while code has turned sending off:
+        /// the fill holds MIDISendFlag off and then turns it on, which would drop the worker's
+        /// messages or send the caller's combo changes. bw_RunWorkerCompleted fills the page
+        /// when the worker ends.
         /// </summary>
         private void VoiceEditorTabCtrl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (IsLoaded && !ParaDataSetFlag && e.OriginalSource is TabControl) ParaDataSet();
+            if (IsLoaded && !ParaDataSetFlag && MIDISendFlag && !DumpWorker.IsBusy && e.OriginalSource is TabControl) ParaDataSet();
         }
     }
 }
