@@ -30,13 +30,13 @@ namespace Integra_7Editor
             SysexType4[7] = 24;
             SysexType4[8] = 0;
             SysexType4[9] = 6;
-            // The four-byte form splits Data into 4-bit nibbles, high nibble first, and adds 8 to
-            // the top nibble. For example, Data 20000 gives 4+8=12, then 14, 2 and 0, because
-            // 20000 = 4*4096 + 14*256 + 2*16 + 0.
-            SysexType4[11] = (byte)(8 + Data / 4096);
-            SysexType4[12] = (byte)(Data / 256 & 15);
-            SysexType4[13] = (byte)(Data / 16 & 15);
-            SysexType4[14] = (byte)(Data % 16);
+            // The four-byte form splits Data + 32768 into 4-bit nibbles, high nibble first. For
+            // example, Data 20000 gives 4+8=12, then 14, 2 and 0, because 20000 = 4*4096 +
+            // 14*256 + 2*16 + 0, and Data -1 gives 7, 15, 15 and 15.
+            SysexType4[11] = (byte)((Data + 32768) / 4096);
+            SysexType4[12] = (byte)((Data + 32768) / 256 & 15);
+            SysexType4[13] = (byte)((Data + 32768) / 16 & 15);
+            SysexType4[14] = (byte)((Data + 32768) % 16);
             switch (Para)
             {
                 // The switch uses a different address from the other common reverb entries: byte 9

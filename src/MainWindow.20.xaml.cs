@@ -156,7 +156,7 @@ namespace Integra_7Editor
 						Sav_SystemPara.SYS_51chSubWooferSw = false;
 					}
 
-					if (Rec_SystemCommon[HighBytePosition + 44] == 1)
+					if (Rec_SystemCommon[HighBytePosition + 45] == 1)
 					{
 						Sav_SystemPara.SYS_2chOutMode = true;
 					}

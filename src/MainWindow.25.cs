@@ -821,19 +821,21 @@ namespace Integra_7Editor
                                         SMFData[ch][SMFData_Pos + 364 + i] = Rec_SNS_Partial2_Chercksum[i];
                                     }
 
-                                    byte[] Rec_SNS_MISC_Chercksum = new byte[63];
+                                    // The 0x25 bytes requested (11 to 47), then the checksum and F7 at 48 and 49.
+                                    byte[] Rec_SNS_MISC_Chercksum = new byte[50];
 
-                                    for (int i = 0; i < 63; i++)
+                                    for (int i = 0; i < 48; i++)
                                     {
                                         Rec_SNS_MISC_Chercksum[i] = Rec_SNS_MISC[ch - 1, i];
                                     }
+                                    Rec_SNS_MISC_Chercksum[49] = 0xf7;
 
                                     Rec_SNS_MISC_Chercksum = CheckSamCalc(Rec_SNS_MISC_Chercksum);
 
                                     SMFData[ch][SMFData_Pos + 438] = 0x0c;
                                     SMFData[ch][SMFData_Pos + 439] = 0xf0;
-                                    SMFData[ch][SMFData_Pos + 440] = 0x3e;
-                                    for (int i = 1; i < 63; i++)
+                                    SMFData[ch][SMFData_Pos + 440] = 0x31;
+                                    for (int i = 1; i < 50; i++)
                                     {
                                         SMFData[ch][SMFData_Pos + 440 + i] = Rec_SNS_MISC_Chercksum[i];
                                     }
@@ -849,24 +851,24 @@ namespace Integra_7Editor
 
                                     Rec_MFX_Chercksum = CheckSamCalc(Rec_MFX_Chercksum);
 
-                                    SMFData[ch][SMFData_Pos + 503] = 0x0c;
-                                    SMFData[ch][SMFData_Pos + 504] = 0xf0;
+                                    SMFData[ch][SMFData_Pos + 490] = 0x0c;
+                                    SMFData[ch][SMFData_Pos + 491] = 0xf0;
                                     // 0x81 0x1d = 157, which is the same MFX size as in the SNA
-                                    // branch. Here the event starts at 503 = 440 + 1 + 62.
-                                    SMFData[ch][SMFData_Pos + 505] = 0x81;
-                                    SMFData[ch][SMFData_Pos + 506] = 0x1d;
+                                    // branch. Here the event starts at 490 = 440 + 1 + 49.
+                                    SMFData[ch][SMFData_Pos + 492] = 0x81;
+                                    SMFData[ch][SMFData_Pos + 493] = 0x1d;
 
                                     for (int i = 1; i < 158; i++)
                                     {
-                                        SMFData[ch][SMFData_Pos + 506 + i] = Rec_MFX_Chercksum[i];
+                                        SMFData[ch][SMFData_Pos + 493 + i] = Rec_MFX_Chercksum[i];
                                     }
 
-                                    SMFData[ch][SMFData_Pos + 664] = 0x00;
-                                    SMFData[ch][SMFData_Pos + 665] = 0xff;
-                                    SMFData[ch][SMFData_Pos + 666] = 0x2f;
-                                    SMFData[ch][SMFData_Pos + 667] = 0x00;
+                                    SMFData[ch][SMFData_Pos + 651] = 0x00;
+                                    SMFData[ch][SMFData_Pos + 652] = 0xff;
+                                    SMFData[ch][SMFData_Pos + 653] = 0x2f;
+                                    SMFData[ch][SMFData_Pos + 654] = 0x00;
 
-                                    SMF_DataLength[ch] = SMFData_Pos + 668;
+                                    SMF_DataLength[ch] = SMFData_Pos + 655;
 
                                     SMFData[ch][4] = 0x00;
                                     SMFData[ch][5] = 0x00;

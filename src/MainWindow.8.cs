@@ -186,9 +186,11 @@ namespace Integra_7Editor
                         Rec_SNS_MISC[Part, 8] = (byte)(0x1 + 0x20 * (Part - 4 * (Part / 4)));
                         Rec_SNS_MISC[Part, 9] = 0x50;
                         Rec_SNS_MISC[Part, 10] = 0;
-                        var Rec_SNS_MISC_1 = new byte[63];
-                        for (Int32 i = 0; i <= 62; i++)
+                        // The 0x25 bytes requested (11 to 47), then the checksum and F7 at 48 and 49.
+                        var Rec_SNS_MISC_1 = new byte[50];
+                        for (Int32 i = 0; i <= 47; i++)
                             Rec_SNS_MISC_1[i] = Rec_SNS_MISC[Part, i];
+                        Rec_SNS_MISC_1[49] = 0xF7;
                         SendLongMessage(Rec_SNS_MISC_1);
                         break;
                     }

@@ -75,13 +75,16 @@ namespace Integra_7Editor
             SN_ToneCategoryTable = Enumerable.Range(0, 34).Select(n => (byte)n).ToArray();
 
             // One row per SYS_MasterTuneComboBox step (415.3 to 466.2 Hz in 0.1 Hz, 510 steps),
-            // the step number split into three nibbles.
+            // the device's master tune value for the step's pitch split into three nibbles: 24 to
+            // 2024 for -100.0 to +100.0 cents in 0.1 cent, 1024 at 440.0 Hz (step 247). 466.2 Hz
+            // is +100.0 cents (466.16 Hz) to 0.1 Hz, so its 2025 is held at 2024.
             SYS_MasterTuneTable = new byte[510, 3];
             for (int i = 0; i < 510; i++)
             {
-                SYS_MasterTuneTable[i, 0] = (byte)(i / 256);
-                SYS_MasterTuneTable[i, 1] = (byte)(i / 16 & 15);
-                SYS_MasterTuneTable[i, 2] = (byte)(i % 16);
+                int Tune = System.Math.Min(2024, (int)System.Math.Round(1024 + 12000 * System.Math.Log((4153 + i) / 4400.0, 2)));
+                SYS_MasterTuneTable[i, 0] = (byte)(Tune / 256);
+                SYS_MasterTuneTable[i, 1] = (byte)(Tune / 16 & 15);
+                SYS_MasterTuneTable[i, 2] = (byte)(Tune % 16);
             }
 
             // GM2 tones: column 0 the LSB, column 1 the one-based program. MIDItoTone scans up to

@@ -149,15 +149,14 @@ namespace Integra_7Editor
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 28] = 0;    // SYS 5.1ch SubWooferSw
                     }
-                    // This writes to the same index, +16+28, as the sub-woofer switch above, so
-                    // whichever of the two runs last decides the value of that byte.
+                    // The byte after the sub-woofer switch, +16+29 (0x2D, as the single send).
                     if (Sav_SystemPara.SYS_2chOutMode)
                     {
-                        Rec_SystemCommon[SysExDataStart + 16 + 28] = 1;    // SYS 2ch Out Mode
+                        Rec_SystemCommon[SysExDataStart + 16 + 29] = 1;    // SYS 2ch Out Mode
                     }
                     else
                     {
-                        Rec_SystemCommon[SysExDataStart + 16 + 28] = 0;    // SYS 2ch Out Mode
+                        Rec_SystemCommon[SysExDataStart + 16 + 29] = 0;    // SYS 2ch Out Mode
                     }
                     break;
 
@@ -267,75 +266,78 @@ namespace Integra_7Editor
                     Rec_StudioSetCommonChorus[SysExDataStart + 2] = Sav_ChorusPara.OutputAssign;
                     Rec_StudioSetCommonChorus[SysExDataStart + 3] = Sav_ChorusPara.OutputSelect;
                     // Each effect parameter is spread over four bytes as 4-bit nibbles, high
-                    // nibble first. The top nibble has 8 added, which makes 0 sit at 0x8000. For
-                    // example, Para01 = 0 is sent as 8, 0, 0, 0, and Para01 = 5 as 8, 0, 0, 5. A
-                    // negative short would give a top nibble below 8.
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4] = (byte)(Sav_ChorusPara.Para01 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 1] = (byte)((Sav_ChorusPara.Para01 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 2] = (byte)((Sav_ChorusPara.Para01 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 3] = (byte)(Sav_ChorusPara.Para01 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4] = (byte)(Sav_ChorusPara.Para02 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 1] = (byte)((Sav_ChorusPara.Para02 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 2] = (byte)((Sav_ChorusPara.Para02 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 3] = (byte)(Sav_ChorusPara.Para02 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8] = (byte)(Sav_ChorusPara.Para03 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 1] = (byte)((Sav_ChorusPara.Para03 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 2] = (byte)((Sav_ChorusPara.Para03 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 3] = (byte)(Sav_ChorusPara.Para03 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12] = (byte)(Sav_ChorusPara.Para04 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 1] = (byte)((Sav_ChorusPara.Para04 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 2] = (byte)((Sav_ChorusPara.Para04 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 3] = (byte)(Sav_ChorusPara.Para04 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)(Sav_ChorusPara.Para05 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)((Sav_ChorusPara.Para05 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)((Sav_ChorusPara.Para05 / 0x10) & 0x0F);
-                    // For chorus type 1 with Para04 = 0, the lowest nibble of Para05 is sent one
-                    // higher. Here Para04 is the switch that the filter comment mentions as off. A
-                    // low nibble of 15 would carry into the next position.
+                    // nibble first, of the value plus 0x8000, so that 0 sits at 0x8000. For
+                    // example, Para01 = 0 is sent as 8, 0, 0, 0, Para01 = 5 as 8, 0, 0, 5, and
+                    // Para01 = -1 as 7, 15, 15, 15.
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4] = (byte)((Sav_ChorusPara.Para01 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 1] = (byte)(((Sav_ChorusPara.Para01 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 2] = (byte)(((Sav_ChorusPara.Para01 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 3] = (byte)((Sav_ChorusPara.Para01 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4] = (byte)((Sav_ChorusPara.Para02 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 1] = (byte)(((Sav_ChorusPara.Para02 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 2] = (byte)(((Sav_ChorusPara.Para02 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 4 + 3] = (byte)((Sav_ChorusPara.Para02 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8] = (byte)((Sav_ChorusPara.Para03 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 1] = (byte)(((Sav_ChorusPara.Para03 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 2] = (byte)(((Sav_ChorusPara.Para03 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 8 + 3] = (byte)((Sav_ChorusPara.Para03 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12] = (byte)((Sav_ChorusPara.Para04 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 1] = (byte)(((Sav_ChorusPara.Para04 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 2] = (byte)(((Sav_ChorusPara.Para04 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 12 + 3] = (byte)((Sav_ChorusPara.Para04 + 0x8000) % 0x0010);
+                    // For chorus type 1 with Para04 = 0, Para05 is sent one higher (the receive
+                    // stores it one lower). Here Para04 is the switch that the filter comment
+                    // mentions as off. The 1 is added to the value before it is split.
                     if ((Sav_ChorusPara.Type == 1) && (Sav_ChorusPara.Para04 == 0))   // Stereo Flanger ＆ フィルター はOFF時は1少ない値を入れる
                     {
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 % 0x0010) + 1);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)(((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)(((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 + 1 + 0x8000) % 0x0010);
                     }
                     else
                     {
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 % 0x0010));
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)((Sav_ChorusPara.Para05 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)(((Sav_ChorusPara.Para05 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)(((Sav_ChorusPara.Para05 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 + 0x8000) % 0x0010);
                     }
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20] = (byte)(Sav_ChorusPara.Para06 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 1] = (byte)((Sav_ChorusPara.Para06 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 2] = (byte)((Sav_ChorusPara.Para06 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 3] = (byte)(Sav_ChorusPara.Para06 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24] = (byte)(Sav_ChorusPara.Para07 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 1] = (byte)((Sav_ChorusPara.Para07 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 2] = (byte)((Sav_ChorusPara.Para07 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 3] = (byte)(Sav_ChorusPara.Para07 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28] = (byte)(Sav_ChorusPara.Para08 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 1] = (byte)((Sav_ChorusPara.Para08 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 2] = (byte)((Sav_ChorusPara.Para08 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 3] = (byte)(Sav_ChorusPara.Para08 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32] = (byte)(Sav_ChorusPara.Para09 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 1] = (byte)((Sav_ChorusPara.Para09 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 2] = (byte)((Sav_ChorusPara.Para09 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 3] = (byte)(Sav_ChorusPara.Para09 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36] = (byte)(Sav_ChorusPara.Para10 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 1] = (byte)((Sav_ChorusPara.Para10 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 2] = (byte)((Sav_ChorusPara.Para10 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 3] = (byte)(Sav_ChorusPara.Para10 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40] = (byte)(Sav_ChorusPara.Para11 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 1] = (byte)((Sav_ChorusPara.Para11 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 2] = (byte)((Sav_ChorusPara.Para11 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 3] = (byte)(Sav_ChorusPara.Para11 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44] = (byte)(Sav_ChorusPara.Para12 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 1] = (byte)((Sav_ChorusPara.Para12 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 2] = (byte)((Sav_ChorusPara.Para12 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 3] = (byte)(Sav_ChorusPara.Para12 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48] = (byte)(Sav_ChorusPara.Para13 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 1] = (byte)((Sav_ChorusPara.Para13 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 2] = (byte)((Sav_ChorusPara.Para13 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 3] = (byte)(Sav_ChorusPara.Para13 % 0x0010);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52] = (byte)(Sav_ChorusPara.Para14 / 0x1000 + 8);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 1] = (byte)((Sav_ChorusPara.Para14 / 0x100) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 2] = (byte)((Sav_ChorusPara.Para14 / 0x10) & 0x0F);
-                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 3] = (byte)(Sav_ChorusPara.Para14 % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20] = (byte)((Sav_ChorusPara.Para06 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 1] = (byte)(((Sav_ChorusPara.Para06 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 2] = (byte)(((Sav_ChorusPara.Para06 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 3] = (byte)((Sav_ChorusPara.Para06 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24] = (byte)((Sav_ChorusPara.Para07 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 1] = (byte)(((Sav_ChorusPara.Para07 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 2] = (byte)(((Sav_ChorusPara.Para07 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 24 + 3] = (byte)((Sav_ChorusPara.Para07 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28] = (byte)((Sav_ChorusPara.Para08 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 1] = (byte)(((Sav_ChorusPara.Para08 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 2] = (byte)(((Sav_ChorusPara.Para08 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 28 + 3] = (byte)((Sav_ChorusPara.Para08 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32] = (byte)((Sav_ChorusPara.Para09 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 1] = (byte)(((Sav_ChorusPara.Para09 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 2] = (byte)(((Sav_ChorusPara.Para09 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 32 + 3] = (byte)((Sav_ChorusPara.Para09 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36] = (byte)((Sav_ChorusPara.Para10 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 1] = (byte)(((Sav_ChorusPara.Para10 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 2] = (byte)(((Sav_ChorusPara.Para10 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 36 + 3] = (byte)((Sav_ChorusPara.Para10 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40] = (byte)((Sav_ChorusPara.Para11 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 1] = (byte)(((Sav_ChorusPara.Para11 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 2] = (byte)(((Sav_ChorusPara.Para11 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 40 + 3] = (byte)((Sav_ChorusPara.Para11 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44] = (byte)((Sav_ChorusPara.Para12 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 1] = (byte)(((Sav_ChorusPara.Para12 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 2] = (byte)(((Sav_ChorusPara.Para12 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 44 + 3] = (byte)((Sav_ChorusPara.Para12 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48] = (byte)((Sav_ChorusPara.Para13 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 1] = (byte)(((Sav_ChorusPara.Para13 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 2] = (byte)(((Sav_ChorusPara.Para13 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 48 + 3] = (byte)((Sav_ChorusPara.Para13 + 0x8000) % 0x0010);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52] = (byte)((Sav_ChorusPara.Para14 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 1] = (byte)(((Sav_ChorusPara.Para14 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 2] = (byte)(((Sav_ChorusPara.Para14 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 52 + 3] = (byte)((Sav_ChorusPara.Para14 + 0x8000) % 0x0010);
                     break;
 
                 case "StudioSetCommonReverb":
@@ -348,54 +350,54 @@ namespace Integra_7Editor
                     // already held.
                     if (Sav_ReverbPara.Type == 6) // リバーブ・タイプ＝６のEarly Ref （Early Ref以外はParaが８個だが、これはParaが２個しかない）
                     {
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3] = (byte)(Sav_ReverbPara.Para01 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 1] = (byte)((Sav_ReverbPara.Para01 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 2] = (byte)((Sav_ReverbPara.Para01 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 3] = (byte)(Sav_ReverbPara.Para01 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12] = (byte)(Sav_ReverbPara.Para02 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 1] = (byte)((Sav_ReverbPara.Para02 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 2] = (byte)((Sav_ReverbPara.Para02 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 3] = (byte)(Sav_ReverbPara.Para02 % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3] = (byte)((Sav_ReverbPara.Para01 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 1] = (byte)(((Sav_ReverbPara.Para01 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 2] = (byte)(((Sav_ReverbPara.Para01 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 3] = (byte)((Sav_ReverbPara.Para01 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12] = (byte)((Sav_ReverbPara.Para02 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 1] = (byte)(((Sav_ReverbPara.Para02 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 2] = (byte)(((Sav_ReverbPara.Para02 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 3] = (byte)((Sav_ReverbPara.Para02 + 0x8000) % 0x0010);
                     }
                     else
                     {
                         // For every reverb type other than 6, eight parameters fill consecutive
                         // four-byte slots, starting at +3+4 rather than +3. The first slot is
                         // therefore left as it was.
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4] = (byte)(Sav_ReverbPara.Para01 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 1] = (byte)((Sav_ReverbPara.Para01 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 2] = (byte)((Sav_ReverbPara.Para01 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 3] = (byte)(Sav_ReverbPara.Para01 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8] = (byte)(Sav_ReverbPara.Para02 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 1] = (byte)((Sav_ReverbPara.Para02 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 2] = (byte)((Sav_ReverbPara.Para02 / 0x10) & 0x0F);
-                        // Only Para02 has 1 added to its lowest nibble. This happens for every
-                        // type other than 6, and a low nibble of 15 would carry over.
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 3] = (byte)(Sav_ReverbPara.Para02 % 0x0010 + 1);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12] = (byte)(Sav_ReverbPara.Para03 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 1] = (byte)((Sav_ReverbPara.Para03 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 2] = (byte)((Sav_ReverbPara.Para03 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 3] = (byte)(Sav_ReverbPara.Para03 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16] = (byte)(Sav_ReverbPara.Para04 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 1] = (byte)((Sav_ReverbPara.Para04 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 2] = (byte)((Sav_ReverbPara.Para04 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 3] = (byte)(Sav_ReverbPara.Para04 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20] = (byte)(Sav_ReverbPara.Para05 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 1] = (byte)((Sav_ReverbPara.Para05 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 2] = (byte)((Sav_ReverbPara.Para05 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 3] = (byte)(Sav_ReverbPara.Para05 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24] = (byte)(Sav_ReverbPara.Para06 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 1] = (byte)((Sav_ReverbPara.Para06 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 2] = (byte)((Sav_ReverbPara.Para06 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 3] = (byte)(Sav_ReverbPara.Para06 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28] = (byte)(Sav_ReverbPara.Para07 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 1] = (byte)((Sav_ReverbPara.Para07 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 2] = (byte)((Sav_ReverbPara.Para07 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 3] = (byte)(Sav_ReverbPara.Para07 % 0x0010);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32] = (byte)(Sav_ReverbPara.Para08 / 0x1000 + 8);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 1] = (byte)((Sav_ReverbPara.Para08 / 0x100) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 2] = (byte)((Sav_ReverbPara.Para08 / 0x10) & 0x0F);
-                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 3] = (byte)(Sav_ReverbPara.Para08 % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4] = (byte)((Sav_ReverbPara.Para01 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 1] = (byte)(((Sav_ReverbPara.Para01 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 2] = (byte)(((Sav_ReverbPara.Para01 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 4 + 3] = (byte)((Sav_ReverbPara.Para01 + 0x8000) % 0x0010);
+                        // Only Para02 is sent one higher (the receive stores it one lower). This
+                        // happens for every type other than 6; the 1 is added before the split.
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8] = (byte)((Sav_ReverbPara.Para02 + 1 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 1] = (byte)(((Sav_ReverbPara.Para02 + 1 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 2] = (byte)(((Sav_ReverbPara.Para02 + 1 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 8 + 3] = (byte)((Sav_ReverbPara.Para02 + 1 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12] = (byte)((Sav_ReverbPara.Para03 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 1] = (byte)(((Sav_ReverbPara.Para03 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 2] = (byte)(((Sav_ReverbPara.Para03 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 12 + 3] = (byte)((Sav_ReverbPara.Para03 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16] = (byte)((Sav_ReverbPara.Para04 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 1] = (byte)(((Sav_ReverbPara.Para04 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 2] = (byte)(((Sav_ReverbPara.Para04 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 16 + 3] = (byte)((Sav_ReverbPara.Para04 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20] = (byte)((Sav_ReverbPara.Para05 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 1] = (byte)(((Sav_ReverbPara.Para05 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 2] = (byte)(((Sav_ReverbPara.Para05 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 20 + 3] = (byte)((Sav_ReverbPara.Para05 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24] = (byte)((Sav_ReverbPara.Para06 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 1] = (byte)(((Sav_ReverbPara.Para06 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 2] = (byte)(((Sav_ReverbPara.Para06 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 24 + 3] = (byte)((Sav_ReverbPara.Para06 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28] = (byte)((Sav_ReverbPara.Para07 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 1] = (byte)(((Sav_ReverbPara.Para07 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 2] = (byte)(((Sav_ReverbPara.Para07 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 28 + 3] = (byte)((Sav_ReverbPara.Para07 + 0x8000) % 0x0010);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32] = (byte)((Sav_ReverbPara.Para08 + 0x8000) / 0x1000);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 1] = (byte)(((Sav_ReverbPara.Para08 + 0x8000) / 0x100) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 2] = (byte)(((Sav_ReverbPara.Para08 + 0x8000) / 0x10) & 0x0F);
+                        Rec_StudioSetCommonReverb[SysExDataStart + 3 + 32 + 3] = (byte)((Sav_ReverbPara.Para08 + 0x8000) % 0x0010);
                     }
                     break;
 
@@ -2669,10 +2671,10 @@ namespace Integra_7Editor
                     {
                         // 27 parameters, each four nibble bytes, starting at +17. This uses the
                         // same 0x8000-biased encoding as chorus and reverb.
-                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4] = (byte)(wkMFX_Para_H2L[nn + 1] / 0x1000 + 8);
-                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 1] = (byte)((wkMFX_Para_H2L[nn + 1] / 0x100) & 0x0F);
-                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 2] = (byte)((wkMFX_Para_H2L[nn + 1] / 0x10) & 0x0F);
-                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 3] = (byte)(wkMFX_Para_H2L[nn + 1] % 0x0010);
+                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4] = (byte)((wkMFX_Para_H2L[nn + 1] + 0x8000) / 0x1000);
+                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 1] = (byte)(((wkMFX_Para_H2L[nn + 1] + 0x8000) / 0x100) & 0x0F);
+                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 2] = (byte)(((wkMFX_Para_H2L[nn + 1] + 0x8000) / 0x10) & 0x0F);
+                        Rec_MFX[Part, SysExDataStart + 16 + 1 + nn * 4 + 3] = (byte)((wkMFX_Para_H2L[nn + 1] + 0x8000) % 0x0010);
                     }
                     break;
 
