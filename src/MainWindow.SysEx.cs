@@ -288,20 +288,11 @@ namespace Integra_7Editor
                     // For chorus type 1 with Para04 = 0, Para05 is sent one higher (the receive
                     // stores it one lower). Here Para04 is the switch that the filter comment
                     // mentions as off. The 1 is added to the value before it is split.
-                    if ((Sav_ChorusPara.Type == 1) && (Sav_ChorusPara.Para04 == 0))   // Stereo Flanger ＆ フィルター はOFF時は1少ない値を入れる
-                    {
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x1000);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)(((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x100) & 0x0F);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)(((Sav_ChorusPara.Para05 + 1 + 0x8000) / 0x10) & 0x0F);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 + 1 + 0x8000) % 0x0010);
-                    }
-                    else
-                    {
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)((Sav_ChorusPara.Para05 + 0x8000) / 0x1000);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)(((Sav_ChorusPara.Para05 + 0x8000) / 0x100) & 0x0F);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)(((Sav_ChorusPara.Para05 + 0x8000) / 0x10) & 0x0F);
-                        Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((Sav_ChorusPara.Para05 + 0x8000) % 0x0010);
-                    }
+                    int ChoPara05 = Sav_ChorusPara.Para05 + (((Sav_ChorusPara.Type == 1) && (Sav_ChorusPara.Para04 == 0)) ? 1 : 0);   // Stereo Flanger ＆ フィルター はOFF時は1少ない値を入れる
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16] = (byte)((ChoPara05 + 0x8000) / 0x1000);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 1] = (byte)(((ChoPara05 + 0x8000) / 0x100) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 2] = (byte)(((ChoPara05 + 0x8000) / 0x10) & 0x0F);
+                    Rec_StudioSetCommonChorus[SysExDataStart + 4 + 16 + 3] = (byte)((ChoPara05 + 0x8000) % 0x0010);
                     Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20] = (byte)((Sav_ChorusPara.Para06 + 0x8000) / 0x1000);
                     Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 1] = (byte)(((Sav_ChorusPara.Para06 + 0x8000) / 0x100) & 0x0F);
                     Rec_StudioSetCommonChorus[SysExDataStart + 4 + 20 + 2] = (byte)(((Sav_ChorusPara.Para06 + 0x8000) / 0x10) & 0x0F);
