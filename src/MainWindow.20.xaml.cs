@@ -1929,37 +1929,38 @@ namespace Integra_7Editor
 						Sav_PCMS_OutputCtrl[Part, Partial].RedamperSw = false;
 					}
 
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 23];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 24];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 25];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 26];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 27];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 28];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 29];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 30];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 31];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 32];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 33];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 34];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 35];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 36];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 37];
-
-					Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 38];
+					// Byte 23 + 4 x control + (switch - 1) of this partial's block is that control's switch for
+					// this partial.
+					for (i = 0; i < 4; i++)
+					{
+						switch (Partial)
+						{
+							case 0:
+								Sav_PCMS_MatrixCtrl[Part, i].Sw1Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 23 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw2Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 24 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw3Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 25 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw4Partial1 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 26 + i * 4];
+								break;
+							case 1:
+								Sav_PCMS_MatrixCtrl[Part, i].Sw1Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 23 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw2Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 24 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw3Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 25 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw4Partial2 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 26 + i * 4];
+								break;
+							case 2:
+								Sav_PCMS_MatrixCtrl[Part, i].Sw1Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 23 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw2Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 24 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw3Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 25 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw4Partial3 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 26 + i * 4];
+								break;
+							case 3:
+								Sav_PCMS_MatrixCtrl[Part, i].Sw1Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 23 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw2Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 24 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw3Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 25 + i * 4];
+								Sav_PCMS_MatrixCtrl[Part, i].Sw4Partial4 = Rec_PCMS_Partial[Part, Partial, HighBytePosition + 26 + i * 4];
+								break;
+						}
+					}
 
 					// Wave numbers are kept as three nibbles, left at 45 to 47 and right at 49 to
 					// 51. The group type is at offset 39 and the group number at offset 43.

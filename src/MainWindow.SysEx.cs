@@ -1724,22 +1724,38 @@ namespace Integra_7Editor
                     {
                         Rec_PCMS_Partial[Part, Partial, SysExDataStart + 22] = 0;   // Redamper Sw = Off
                     }
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 23] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial1;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 24] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial1;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 25] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial1;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 26] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial1;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 27] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial2;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 28] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial2;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 29] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial2;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 30] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial2;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 31] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial3;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 32] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial3;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 33] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial3;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 34] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial3;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 35] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw1Partial4;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 36] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw2Partial4;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 37] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw3Partial4;
-                    Rec_PCMS_Partial[Part, Partial, SysExDataStart + 38] = Sav_PCMS_MatrixCtrl[Part, Partial].Sw4Partial4;
+                    // Byte 23 + 4 x control + (switch - 1) of this partial's block is that control's switch for
+                    // this partial.
+                    for (nn = 0; nn < 4; nn++)
+                    {
+                        switch (Partial)
+                        {
+                            case 0:
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 23 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw1Partial1;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 24 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw2Partial1;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 25 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw3Partial1;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 26 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw4Partial1;
+                                break;
+                            case 1:
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 23 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw1Partial2;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 24 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw2Partial2;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 25 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw3Partial2;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 26 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw4Partial2;
+                                break;
+                            case 2:
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 23 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw1Partial3;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 24 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw2Partial3;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 25 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw3Partial3;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 26 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw4Partial3;
+                                break;
+                            case 3:
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 23 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw1Partial4;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 24 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw2Partial4;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 25 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw3Partial4;
+                                Rec_PCMS_Partial[Part, Partial, SysExDataStart + 26 + nn * 4] = Sav_PCMS_MatrixCtrl[Part, nn].Sw4Partial4;
+                                break;
+                        }
+                    }
                     // Wave group 0 is sent as type 0 with group id 1. Any other group is sent as
                     // type 1, and its group id comes from the first five characters of the combo
                     // text. For text that is not recognised, wkPara1 stays 0.
