@@ -357,7 +357,7 @@ namespace Integra_7Editor {
                     {
                         // The keyboard port must differ from MIDI IN. On a clash, ret turns false
                         // and nothing below is stored.
-                        if(MIDIKeyboardComboBox.SelectedValue.ToString() == MIDIInComboBox.SelectedValue.ToString())
+                        if(MIDIInComboBox.SelectedValue != null && MIDIKeyboardComboBox.SelectedValue.ToString() == MIDIInComboBox.SelectedValue.ToString())
                         {
                             ret = false;
                         }
