@@ -50,6 +50,7 @@ namespace Integra_7Editor
 		private bool MIDIInLongDataReceivedFlag;
 
 		private IntPtr headerPtr;
+		private int MIDISettingDialogRuns;
 
 		#region MIDIIn long
 
@@ -352,7 +353,9 @@ namespace Integra_7Editor
 			// During bulk sends the 20 ms pause spaces out consecutive messages for the device.
 			if (BulkDataSendFlag)
 			{Thread.Sleep(20);} 
-			NativeMethods.midiOutUnprepareHeader(hMidiOut, headerPtr, (uint)Marshal.SizeOf(typeof(MidiHdr)));
+			// 65 is MIDIERR_STILLPLAYING: the driver is still sending the buffer.
+			while (NativeMethods.midiOutUnprepareHeader(hMidiOut, headerPtr, (uint)Marshal.SizeOf(typeof(MidiHdr))) == 65)
+				Thread.Sleep(1);
 
 			Marshal.FreeHGlobal(midiHdr.lpData);
 			Marshal.FreeHGlobal(headerPtr);
@@ -422,6 +425,8 @@ namespace Integra_7Editor
 		/// </summary>
 		private void CallMIDISettingDialog()
 		{
+			var runs = ++MIDISettingDialogRuns;
+			MIDIInBufferDelete();
 			if (MIDIOutOpenFlag)
 			{
 				SendMIDIALLReset();
@@ -429,7 +434,6 @@ namespace Integra_7Editor
 				MIDIOutOpenFlag = false;
 			}
 
-			MIDIInBufferDelete();
 			// Keeps the slot choice from before the dialog in VSlotBkup.
 			for (var i = 0; i < 4; i++) VSlotBkup[i] = VSlot[i];
 			var MIDISettingDialog = new MIDISettingWindow(this);
@@ -439,6 +443,7 @@ namespace Integra_7Editor
 			BankComboBoxInitialize();
 			OtherInitialize();
 			MIDIInOutOpen();
+			if (runs != MIDISettingDialogRuns) return;
 			MIDIInBufferCreate();
 			CheckConnection();
 			ParaDataSet();
@@ -587,7 +592,10 @@ namespace Integra_7Editor
 					if (MIDIInLongData[inindex] != SysexPara2DataRequestCommand[inindex])
 					{
 						MessageBox.Show("Virtual Slot data load starting fail!\nPlease check connection to Integra-7!", "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+						SysexType4[6] = 0x12;
+						EditorWindow.IsEnabled = true;
 						CallMIDISettingDialog();
+						return;
 					}
 				}
 				VSlotLoadingProgressWindow.Owner = this;
@@ -626,14 +634,22 @@ namespace Integra_7Editor
 							if (MIDIInLongData[inindex2] != SysexPara2DataRequestResponse[inindex2])
 							{
 								MessageBox.Show("Virtual Slot data loading fail!\nPlease check connection to Integra-7!", "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+								VSlotLoadingProgressWindow.Hide();
+								SysexType4[6] = 0x12;
+								EditorWindow.IsEnabled = true;
 								CallMIDISettingDialog();
+								return;
 							}
 						}
 					}
 					else
 					{
 						MessageBox.Show("Virtual Slot data loading fail!\nPlease check connection to Integra-7!", "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+						VSlotLoadingProgressWindow.Hide();
+						SysexType4[6] = 0x12;
+						EditorWindow.IsEnabled = true;
 						CallMIDISettingDialog();
+						return;
 					}
 				}
                 MIDIInBufferReuse();

@@ -156,9 +156,10 @@ namespace Integra_7Editor
             for (int i = 0; i < 4; i++) Sav_VS_Slot[i] = VSlot[i];
             //MIDIINの登録とMIDIINの接続
             midiInProc = new NativeMethods.MidiInProc(MidiProc);
+            int runs = MIDISettingDialogRuns;
             MIDIInOutOpen();
             //MIDI入力バッファ作成
-            MIDIInBufferCreate();
+            if (runs == MIDISettingDialogRuns) MIDIInBufferCreate();
 
             CheckConnection();
 
@@ -310,6 +311,7 @@ namespace Integra_7Editor
         private void EditorWindow_Closed(object sender, EventArgs e)
         {
             //MIDI周りを閉じる
+            MIDIInBufferDelete();
             if (MIDIOutOpenFlag == true)
             {
                 // The reset goes out before the port handle is closed, so the device is not left
@@ -317,7 +319,6 @@ namespace Integra_7Editor
                 SendMIDIALLReset();
                 NativeMethods.midiOutClose((IntPtr)hMidiOut);
             }
-            MIDIInBufferDelete();
 
             //設定を保存（LocalApplicationData以下に保存）
             for (int i = 0; i < 4; i++) Sav_VS_Slot[i] = VSlot[i];
