@@ -1943,7 +1943,34 @@ namespace Integra_7Editor
                                 // category have been copied out of this reply.
                                 NativeMethods.midiInAddBuffer(hMidiIn, headerPtr, (uint)Marshal.SizeOf(typeof(MidiHdr)));
 
-                                while (MIDIInLongDataReceivedFlag == false) ;
+                                int xTimer = 0;
+
+                                while (MIDIInLongDataReceivedFlag == false)
+                                {
+                                    Thread.Sleep(1);
+
+                                    xTimer++;
+
+                                    if (xTimer == 2000)
+                                    {
+                                        SendLongMessage(SysexDataRequest);
+                                    }
+                                    if (xTimer == 4000)
+                                    {
+                                        SendLongMessage(SysexDataRequest);
+                                    }
+
+                                    if (xTimer == 6000)
+                                    {
+                                        MessageBox.Show("There is No Response for 6 seconds.\n" +
+                                                        "Please check connection to Integra-7 or Virtual Slots setting!",
+                                                        "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+
+                                        BulkDumpFailedFlag = true;
+
+                                        return;
+                                    }
+                                }
                             }
 
                             MIDIInBufferReuse();
