@@ -26,11 +26,14 @@ namespace Integra_7Editor
             // This runs after the worker finishes, whether it succeeded or failed. The editor is
             // enabled again before the received data is pushed into the controls.
             EditorWindow.IsEnabled = true;
-            ParaDataSet();
+            if (e.Error == null)
+            {
+                ParaDataSet();
+            }
             ProgressWindow.DammyBtn.IsEnabled = true;
             // The backup is made only once, after the first finished transfer, so it holds the
             // data as first loaded.
-            if (FirstTimeDataBackup)
+            if (FirstTimeDataBackup && e.Error == null)
             {
                 BkupDataCreate();
                 FirstTimeDataBackup = false;
