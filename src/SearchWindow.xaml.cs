@@ -272,6 +272,7 @@ namespace Integra_7Editor
                     // Drum-kit types force category 33, which this code treats as the drum-kit
                     // category. Items must hold at least 34 entries, or Items[33] throws.
                     CategoryListBox.SelectedIndex = 33;
+                    FirstLoadFlag = false;
                     CategoryListBox.ScrollIntoView(CategoryListBox.Items[33]);
 
                     for (int i = 0; i < 4; i++)
@@ -345,6 +346,7 @@ namespace Integra_7Editor
                 case 5:
                     FirstLoadFlag = true;
                     CategoryListBox.SelectedIndex = 33;
+                    FirstLoadFlag = false;
                     CategoryListBox.ScrollIntoView(CategoryListBox.Items[33]);
 
                     BankListBox.Items.Add("GM2 Drum Kit");
