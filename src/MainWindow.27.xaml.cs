@@ -317,7 +317,7 @@ namespace Integra_7Editor
                 // The reset goes out before the port handle is closed, so the device is not left
                 // with hanging notes.
                 SendMIDIALLReset();
-                NativeMethods.midiOutClose((IntPtr)hMidiOut);
+                NativeMethods.midiOutClose(hMidiOut);
             }
 
             //設定を保存（LocalApplicationData以下に保存）
