@@ -196,11 +196,10 @@ namespace Integra_7Editor
                                 }
                                 break;
                             case "ExPCM: HQ GM2+HQ PCM":
-                                // This bank reads the table whose index is the value of
-                                // MaxPNameLen. The type 4 branch reads table 33 for the same bank
-                                // name.
-                                for(int i=0; i < PresetToneTable[MaxPNameLen].Count();i++){
-                                    PartView_ToneNum16ComboBox.Items.Add(PresetToneTable[MaxPNameLen][i]);
+                                // This bank reads table 32. The type 4 branch reads table 33 for the
+                                // same bank name.
+                                for(int i=0; i < PresetToneTable[32].Count();i++){
+                                    PartView_ToneNum16ComboBox.Items.Add(PresetToneTable[32][i]);
                                 }
                                 break;
                             default:

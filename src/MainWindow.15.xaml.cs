@@ -670,12 +670,12 @@ namespace Integra_7Editor
 
 		/// <summary>
 		/// Sends a tone change for one part as three bytes: the mapped bank MSB, the bank LSB and
-		/// the program number. Part is offset by MaxPNameLen in the address.
+		/// the program number. Part is offset by 0x20 in the address.
 		/// </summary>
 		public static void ProgChange(int MSB, string LSB, int PC, int Part)
 		{
 
-			SysexType3[7] = 0x18; SysexType3[8] = 0x00; SysexType3[9] = (byte)(MaxPNameLen + Part);  SysexType3[10] = 0x06;
+			SysexType3[7] = 0x18; SysexType3[8] = 0x00; SysexType3[9] = (byte)(0x20 + Part);  SysexType3[10] = 0x06;
 			SysexType3[11] = (byte)ConvertMSB(MSB, LSB);
 			SysexType3[12] = (byte)ConvertLSB(SysexType3[11], LSB, PC);
 			// GM2 programs come from lookup tables that hold 1-based program numbers; MSB 3 uses
@@ -875,7 +875,7 @@ namespace Integra_7Editor
 				{SysexType16[count + 11] = DataBin[count];}
 			}
 			// Four parts share each address block: byte 7 is 25 plus Part / 4 and byte 8 steps by
-			// MaxPNameLen for the part within that block. Example: Part 5 gives 26 and 32 plus the
+			// 32 for the part within that block. Example: Part 5 gives 26 and 32 plus the
 			// type offset.
 			SysexType12[7] = (byte)(25 + Part / 4); SysexType12[9] = 0x00; SysexType12[10] = 0x00;
 			switch (Para)
@@ -883,19 +883,19 @@ namespace Integra_7Editor
 				case "Studio":
 					SysexType16[7] = 0x18; SysexType16[8] = 0x00; SysexType16[9] = 0x00; SysexType16[10] = 0x00; break;
 				case "SNA":
-					SysexType12[8] = (byte)(2 + MaxPNameLen * (Part - 4 * (Part / 4)));break;
+					SysexType12[8] = (byte)(2 + 32 * (Part - 4 * (Part / 4)));break;
 				case "SNS":
-					SysexType12[8] = (byte)(1 + MaxPNameLen * (Part - 4 * (Part / 4))); break;
+					SysexType12[8] = (byte)(1 + 32 * (Part - 4 * (Part / 4))); break;
 				case "SND":
-					SysexType12[8] = (byte)(3 + MaxPNameLen * (Part - 4 * (Part / 4))); break;
+					SysexType12[8] = (byte)(3 + 32 * (Part - 4 * (Part / 4))); break;
 				case "PCMS":
-					SysexType12[8] = (byte)(0 + MaxPNameLen * (Part - 4 * (Part / 4))); break;
+					SysexType12[8] = (byte)(0 + 32 * (Part - 4 * (Part / 4))); break;
 				case "PCMD":
-					SysexType12[8] = (byte)(16 + MaxPNameLen * (Part - 4 * (Part / 4))); break;
+					SysexType12[8] = (byte)(16 + 32 * (Part - 4 * (Part / 4))); break;
 				case "PCMDPartial":
 					// The partial offset 16 + Partial * 2 carries into byte 8 once it reaches 128.
 					// Example: Partial 60 gives 136, so byte 8 gets one more and byte 9 becomes 8.
-					SysexType12[8] = (byte)(16 + MaxPNameLen * (Part - 4 * (Part / 4)) + (16 + Partial * 2) / 128);
+					SysexType12[8] = (byte)(16 + 32 * (Part - 4 * (Part / 4)) + (16 + Partial * 2) / 128);
 					SysexType12[9] = (byte)((16 + Partial * 2) % 128);break;
 			}
 			if (Para != "Studio")

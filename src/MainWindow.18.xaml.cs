@@ -139,9 +139,9 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp); j++)
                                 {
-                                    // A single byte below MaxPNameLen or above 125 marks the whole
+                                    // A single byte below 32 or above 125 marks the whole
                                     // name as garbled, and the scan stops at the first such byte.
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -404,7 +404,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -663,7 +663,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -901,7 +901,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -1128,7 +1128,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -1356,7 +1356,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -1582,7 +1582,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -1809,7 +1809,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -1990,8 +1990,8 @@ namespace Integra_7Editor
                     }
 
                     break;
-                // The entry count in this case is MaxPNameLen. It bounds both read loops and is
-                // sent as byte 14 in the block branch, so changing that constant changes how many
+                // The entry count in this case is 32. It bounds both read loops and is
+                // sent as byte 14 in the block branch, so changing that count changes how many
                 // entries are read and stored.
                 case 8://SN-S performance
                     SysexDataRequest[9] = 0x04;
@@ -2006,9 +2006,9 @@ namespace Integra_7Editor
                         while (true)
                         {
                             // This loop bound also bounds the writes into UserToneTable row 5 and
-                            // CategoryNumTable row 38, so the rows must hold at least MaxPNameLen
+                            // CategoryNumTable row 38, so the rows must hold at least 32
                             // entries.
-                            for (i = 0; i < MaxPNameLen; i++)
+                            for (i = 0; i < 32; i++)
                             {
                                 MIDIInLongDataReceivedFlag = false;
                                 NativeMethods.midiInStart(hMidiIn);
@@ -2053,7 +2053,7 @@ namespace Integra_7Editor
 
                                 for (j = 0; j < Enumerable.Count(Temp11); j++)
                                 {
-                                    if (ByteTemp[j] < MaxPNameLen || ByteTemp[j] > 125)
+                                    if (ByteTemp[j] < 32 || ByteTemp[j] > 125)
                                     {
                                         NameErrorFlag = true;
                                         break;
@@ -2128,10 +2128,10 @@ namespace Integra_7Editor
                     }
                     else
                     {
-                        // Byte 14 and the read loop below must keep the same value, MaxPNameLen,
+                        // Byte 14 and the read loop below must keep the same value, 32 (0x20),
                         // so that the number of replies read matches the count sent in the
                         // request.
-                        SysexDataRequest[14] = MaxPNameLen;
+                        SysexDataRequest[14] = 0x20;
 
                         MIDIInLongDataReceivedFlag = false;
 
@@ -2169,7 +2169,7 @@ namespace Integra_7Editor
 
                         // Each pass copies the reply already in the buffer, requeues the header,
                         // and waits for the next reply within the usual six-second limit.
-                        for (i = 0; i < MaxPNameLen; i++)
+                        for (i = 0; i < 32; i++)
                         {
                             for (j = 0; j < Enumerable.Count(Temp11); j++)
                             {

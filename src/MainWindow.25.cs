@@ -478,14 +478,14 @@ namespace Integra_7Editor
                         SMFData[0][9] = 0xff;
                         SMFData[0][10] = 0x03;
                         // The track name is always exactly 16 bytes. Names longer than 16 bytes
-                        // are cut off, and shorter names are padded with the MaxPNameLen value.
+                        // are cut off, and shorter names are padded with 0x20 (a space).
                         SMFData[0][11] = 0x10;  //length 16byte
                         // The name is encoded as UTF-8. A character outside ASCII takes more than
                         // one byte and therefore uses up more of the 16 bytes.
                         StudioSetNameByte = System.Text.Encoding.UTF8.GetBytes(Sav_StudioSetPara.StudioSetName);
                         for (int ptr = 0; ptr < 16; ptr++)
                         {
-                            SMFData[0][ptr + 12] = MaxPNameLen;
+                            SMFData[0][ptr + 12] = 0x20;
                             if (ptr < StudioSetNameByte.Count())
                             {
                                 SMFData[0][ptr + 12] = StudioSetNameByte[ptr];
@@ -499,7 +499,7 @@ namespace Integra_7Editor
                         SMFData[0][30] = 0x58;
                         SMFData[0][31] = 0x04;
 
-                        SMFData[0][MaxPNameLen] = 0x04;   //4/4 拍子
+                        SMFData[0][32] = 0x04;   //4/4 拍子
                         SMFData[0][33] = 0x02;
                         SMFData[0][34] = 0x18;
                         SMFData[0][35] = 0x08;
@@ -511,7 +511,7 @@ namespace Integra_7Editor
                         SMFData[0][39] = 0x03;
                         SMFData[0][40] = 0x07;
                         SMFData[0][41] = 0xa1;
-                        SMFData[0][42] = MaxPNameLen;    //Tempo 120(Dec)
+                        SMFData[0][42] = 0x20;    //Tempo 120(Dec)
 
                         SMFData[0][43] = 0x00;
                         SMFData[0][44] = 0xff;
@@ -1354,12 +1354,12 @@ namespace Integra_7Editor
                         SMFData[ch][9] = 0xff;
                         SMFData[ch][10] = 0x03;
                         // The part name is always exactly 12 bytes (0x0C), cut off or padded with
-                        // MaxPNameLen in the same way as the studio set name.
+                        // 0x20 in the same way as the studio set name.
                         SMFData[ch][11] = 0x0C;
 
                         for (int i = 0; i < 12; i++)
                         {
-                            SMFData[ch][i + 12] = MaxPNameLen;
+                            SMFData[ch][i + 12] = 0x20;
 
                             if (i < PartNameByte.Count())
                             {

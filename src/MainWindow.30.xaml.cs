@@ -272,9 +272,9 @@ namespace Integra_7Editor
                                 break;
 
                             case "ExPCM: HQ GM2+HQ PCM":
-                                for (int i = 0; i < PresetToneTable[MaxPNameLen].Count(); i++)
+                                for (int i = 0; i < PresetToneTable[32].Count(); i++)
                                 {
-                                    PartView_ToneNum05ComboBox.Items.Add(PresetToneTable[MaxPNameLen][i]);
+                                    PartView_ToneNum05ComboBox.Items.Add(PresetToneTable[32][i]);
                                 }
                                 break;
 

@@ -252,12 +252,11 @@ namespace Integra_7Editor
                                 break;
 
                             case "ExPCM: HQ GM2+HQ PCM":
-                                // MaxPNameLen is 32, so this reads PresetToneTable[32], the ExPCM
-                                // table for tone type 3, while type 4 reads index 33; changing
-                                // MaxPNameLen also changes which tone table is shown here.
-                                for (int i = 0; i < PresetToneTable[MaxPNameLen].Count(); i++)
+                                // This reads PresetToneTable[32], the ExPCM table for tone type 3,
+                                // while type 4 reads index 33.
+                                for (int i = 0; i < PresetToneTable[32].Count(); i++)
                                 {
-                                    PartView_ToneNum09ComboBox.Items.Add(PresetToneTable[MaxPNameLen][i]);
+                                    PartView_ToneNum09ComboBox.Items.Add(PresetToneTable[32][i]);
                                 }
                                 break;
                         }

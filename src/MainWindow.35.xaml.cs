@@ -15,9 +15,9 @@ namespace Integra_7Editor
     {
 
         /// <summary>
-        /// This is the maximum length of a preset tone name.
+        /// Length of a MIDI device name (szPname) in the winmm MIDI caps structs (MAXPNAMELEN).
         /// </summary>
-        private const int MaxPNameLen = 32;   // Tone名(プリセットトーン)の最大長
+        private const int MaxPNameLen = 32;   // winmm MAXPNAMELEN: szPname (MIDI device name) length in the MIDI caps structs
 
         public static string[][] PresetToneTable;      // プリセットトーン一覧
         public static string[][] UserToneTable;        // ユーザートーン一覧

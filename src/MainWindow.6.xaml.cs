@@ -51,7 +51,7 @@ namespace Integra_7Editor {
         /// phase-lock flags for each part.
         /// </summary>
         private void StudioSetParaDataInit() {
-            // Keep this name within MaxPNameLen characters, because the load and save code uses
+            // Keep this name within 16 characters, because the load and save code uses
             // that length for names.
             Sav_StudioSetPara.StudioSetName = "INIT STUDIO";
             Sav_StudioSetPara.SelectedPart = 0;

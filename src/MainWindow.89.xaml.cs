@@ -26,7 +26,7 @@ namespace Integra_7Editor
                 SysexType1[6] = 0x12;
                 SysexType1[7] = 0x0f;
                 SysexType1[8] = 0x00;
-                SysexType1[9] = MaxPNameLen;
+                SysexType1[9] = 0x20;
                 SysexType1[10] = 0x00;
                 // Worked example: SelectedPart 0 is sent as 1, and SelectedPart 15 is sent as 16.
                 SysexType1[11] = (byte)(Sav_StudioSetPara.SelectedPart + 1);
@@ -43,7 +43,7 @@ namespace Integra_7Editor
             SysexType1[6] = 0x12;
             SysexType1[7] = 0x0f;
             SysexType1[8] = 0x00;
-            SysexType1[9] = MaxPNameLen;
+            SysexType1[9] = 0x20;
             SysexType1[10] = 0x00;
             SysexType1[11] = 0;
             SendLongMessage(SysexType1);

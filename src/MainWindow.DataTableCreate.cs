@@ -50,7 +50,7 @@ namespace Integra_7Editor
             int[] DrumRow = { 2, 4, 6, 12, 14, 17, 20, 22, 24, 26, 28, 33, 36, 38 };
             // User lists: 0 studio sets, 1 SN-A, 2 SN-S, 3 SN-D, 4 PCM-S, 5 PCM-D, as many entries as
             // the receive code reads. Their categories are CategoryNumTable rows 34 to 38.
-            int[] UserSize = { 64, 256, 512, 64, 256, MaxPNameLen };
+            int[] UserSize = { 64, 256, 512, 64, 256, 32 };
 
             PresetToneTable = new string[34][];
             UserToneTable = new string[6][];

@@ -64,15 +64,15 @@ namespace Integra_7Editor
 
                 //データセットとMIDI送信
                 SysexType2[7] = (byte)(25 + Sav_StudioSetPara.SelectedPart / 4);//Address MSB
-                // Each address MSB holds four parts, each taking MaxPNameLen bytes from offset 2,
-                // so LSB = 2 + MaxPNameLen * (part mod 4). For part 5 with MaxPNameLen 16 that is
-                // MSB 25 + 1 = 26 and LSB 2 + 16 * 1 = 18. The byte cast wraps if the sum passes
+                // Each address MSB holds four parts, each taking 32 bytes from offset 2,
+                // so LSB = 2 + 32 * (part mod 4). For part 5 that is
+                // MSB 25 + 1 = 26 and LSB 2 + 32 * 1 = 34. The byte cast wraps if the sum passes
                 // 255.
-                SysexType2[8] = (byte)(2 + MaxPNameLen * (Sav_StudioSetPara.SelectedPart - 4 * (Sav_StudioSetPara.SelectedPart / 4)));//Address LSB
-                // Size MSB stays 0, so only MaxPNameLen bytes are declared. The size must fit in a
+                SysexType2[8] = (byte)(2 + 32 * (Sav_StudioSetPara.SelectedPart - 4 * (Sav_StudioSetPara.SelectedPart / 4)));//Address LSB
+                // Size MSB stays 0, so only 32 bytes are declared. The size must fit in a
                 // single LSB byte.
                 SysexType2[9] = 0;//Size MSB
-                SysexType2[10] = MaxPNameLen;//Size LSB
+                SysexType2[10] = 32;//Size LSB
                 // The table row is the combo index and column 0 is the MSB byte. Inst_Type must
                 // already match the bank, or the bytes come from the wrong bank's table.
                 SysexType2[11] = SNA_InstTable[Inst_Type][SNA_InstComboBox.SelectedIndex, 0];//Data1（MSB [7..5:BankNumType 4..0:bank0~4]）

@@ -13,7 +13,7 @@ namespace Integra_7Editor
             public ushort wMid;
             public ushort wPid;
             public uint vDriverVersion;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MaxPNameLen)]
             public string szPname;          //ポート名
             public ushort wTechnology;      //デバイスの種類
             public ushort wVoices;
@@ -31,7 +31,7 @@ namespace Integra_7Editor
             public ushort wMid;
             public ushort wPid;
             public uint vDriverVersion;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MaxPNameLen)]
             public string szPname;          //ポート名
             public uint dwSupport;
         }

@@ -51,10 +51,10 @@ namespace Integra_7Editor
                     // Scale-tune switch is always written as 1 here, whatever the user has set.
                     Rec_SystemCommon[SysExDataStart + 6] = 1;      // スケールチューン・オン／オフ（最初は0）
                     Rec_SystemCommon[SysExDataStart + 17] = Sav_SystemPara.StudioSetCtrlCh;    // スタジオセット・コントロールチャネル
-                    // Source indexes at or above MaxPNameLen are sent one higher. This skips one
+                    // Source indexes at or above 32 are sent one higher. This skips one
                     // code, so the saved list index and the wire value match only below that
                     // threshold. The same rule is applied to each control source below.
-                    if (Sav_SystemPara.SystemCtrlSrc1 >= MaxPNameLen)
+                    if (Sav_SystemPara.SystemCtrlSrc1 >= 32)
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 16] = (byte)(Sav_SystemPara.SystemCtrlSrc1 + 1);  // システムコントロールソース１
                     }
@@ -62,7 +62,7 @@ namespace Integra_7Editor
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 16] = Sav_SystemPara.SystemCtrlSrc1;  // システムコントロールソース１
                     }
-                    if (Sav_SystemPara.SystemCtrlSrc2 >= MaxPNameLen)
+                    if (Sav_SystemPara.SystemCtrlSrc2 >= 32)
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 17] = (byte)(Sav_SystemPara.SystemCtrlSrc2 + 1);  // システムコントロールソース２
                     }
@@ -70,7 +70,7 @@ namespace Integra_7Editor
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 17] = Sav_SystemPara.SystemCtrlSrc2;  // システムコントロールソース２
                     }
-                    if (Sav_SystemPara.SystemCtrlSrc3 >= MaxPNameLen)
+                    if (Sav_SystemPara.SystemCtrlSrc3 >= 32)
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 18] = (byte)(Sav_SystemPara.SystemCtrlSrc3 + 1);  // システムコントロールソース３
                     }
@@ -78,7 +78,7 @@ namespace Integra_7Editor
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 18] = Sav_SystemPara.SystemCtrlSrc3;  // システムコントロールソース３
                     }
-                    if (Sav_SystemPara.SystemCtrlSrc4 >= MaxPNameLen)
+                    if (Sav_SystemPara.SystemCtrlSrc4 >= 32)
                     {
                         Rec_SystemCommon[SysExDataStart + 16 + 19] = (byte)(Sav_SystemPara.SystemCtrlSrc4 + 1);  // システムコントロールソース４
                     }
@@ -164,26 +164,26 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_StudioSetPara.StudioSetName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkName_b = System.Text.Encoding.UTF8.GetBytes(Sav_StudioSetPara.StudioSetName);  // 英文字なら１バイト、日本語なら２バイトのバイトコードの配列に変換する
-                    // The 16-byte name field is first filled with the value of MaxPNameLen, and
+                    // The 16-byte name field is first filled with the value 32 (a space), and
                     // then the name bytes are copied over the front of it. Because of this order,
                     // a shorter name leaves the pad value in the unused tail. A name longer than
                     // 16 bytes would write past the field into the next parameters.
-                    for (nn = 0; nn < 16; nn++) Rec_StudioSetCommon[SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 16; nn++) Rec_StudioSetCommon[SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_StudioSetCommon[SysExDataStart + nn] = wkName_b[nn];   // 半角スペースの上に文字列を置く
                     // Voice reserve is written for parts 0 to 15, one byte each, starting at
                     // +16+8.
                     for (nn = 0; nn < 16; nn++) Rec_StudioSetCommon[SysExDataStart + 16 + 8 + nn] = Sav_PartPara[nn].LevelCh_VoiceReserve;   // ボイスリザーブ
-                    if (Sav_StudioSetPara.ToneCtrlSrc1 >= MaxPNameLen)
+                    if (Sav_StudioSetPara.ToneCtrlSrc1 >= 32)
                     {
                         // Control sources use the same skip rule as the system block: an index at
-                        // or above MaxPNameLen is sent plus one.
+                        // or above 32 is sent plus one.
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 1 + 16] = (byte)(Sav_StudioSetPara.ToneCtrlSrc1 + 1);  // トーン・コントロール・ソース１
                     }
                     else
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 1 + 16] = Sav_StudioSetPara.ToneCtrlSrc1;   // トーン・コントロール・ソース１
                     }
-                    if (Sav_StudioSetPara.ToneCtrlSrc2 >= MaxPNameLen)
+                    if (Sav_StudioSetPara.ToneCtrlSrc2 >= 32)
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 2 + 16] = (byte)(Sav_StudioSetPara.ToneCtrlSrc2 + 1);  // トーン・コントロール・ソース２
                     }
@@ -191,7 +191,7 @@ namespace Integra_7Editor
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 2 + 16] = Sav_StudioSetPara.ToneCtrlSrc2;  // トーン・コントロール・ソース２
                     }
-                    if (Sav_StudioSetPara.ToneCtrlSrc3 >= MaxPNameLen)
+                    if (Sav_StudioSetPara.ToneCtrlSrc3 >= 32)
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 3 + 16] = (byte)(Sav_StudioSetPara.ToneCtrlSrc3 + 1);  // トーン・コントロール・ソース３
                     }
@@ -199,7 +199,7 @@ namespace Integra_7Editor
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 3 + 16] = Sav_StudioSetPara.ToneCtrlSrc3;  // トーン・コントロール・ソース３
                     }
-                    if (Sav_StudioSetPara.ToneCtrlSrc4 >= MaxPNameLen)
+                    if (Sav_StudioSetPara.ToneCtrlSrc4 >= 32)
                     {
                         Rec_StudioSetCommon[SysExDataStart + 16 + 8 + 16 + 4 + 16] = (byte)(Sav_StudioSetPara.ToneCtrlSrc4 + 1);  // トーン・コントロール・ソース４
                     }
@@ -1005,7 +1005,7 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_SNA_Common[Part].ToneName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkSName_b = System.Text.Encoding.UTF8.GetBytes(Sav_SNA_Common[Part].ToneName);   // 英文字なら１バイト、日本語などの２バイトのバイトコードの配列に変換する
-                    for (nn = 0; nn < 12; nn++) Rec_SNA[Part, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_SNA[Part, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_SNA[Part, SysExDataStart + nn] = wkSName_b[nn];   // 半角スペースの上に文字列を置く
                     Rec_SNA[Part, SysExDataStart + 12 + 4] = Sav_SNA_Common[Part].ToneLvl;
                     if (Sav_SNA_Common[Part].MonoPoly)
@@ -1241,7 +1241,7 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_SNS_Common[Part].ToneName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkSNName_b = System.Text.Encoding.UTF8.GetBytes(Sav_SNS_Common[Part].ToneName);   // 英文字なら１バイト、日本語などの２バイトのバイトコードの配列に変換する
-                    for (nn = 0; nn < 12; nn++) Rec_SNS[Part, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_SNS[Part, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_SNS[Part, SysExDataStart + nn] = wkSNName_b[nn];   // 半角スペースの上に文字列を置く
                     Rec_SNS[Part, SysExDataStart + 12] = Sav_SNS_Common[Part].ToneLvl;
 
@@ -1459,7 +1459,7 @@ namespace Integra_7Editor
                 case "SND":
                     // システムエクスクルーシブデータの設定
                     byte[] wkSDName = System.Text.Encoding.UTF8.GetBytes(Sav_SND_Common[Part].ToneName);
-                    for (nn = 0; nn < 12; nn++) Rec_SND[Part, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_SND[Part, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < System.Linq.Enumerable.Count(wkSDName); nn++) Rec_SND[Part, SysExDataStart + nn] = wkSDName[nn];   // 半角スペースの上に文字列を置く
                     Rec_SND[Part, SysExDataStart + 12 + 4] = Sav_SND_Common[Part].DrumKitLvl;
                     Rec_SND[Part, SysExDataStart + 12 + 4 + 1] = Sav_SND_Common[Part].AmbienceLvl;
@@ -1514,7 +1514,7 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_PCMS_Common[Part].ToneName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkPCMSName_b = System.Text.Encoding.UTF8.GetBytes(Sav_PCMS_Common[Part].ToneName);   // 英文字なら１バイト、日本語などの２バイトのバイトコードの配列に変換する
-                    for (nn = 0; nn < 12; nn++) Rec_PCMS[Part, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_PCMS[Part, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_PCMS[Part, SysExDataStart + nn] = wkPCMSName_b[nn];   // 半角スペースの上に文字列を置く
                     Rec_PCMS[Part, SysExDataStart + 12 + 2] = Sav_PCMS_Common[Part].ToneLvl;
                     Rec_PCMS[Part, SysExDataStart + 12 + 2 + 1] = Sav_PCMS_Common[Part].TonePan;
@@ -1614,11 +1614,11 @@ namespace Integra_7Editor
                     Rec_PCMS[Part, SysExDataStart + 12 + 2 + 28] = Sav_PCMS_Common[Part].Pitch_BendRangeDown;
 
                     // There are four matrix-control slots, each 9 bytes apart. Each slot's source
-                    // uses the same MaxPNameLen skip rule, and each of its four sensitivities is
+                    // uses the same skip rule at 32, and each of its four sensitivities is
                     // sent +1.
                     for (nn = 0; nn < 4; nn++)
                     {
-                        if (Sav_PCMS_MatrixCtrl[Part, nn].Source >= MaxPNameLen)
+                        if (Sav_PCMS_MatrixCtrl[Part, nn].Source >= 32)
                         {
                             Rec_PCMS[Part, SysExDataStart + nn * 9 + 12 + 2 + 29] = (byte)(Sav_PCMS_MatrixCtrl[Part, nn].Source + 1);    // Source
                         }
@@ -1996,7 +1996,7 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_PCMD_Common[Part].ToneName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkDName_b = System.Text.Encoding.UTF8.GetBytes(Sav_PCMD_Common[Part].ToneName);   // 英文字なら１バイト、日本語などの２バイトのバイトコードの配列に変換する
-                    for (nn = 0; nn < 12; nn++) Rec_PCMD[Part, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_PCMD[Part, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_PCMD[Part, SysExDataStart + nn] = wkDName_b[nn];   // 半角スペースの上に文字列を置く
                     Rec_PCMD[Part, SysExDataStart + 12] = Sav_PCMD_Common[Part].DrumKitLvl;
                     break;
@@ -2005,7 +2005,7 @@ namespace Integra_7Editor
                     // システムエクスクルーシブデータの設定
                     wkLen = System.Text.Encoding.UTF8.GetBytes(Sav_PCMD_PartialCommon[Part, Partial].PartialName).Length;   // 英文字なら１バイト、日本語などの２バイトコードは２バイトでカウントする
                     byte[] wkPDName_b = System.Text.Encoding.UTF8.GetBytes(Sav_PCMD_PartialCommon[Part, Partial].PartialName);   // 英文字なら１バイト、日本語などの２バイトのバイトコードの配列に変換する
-                    for (nn = 0; nn < 12; nn++) Rec_PCMD_Partial[Part, Partial, SysExDataStart + nn] = (byte)MaxPNameLen;    // 文字列の場所は半角スペースで埋める
+                    for (nn = 0; nn < 12; nn++) Rec_PCMD_Partial[Part, Partial, SysExDataStart + nn] = 32;    // 文字列の場所は半角スペースで埋める
                     for (nn = 0; nn < wkLen; nn++) Rec_PCMD_Partial[Part, Partial, SysExDataStart + nn] = wkPDName_b[nn];   // 半角スペースの上に文字列を置く
                     if (Sav_PCMD_PartialCommon[Part, Partial].AssignType)
                     {
@@ -2286,9 +2286,9 @@ namespace Integra_7Editor
 
                     Rec_MFX[Part, SysExDataStart + 2 + 0] = Sav_MFX_MFXCtrl[Part].ChorusSendLvl;
                     Rec_MFX[Part, SysExDataStart + 2 + 1] = Sav_MFX_MFXCtrl[Part].ReverbSendLvl;
-                    // MFX control sources use the MaxPNameLen skip rule, and each sensitivity is
+                    // MFX control sources use the skip rule at 32, and each sensitivity is
                     // sent +1.
-                    if (Sav_MFX_MFXCtrl[Part].CtrlSource1 >= MaxPNameLen)
+                    if (Sav_MFX_MFXCtrl[Part].CtrlSource1 >= 32)
                     {
                         Rec_MFX[Part, SysExDataStart + 4 + 1] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSource1 + 1);  // MFXCtrlSrc1
                     }
@@ -2297,7 +2297,7 @@ namespace Integra_7Editor
                         Rec_MFX[Part, SysExDataStart + 4 + 1] = Sav_MFX_MFXCtrl[Part].CtrlSource1;  // MFXCtrlSrc1
                     }
                     Rec_MFX[Part, SysExDataStart + 4 + 2] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSens1 + 1);
-                    if (Sav_MFX_MFXCtrl[Part].CtrlSource2 >= MaxPNameLen)
+                    if (Sav_MFX_MFXCtrl[Part].CtrlSource2 >= 32)
                     {
                         Rec_MFX[Part, SysExDataStart + 6 + 1] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSource2 + 1);  // MFXCtrlSrc2
                     }
@@ -2306,7 +2306,7 @@ namespace Integra_7Editor
                         Rec_MFX[Part, SysExDataStart + 6 + 1] = Sav_MFX_MFXCtrl[Part].CtrlSource2;  // MFXCtrlSrc2
                     }
                     Rec_MFX[Part, SysExDataStart + 6 + 2] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSens2 + 1);
-                    if (Sav_MFX_MFXCtrl[Part].CtrlSource3 >= MaxPNameLen)
+                    if (Sav_MFX_MFXCtrl[Part].CtrlSource3 >= 32)
                     {
                         Rec_MFX[Part, SysExDataStart + 8 + 1] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSource3 + 1);  // MFXCtrlSrc3
                     }
@@ -2315,7 +2315,7 @@ namespace Integra_7Editor
                         Rec_MFX[Part, SysExDataStart + 8 + 1] = Sav_MFX_MFXCtrl[Part].CtrlSource3;  // MFXCtrlSrc3
                     }
                     Rec_MFX[Part, SysExDataStart + 8 + 2] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSens3 + 1);
-                    if (Sav_MFX_MFXCtrl[Part].CtrlSource4 >= MaxPNameLen)
+                    if (Sav_MFX_MFXCtrl[Part].CtrlSource4 >= 32)
                     {
                         Rec_MFX[Part, SysExDataStart + 10 + 1] = (byte)(Sav_MFX_MFXCtrl[Part].CtrlSource4 + 1);  // MFXCtrlSrc4
                     }

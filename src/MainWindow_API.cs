@@ -18,10 +18,10 @@ namespace Integra_7Editor
             {
                 case "Part":
                     // Part parameters sit in block 0x18 0x00. Byte 9 selects the part as
-                    // MaxPNameLen + Part, and byte 10 selects the parameter within that part.
+                    // 0x20 + Part, and byte 10 selects the parameter within that part.
                     SysexType1[7] = 0x18;
                     SysexType1[8] = 0x00;
-                    SysexType1[9] = (byte)(MaxPNameLen + Part);
+                    SysexType1[9] = (byte)(0x20 + Part);
 
                     switch (Para)
                     {
@@ -199,7 +199,7 @@ namespace Integra_7Editor
                             // SysexType2 as two 4-bit halves at offset 0x11.
                             SysexType2[7] = 0x18;
                             SysexType2[8] = 0x00;
-                            SysexType2[9] = (byte)(MaxPNameLen + Part);
+                            SysexType2[9] = (byte)(0x20 + Part);
 
                             SysexType2[10] = 0x11;
                             // The high half comes first. For example, Data 200 gives 12 and then 8
@@ -323,12 +323,12 @@ namespace Integra_7Editor
                     break;
                 case "SNA_":
                     // There are four parts to each address block starting at 0x19. Part / 4 picks
-                    // the block, and the remainder picks the slot inside it, MaxPNameLen apart.
+                    // the block, and the remainder picks the slot inside it, 0x20 apart.
                     // For example, Part 5 gives block 0x1A and slot 1.
                     SysexType1[7] = (byte)(0x19 + (Part / 4));
                     // The 0x02 added to the slot offset separates this tone type from the others
                     // in the same slot: SNS uses 0x01, SND 0x03, PCMS 0x00 and PCMD 0x10.
-                    SysexType1[8] = (byte)(0x02 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                    SysexType1[8] = (byte)(0x02 + (0x20 * (Part - (4 * (Part / 4)))));
                     SysexType1[9] = 0x00;
 
                     switch (Para)
@@ -345,7 +345,7 @@ namespace Integra_7Editor
                             // SysexType2 at the same tone address, offset 0x1C, and sent from
                             // inside this case.
                             SysexType2[7] = (byte)(0x19 + (Part / 4));
-                            SysexType2[8] = (byte)(0x02 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                            SysexType2[8] = (byte)(0x02 + (0x20 * (Part - (4 * (Part / 4)))));
                             SysexType2[9] = 0x00;
 
                             SysexType2[10] = 0x1C;
@@ -401,7 +401,7 @@ namespace Integra_7Editor
                     break;
                 case "SNS_":
                     SysexType1[7] = (byte)(0x19 + (Part / 4));
-                    SysexType1[8] = (byte)(0x01 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                    SysexType1[8] = (byte)(0x01 + (0x20 * (Part - (4 * (Part / 4)))));
                     SysexType1[9] = 0x00;
 
                     switch (Para)
@@ -414,7 +414,7 @@ namespace Integra_7Editor
                             // This phrase number takes four 4-bit bytes. The top two are always
                             // zero here, so only values 0 to 255 can be reached.
                             SysexType4[7] = (byte)(0x19 + (Part / 4));
-                            SysexType4[8] = (byte)(0x01 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                            SysexType4[8] = (byte)(0x01 + (0x20 * (Part - (4 * (Part / 4)))));
                             SysexType4[9] = 0x00;
 
                             SysexType4[10] = 0x37;
@@ -506,7 +506,7 @@ namespace Integra_7Editor
                     break;
                 case "SND_":
                     SysexType1[7] = (byte)(0x19 + (Part / 4));
-                    SysexType1[8] = (byte)(0x03 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                    SysexType1[8] = (byte)(0x03 + (0x20 * (Part - (4 * (Part / 4)))));
                     SysexType1[9] = 0x00;
 
                     switch (Para)
@@ -528,7 +528,7 @@ namespace Integra_7Editor
                     break;
                 case "PCMS":
                     SysexType1[7] = (byte)(0x19 + (Part / 4));
-                    SysexType1[8] = (byte)(0x00 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                    SysexType1[8] = (byte)(0x00 + (0x20 * (Part - (4 * (Part / 4)))));
                     SysexType1[9] = 0x00;
 
                     switch (Para)
@@ -542,7 +542,7 @@ namespace Integra_7Editor
                             break;
                         case "PCMS_PhraseNum":
                             SysexType4[7] = (byte)(0x19 + (Part / 4));
-                            SysexType4[8] = (byte)(0x00 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                            SysexType4[8] = (byte)(0x00 + (0x20 * (Part - (4 * (Part / 4)))));
                             // The phrase number address uses row 0x30 and offset 0x38, with four
                             // 4-bit bytes. The top two are always zero.
                             SysexType4[9] = 0x30;
@@ -666,10 +666,10 @@ namespace Integra_7Editor
                             break;
                         case "PCMS_Ctrl1Source":
                             SysexType1[10] = 0x2B;
-                            // UI entries at index MaxPNameLen and above are shifted up by one on
+                            // UI entries at index 32 and above are shifted up by one on
                             // the device, so that code value is skipped. Entries below it are sent
                             // unchanged.
-                            if (Data >= MaxPNameLen) SysexType1[11] = (byte)(Data + 1);
+                            if (Data >= 32) SysexType1[11] = (byte)(Data + 1);
                             break;
                         case "PCMS_Ctrl1Dest1":
                             SysexType1[10] = 0x2C;
@@ -702,7 +702,7 @@ namespace Integra_7Editor
                             break;
                         case "PCMS_Ctrl2Source":
                             SysexType1[10] = 0x34;
-                            if (Data >= MaxPNameLen) SysexType1[11] = (byte)(Data + 1);
+                            if (Data >= 32) SysexType1[11] = (byte)(Data + 1);
                             break;
                         case "PCMS_Ctrl2Dest1":
                             SysexType1[10] = 0x35;
@@ -734,7 +734,7 @@ namespace Integra_7Editor
                             break;
                         case "PCMS_Ctrl3Source":
                             SysexType1[10] = 0x3D;
-                            if (Data >= MaxPNameLen) SysexType1[11] = (byte)(Data + 1);
+                            if (Data >= 32) SysexType1[11] = (byte)(Data + 1);
                             break;
                         case "PCMS_Ctrl3Dest1":
                             SysexType1[10] = 0x3E;
@@ -766,7 +766,7 @@ namespace Integra_7Editor
                             break;
                         case "PCMS_Ctrl4Source":
                             SysexType1[10] = 0x46;
-                            if (Data >= MaxPNameLen) SysexType1[11] = (byte)(Data + 1);
+                            if (Data >= 32) SysexType1[11] = (byte)(Data + 1);
                             break;
                         case "PCMS_Ctrl4Dest1":
                             SysexType1[10] = 0x47;
@@ -806,7 +806,7 @@ namespace Integra_7Editor
                     SysexType1[7] = (byte)(0x19 + (Part / 4));
                     // Drum kit settings use slot offset 0x10 and row 0x10. Level is moved back to
                     // row 0x00 by its own case.
-                    SysexType1[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                    SysexType1[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))));
                     SysexType1[9] = 0x10;
 
                     switch (Para)
@@ -815,7 +815,7 @@ namespace Integra_7Editor
                             SysexType2[7] = (byte)(0x19 + (Part / 4));
                             // The phrase number for this kit is at slot offset 0x12, not 0x10, and
                             // goes out as two 4-bit halves.
-                            SysexType2[8] = (byte)(0x12 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                            SysexType2[8] = (byte)(0x12 + (0x20 * (Part - (4 * (Part / 4)))));
                             SysexType2[9] = 0x00;
 
                             SysexType2[10] = 0x10;
@@ -842,11 +842,11 @@ namespace Integra_7Editor
                     // therefore hold an entry for this Part.
                     if (Sav_PartPara[Part].Tone_Type == 2)
                     {
-                        SysexType1[8] = (byte)(0x03 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                        SysexType1[8] = (byte)(0x03 + (0x20 * (Part - (4 * (Part / 4)))));
                     }
                     else
                     {
-                        SysexType1[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                        SysexType1[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))));
                     }
                     // The compressor/EQ units sit in row 0x08 of the tone.
                     SysexType1[9] = 0x08;
@@ -968,7 +968,7 @@ namespace Integra_7Editor
                     {
                         // Parts 0 to 15 keep their surround position in their own part row, at
                         // offsets 0x44 to 0x49.
-                        SysexType1[9] = (byte)(MaxPNameLen + Part);
+                        SysexType1[9] = (byte)(0x20 + Part);
                         switch (Para)
                         {
                             case "MS_PartL_R":
@@ -1082,21 +1082,21 @@ namespace Integra_7Editor
                             break;
                         case "SYS_ToneCtrlSrc1":
                             SysexType1[10] = 0x39;
-                            // Codes at index MaxPNameLen and above are shifted up by one on the
+                            // Codes at index 32 and above are shifted up by one on the
                             // device. This adds to the raw Data already stored in byte 11.
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_ToneCtrlSrc2":
                             SysexType1[10] = 0x3A;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_ToneCtrlSrc3":
                             SysexType1[10] = 0x3B;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_ToneCtrlSrc4":
                             SysexType1[10] = 0x3C;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_PhaseLock01":
                             // Phase lock has one row for each part, from 0x10 to 0x1F, and the
@@ -1236,22 +1236,22 @@ namespace Integra_7Editor
                         case "SYS_SystemCtrlSrc1":
                             SysexType1[7] = 0x02;
                             SysexType1[10] = 0x20;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_SystemCtrlSrc2":
                             SysexType1[7] = 0x02;
                             SysexType1[10] = 0x21;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_SystemCtrlSrc3":
                             SysexType1[7] = 0x02;
                             SysexType1[10] = 0x22;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_SystemCtrlSrc4":
                             SysexType1[7] = 0x02;
                             SysexType1[10] = 0x23;
-                            if (Data >= MaxPNameLen) SysexType1[11] += 1;
+                            if (Data >= 32) SysexType1[11] += 1;
                             break;
                         case "SYS_CtrlSrcSel":
                             SysexType1[7] = 0x02;

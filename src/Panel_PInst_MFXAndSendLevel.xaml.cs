@@ -35,13 +35,13 @@ namespace Integra_7Editor
             }
 
             SysexType1[7] = (byte)(0x19 + (Part / 4));
-            SysexType1[8] = (byte)(btone_type + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+            SysexType1[8] = (byte)(btone_type + (0x20 * (Part - (4 * (Part / 4)))));
             SysexType1[9] = (byte)(0x02);
 
             SysexType1[11] = (byte)Data;
 
             SysexType4[7] = (byte)(0x19 + (Part / 4));
-            SysexType4[8] = (byte)(btone_type + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+            SysexType4[8] = (byte)(btone_type + (0x20 * (Part - (4 * (Part / 4)))));
             SysexType4[9] = (byte)(0x02);
 
             // Four-nibble values carry a bias of 0x8000: the top nibble starts at 8. For example,
@@ -73,7 +73,7 @@ namespace Integra_7Editor
                             SysexType1[10] = (byte)0x33;
                             break;
                         case 0x10:
-                            SysexType1[8] = (byte)(0x12 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+                            SysexType1[8] = (byte)(0x12 + (0x20 * (Part - (4 * (Part / 4)))));
                             SysexType1[10] = (byte)0x31;
                             break;
                     }

@@ -16,9 +16,9 @@ namespace Integra_7Editor
             // Four parts share each value of byte 7, so Part 0-3 gives 0x19, Part 4-7 gives 0x1A,
             // and so on.
             SysexType1[7] = (byte)(0x19 + (Part / 4));
-            // Part - 4*(Part/4) is Part modulo 4, and each part in a group is MaxPNameLen (32)
+            // Part - 4*(Part/4) is Part modulo 4, and each part in a group is 0x20 (32)
             // apart. For example, Part 6 gives 2 * 32 = 0x40.
-            SysexType1[8] = (byte)(0 + (MaxPNameLen * (Part - (4 * (Part / 4)))));
+            SysexType1[8] = (byte)(0 + (0x20 * (Part - (4 * (Part / 4)))));
             // Each partial takes two steps of this byte, so Partial 0 gives 0x21 and Partial 3
             // gives 0x27.
             SysexType1[9] = (byte)(0x21 + (Partial * 2));
@@ -76,7 +76,7 @@ namespace Integra_7Editor
                     // steps in byte 9; when 16 + 2*Partial reaches 128, the overflow carries into
                     // byte 8. For example, Partial 60 gives 136, which becomes byte 8 +1 and byte
                     // 9 = 8.
-                    SysexType1[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+                    SysexType1[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
                     SysexType1[9] = (byte)((16 + (Partial * 2)) % 128);
                     // Each wave block is 29 addresses long, so wave 1's group sits at 0x22 + 29 =
                     // 0x3F.
@@ -91,7 +91,7 @@ namespace Integra_7Editor
                     SendLongMessage(SysexType1);
 
                     SysexType4[7] = (byte)(0x19 + (Part / 4));
-                    SysexType4[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+                    SysexType4[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
                     SysexType4[9] = (byte)((16 + (Partial * 2)) % 128);
                     SysexType4[10] = (byte)(0x23 + (WaveSw * 29));
                     SysexType4[11] = (byte)0x00;
@@ -107,7 +107,7 @@ namespace Integra_7Editor
                     break;
                 case "PCMD_WaveNumL":
                     SysexType8[7] = (byte)(0x19 + (Part / 4));
-                    SysexType8[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+                    SysexType8[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
                     SysexType8[9] = (byte)((16 + (Partial * 2)) % 128);
                     SysexType8[10] = (byte)(0x23 + (WaveSw * 29));
                     SysexType8[11] = (byte)0x00;
@@ -130,7 +130,7 @@ namespace Integra_7Editor
                     break;
                 case "PCMD_WaveNumR":
                     SysexType12[7] = (byte)(0x19 + (Part / 4));
-                    SysexType12[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+                    SysexType12[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
                     SysexType12[9] = (byte)((16 + (Partial * 2)) % 128);
                     SysexType12[10] = (byte)(0x23 + (WaveSw * 29));
                     SysexType12[11] = (byte)0x00;
@@ -167,7 +167,7 @@ namespace Integra_7Editor
         private void SendPCMDParaMIDIData(string Para, Int32 Data, Int32 Part, Int32 WaveSw, Int32 Partial)
         {
             SysexType1[7] = (byte)(0x19 + (Part / 4));
-            SysexType1[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+            SysexType1[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
             SysexType1[9] = (byte)((16 + (Partial * 2)) % 128);
 
             SysexType1[11] = (byte)Data;
@@ -308,7 +308,7 @@ namespace Integra_7Editor
       private void SendPCMDParaMIDIData2(string Para, Int32 Data, Int32 Part, Int32 WaveSw, Int32 Partial)
         {
             SysexType1[7] = (byte)(0x19 + (Part / 4));
-            SysexType1[8] = (byte)(0x10 + (MaxPNameLen * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
+            SysexType1[8] = (byte)(0x10 + (0x20 * (Part - (4 * (Part / 4)))) + ((16 + (Partial * 2)) / 128));
             // Byte 8 keeps the carry computed from 16 + 2*Partial. Byte 9 uses 17, so the two only
             // match while 17 + 2*Partial stays below 128.
             SysexType1[9] = (byte)((17 + (Partial * 2)) % 128);
