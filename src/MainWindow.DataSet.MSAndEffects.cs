@@ -31,7 +31,7 @@ namespace Integra_7Editor
 				MS_SwCheckBox.IsChecked = false;
 				MS_ChoRevTabItem.IsEnabled = true;
 				// When the switch is off and tab 0 is selected, the selection moves to tab 2
-				// before tab 0 is disabled. As a result, the block at line 40 is skipped for this
+				// before tab 0 is disabled. As a result, the ambience block below is skipped for this
 				// case.
 				if (MS_TabCtrl.SelectedIndex == 0) MS_TabCtrl.SelectedIndex = 2;
 				MS_MSTabItem.IsEnabled = false;

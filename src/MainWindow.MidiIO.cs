@@ -63,10 +63,10 @@ namespace Integra_7Editor
 		{
 			if (MIDIInOpenFlag)
 			{
-				int bufferSize = 256; // Store the buffer size in a local variable
+				int bufferSize = 256;
 
-				MIDIInDataHeader.lpData = Marshal.AllocHGlobal(bufferSize); // Use the stored value
-				MIDIInDataHeader.dwBufferLength = (uint)bufferSize; // Use the stored value
+				MIDIInDataHeader.lpData = Marshal.AllocHGlobal(bufferSize);
+				MIDIInDataHeader.dwBufferLength = (uint)bufferSize;
 				MIDIInDataHeader.dwFlags = 0;
 				MIDIInDataHeader.dwBytesRecorded = 0;
 

@@ -9,7 +9,7 @@ namespace Integra_7Editor
         {
             // The displayed value is the raw value minus 63, with a plus sign only above 63. For
             // example, 64 shows "+1", 63 shows "0" and 50 shows "-13". Only the label is offset;
-            // line 18 stores the raw value unchanged.
+            // the store below keeps the raw value unchanged.
             if ((int)PCMS_TVFEnvT4VSens4ScrollBar.Value > 63) PCMS_TVFEnvT4VSens4TextBlock.Text = "+" + ((int)PCMS_TVFEnvT4VSens4ScrollBar.Value - 63).ToString();
             else PCMS_TVFEnvT4VSens4TextBlock.Text = ((int)PCMS_TVFEnvT4VSens4ScrollBar.Value - 63).ToString();
             // ParaDataSetFlag set means the control is being filled from stored data. Only the
@@ -127,7 +127,7 @@ namespace Integra_7Editor
             // and copying are all skipped.
             if (!ParaDataSetFlag)
             {
-                // The fraction is dropped by the byte cast, and the label on line 91 truncates the
+                // The fraction is dropped by the byte cast, and the label above truncates the
                 // same way, so the shown and stored values agree.
                 Sav_PCMS_TVF[Sav_StudioSetPara.SelectedPart, 0].TVFEnvTime1 = (byte)PCMS_TVFEnvTime1_1ScrollBar.Value;
                 SendPCMSParaMIDIData("PCMS_TVFEnvTime1", Sav_PCMS_TVF[Sav_StudioSetPara.SelectedPart, 0].TVFEnvTime1, Sav_StudioSetPara.SelectedPart, 0);
