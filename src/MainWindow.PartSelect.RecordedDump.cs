@@ -110,14 +110,14 @@ namespace Integra_7Editor
                 }
                 else
                 {
-                    // flag stays true only when none of the four VSlot entries starts with
+                    // noExPCMSlot stays true only when none of the four VSlot entries starts with
                     // "ExPCM". Each entry must be at least 5 characters long, or Substring throws.
-                    bool flag = true;
-                    for (int index1 = 0; index1 <= 3; ++index1)
+                    bool noExPCMSlot = true;
+                    for (int slot = 0; slot <= 3; ++slot)
                     {
-                        if (VSlot[index1].Substring(0, 5) == "ExPCM")
+                        if (VSlot[slot].Substring(0, 5) == "ExPCM")
                         {
-                            flag = false;
+                            noExPCMSlot = false;
                             break;
                         }
                     }
@@ -133,7 +133,7 @@ namespace Integra_7Editor
                         {
                             // The same bank and slot rule applies here as in VoiceEditorTabEnable,
                             // so the tab chosen here is always one that is enabled there.
-                            if (flag)
+                            if (noExPCMSlot)
                                 this.ParaDataSet();
                             else
                                 this.VoiceEditorTabCtrl.SelectedIndex = 1;
@@ -188,7 +188,7 @@ namespace Integra_7Editor
                                 }
                                 if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank > (byte)2)
                                 {
-                                    if (flag)
+                                    if (noExPCMSlot)
                                     {
                                         if (this.VoiceEditorTabCtrl.SelectedIndex == 5)
                                         {
@@ -217,7 +217,7 @@ namespace Integra_7Editor
                                 }
                                 if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank > (byte)2)
                                 {
-                                    if (flag)
+                                    if (noExPCMSlot)
                                     {
                                         if (this.VoiceEditorTabCtrl.SelectedIndex == 6)
                                         {
@@ -253,12 +253,12 @@ namespace Integra_7Editor
             this.MFX_TabItem.IsEnabled = false;
             if ((int)this.Sav_StudioSetPara.SelectedPart == 16)
                 return;
-            bool flag = true;
-            for (int index1 = 0; index1 <= 3; ++index1)
+            bool noExPCMSlot = true;
+            for (int slot = 0; slot <= 3; ++slot)
             {
-                if (VSlot[index1].Substring(0, 5) == "ExPCM")
+                if (VSlot[slot].Substring(0, 5) == "ExPCM")
                 {
-                    flag = false;
+                    noExPCMSlot = false;
                     break;
                 }
             }
@@ -285,7 +285,7 @@ namespace Integra_7Editor
                     }
                     // Leaves the tabs disabled for bank 2, and for a bank above 2 when an ExPCM
                     // slot is present.
-                    if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank <= (byte)2 || !flag)
+                    if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank <= (byte)2 || !noExPCMSlot)
                         break;
                     this.PCMS_TabItem.IsEnabled = true;
                     this.MFX_TabItem.IsEnabled = true;
@@ -297,7 +297,7 @@ namespace Integra_7Editor
                         this.MFX_TabItem.IsEnabled = true;
                         break;
                     }
-                    if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank <= (byte)2 || !flag)
+                    if (this.Sav_PartPara[(int)this.Sav_StudioSetPara.SelectedPart].Tone_Bank <= (byte)2 || !noExPCMSlot)
                         break;
                     this.PCMD_TabItem.IsEnabled = true;
                     this.MFX_TabItem.IsEnabled = true;
@@ -312,13 +312,13 @@ namespace Integra_7Editor
         /// </summary>
         private string ConvertPanType(int Value)
         {
-            string str = "0";
-            int num = Value - 64;
-            if (num < 0)
-                str = "L" + num.ToString("D2").Remove(0, 1);
-            else if (num > 0)
-                str = num.ToString("D2") + "R";
-            return str;
+            string panText = "0";
+            int offset = Value - 64;
+            if (offset < 0)
+                panText = "L" + offset.ToString("D2").Remove(0, 1);
+            else if (offset > 0)
+                panText = offset.ToString("D2") + "R";
+            return panText;
         }
 
         /// <summary>
@@ -327,13 +327,13 @@ namespace Integra_7Editor
         /// </summary>
         private string ConvertPanType2(int Value)
         {
-            string str = "0";
-            int num = Value - 63;
-            if (num < 0)
-                str = "L" + num.ToString("D2").Remove(0, 1);
-            else if (num > 0)
-                str = num.ToString("D2") + "R";
-            return str;
+            string panText = "0";
+            int offset = Value - 63;
+            if (offset < 0)
+                panText = "L" + offset.ToString("D2").Remove(0, 1);
+            else if (offset > 0)
+                panText = offset.ToString("D2") + "R";
+            return panText;
         }
 
         /// <summary>
@@ -342,13 +342,13 @@ namespace Integra_7Editor
         /// </summary>
         private string ConvertFBType(int Value)
         {
-            string str = "0";
-            int num = Value - 64;
-            if (num < 0)
-                str = num.ToString("D2").Remove(0, 1) + "B";
-            else if (num > 0)
-                str = "F" + num.ToString("D2");
-            return str;
+            string fbText = "0";
+            int offset = Value - 64;
+            if (offset < 0)
+                fbText = offset.ToString("D2").Remove(0, 1) + "B";
+            else if (offset > 0)
+                fbText = "F" + offset.ToString("D2");
+            return fbText;
         }
 
         /// <summary>
@@ -479,46 +479,46 @@ namespace Integra_7Editor
             SysexType12[2] = (byte)DeviceID;
             SysexType16[2] = (byte)DeviceID;
             SysexDataRequest[2] = (byte)DeviceID;
-            for (int index1 = 0; index1 < 16; ++index1)
-                PartToneChangedFlag[index1] = false;
+            for (int part = 0; part < 16; ++part)
+                PartToneChangedFlag[part] = false;
 
             // Copies the 7-byte header from SysexType1 into each recorded buffer. Bytes 0 to 6 are
             // filled from SysexType1 after its device ID byte was set above.
-            for (int index1 = 0; index1 < 7; ++index1)
+            for (int i = 0; i < 7; ++i)
             {
-                this.Rec_SystemCommon[index1] = SysexType1[index1];
-                this.Rec_StudioSetCommon[index1] = SysexType1[index1];
-                this.Rec_StudioSetCommonChorus[index1] = SysexType1[index1];
-                this.Rec_StudioSetCommonReverb[index1] = SysexType1[index1];
-                this.Rec_StudioSetCommonMS[index1] = SysexType1[index1];
-                this.Rec_StudioSetMasterEQ[index1] = SysexType1[index1];
-                for (int index2 = 0; index2 < 16; ++index2)
+                this.Rec_SystemCommon[i] = SysexType1[i];
+                this.Rec_StudioSetCommon[i] = SysexType1[i];
+                this.Rec_StudioSetCommonChorus[i] = SysexType1[i];
+                this.Rec_StudioSetCommonReverb[i] = SysexType1[i];
+                this.Rec_StudioSetCommonMS[i] = SysexType1[i];
+                this.Rec_StudioSetMasterEQ[i] = SysexType1[i];
+                for (int part = 0; part < 16; ++part)
                 {
-                    this.Rec_StudioSetMIDI[index2, index1] = SysexType1[index1];
-                    this.Rec_StudioSetPart[index2, index1] = SysexType1[index1];
-                    this.Rec_StudioSetPartEQ[index2, index1] = SysexType1[index1];
-                    this.Rec_SNA[index2, index1] = SysexType1[index1];
-                    this.Rec_SNS[index2, index1] = SysexType1[index1];
-                    this.Rec_SNS_MISC[index2, index1] = SysexType1[index1];
-                    this.Rec_SND[index2, index1] = SysexType1[index1];
-                    this.Rec_PCMS[index2, index1] = SysexType1[index1];
-                    this.Rec_PCMS_PMT[index2, index1] = SysexType1[index1];
-                    this.Rec_PCMS2[index2, index1] = SysexType1[index1];
-                    this.Rec_PCMD[index2, index1] = SysexType1[index1];
-                    this.Rec_PCMD2[index2, index1] = SysexType1[index1];
-                    this.Rec_MFX[index2, index1] = SysexType1[index1];
-                    this.Rec_CompEQ[index2, index1] = SysexType1[index1];
+                    this.Rec_StudioSetMIDI[part, i] = SysexType1[i];
+                    this.Rec_StudioSetPart[part, i] = SysexType1[i];
+                    this.Rec_StudioSetPartEQ[part, i] = SysexType1[i];
+                    this.Rec_SNA[part, i] = SysexType1[i];
+                    this.Rec_SNS[part, i] = SysexType1[i];
+                    this.Rec_SNS_MISC[part, i] = SysexType1[i];
+                    this.Rec_SND[part, i] = SysexType1[i];
+                    this.Rec_PCMS[part, i] = SysexType1[i];
+                    this.Rec_PCMS_PMT[part, i] = SysexType1[i];
+                    this.Rec_PCMS2[part, i] = SysexType1[i];
+                    this.Rec_PCMD[part, i] = SysexType1[i];
+                    this.Rec_PCMD2[part, i] = SysexType1[i];
+                    this.Rec_MFX[part, i] = SysexType1[i];
+                    this.Rec_CompEQ[part, i] = SysexType1[i];
                     // 88 is the largest partial count (PCMD). The smaller partial arrays, with 3,
                     // 4 and 62 partials, are filled only up to their own size.
-                    for (int index3 = 0; index3 < 88; ++index3)
+                    for (int partial = 0; partial < 88; ++partial)
                     {
-                        if (index3 < 3)
-                            this.Rec_SNS_Partial[index2, index3, index1] = SysexType1[index1];
-                        if (index3 < 4)
-                            this.Rec_PCMS_Partial[index2, index3, index1] = SysexType1[index1];
-                        if (index3 < 62)
-                            this.Rec_SND_Partial[index2, index3, index1] = SysexType1[index1];
-                        this.Rec_PCMD_Partial[index2, index3, index1] = SysexType1[index1];
+                        if (partial < 3)
+                            this.Rec_SNS_Partial[part, partial, i] = SysexType1[i];
+                        if (partial < 4)
+                            this.Rec_PCMS_Partial[part, partial, i] = SysexType1[i];
+                        if (partial < 62)
+                            this.Rec_SND_Partial[part, partial, i] = SysexType1[i];
+                        this.Rec_PCMD_Partial[part, partial, i] = SysexType1[i];
                     }
                 }
             }
@@ -531,31 +531,31 @@ namespace Integra_7Editor
             this.Rec_StudioSetCommonReverb[111] = (byte)247;
             this.Rec_StudioSetCommonMS[28] = (byte)247;
             this.Rec_StudioSetMasterEQ[19] = (byte)247;
-            for (int index1 = 0; index1 < 16; ++index1)
+            for (int part = 0; part < 16; ++part)
             {
-                this.Rec_StudioSetMIDI[index1, 13] = (byte)247;
-                this.Rec_StudioSetPart[index1, 89] = (byte)247;
-                this.Rec_StudioSetPartEQ[index1, 20] = (byte)247;
-                this.Rec_SNA[index1, 82] = (byte)247;
-                this.Rec_SNS[index1, 76] = (byte)247;
-                this.Rec_SNS_MISC[index1, 62] = (byte)247;
-                this.Rec_SND[index1, 32] = (byte)247;
-                this.Rec_PCMS[index1, 92] = (byte)247;
-                this.Rec_PCMS_PMT[index1, 53] = (byte)247;
-                this.Rec_PCMS2[index1, 72] = (byte)247;
-                this.Rec_PCMD[index1, 30] = (byte)247;
-                this.Rec_PCMD2[index1, 62] = (byte)247;
-                this.Rec_MFX[index1, 157] = (byte)247;
-                this.Rec_CompEQ[index1, 96] = (byte)247;
-                for (int index2 = 0; index2 < 88; ++index2)
+                this.Rec_StudioSetMIDI[part, 13] = (byte)247;
+                this.Rec_StudioSetPart[part, 89] = (byte)247;
+                this.Rec_StudioSetPartEQ[part, 20] = (byte)247;
+                this.Rec_SNA[part, 82] = (byte)247;
+                this.Rec_SNS[part, 76] = (byte)247;
+                this.Rec_SNS_MISC[part, 62] = (byte)247;
+                this.Rec_SND[part, 32] = (byte)247;
+                this.Rec_PCMS[part, 92] = (byte)247;
+                this.Rec_PCMS_PMT[part, 53] = (byte)247;
+                this.Rec_PCMS2[part, 72] = (byte)247;
+                this.Rec_PCMD[part, 30] = (byte)247;
+                this.Rec_PCMD2[part, 62] = (byte)247;
+                this.Rec_MFX[part, 157] = (byte)247;
+                this.Rec_CompEQ[part, 96] = (byte)247;
+                for (int partial = 0; partial < 88; ++partial)
                 {
-                    if (index2 < 3)
-                        this.Rec_SNS_Partial[index1, index2, 73] = (byte)247;
-                    if (index2 < 4)
-                        this.Rec_PCMS_Partial[index1, index2, 166] = (byte)247;
-                    if (index2 < 62)
-                        this.Rec_SND_Partial[index1, index2, 31] = (byte)247;
-                    this.Rec_PCMD_Partial[index1, index2, 207] = (byte)247;
+                    if (partial < 3)
+                        this.Rec_SNS_Partial[part, partial, 73] = (byte)247;
+                    if (partial < 4)
+                        this.Rec_PCMS_Partial[part, partial, 166] = (byte)247;
+                    if (partial < 62)
+                        this.Rec_SND_Partial[part, partial, 31] = (byte)247;
+                    this.Rec_PCMD_Partial[part, partial, 207] = (byte)247;
                 }
             }
         }
@@ -571,73 +571,73 @@ namespace Integra_7Editor
             // LocalApplicationData must already exist, or the constructor throws.
             FileStream fileStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Integra_7Editor\\MIDIDampData.bin", FileMode.Create, FileAccess.ReadWrite);
             BinaryWriter binaryWriter = new BinaryWriter((Stream)fileStream);
-            for (int index = 0; index < 60; ++index)
-                binaryWriter.Write(this.Rec_SystemCommon[index]);
-            for (int index = 0; index < 97; ++index)
-                binaryWriter.Write(this.Rec_StudioSetCommon[index]);
-            for (int index = 0; index < 97; ++index)
-                binaryWriter.Write(this.Rec_StudioSetCommonChorus[index]);
-            for (int index = 0; index < 112; ++index)
-                binaryWriter.Write(this.Rec_StudioSetCommonReverb[index]);
-            for (int index = 0; index < 29; ++index)
-                binaryWriter.Write(this.Rec_StudioSetCommonMS[index]);
-            for (int index = 0; index < 20; ++index)
-                binaryWriter.Write(this.Rec_StudioSetMasterEQ[index]);
+            for (int i = 0; i < 60; ++i)
+                binaryWriter.Write(this.Rec_SystemCommon[i]);
+            for (int i = 0; i < 97; ++i)
+                binaryWriter.Write(this.Rec_StudioSetCommon[i]);
+            for (int i = 0; i < 97; ++i)
+                binaryWriter.Write(this.Rec_StudioSetCommonChorus[i]);
+            for (int i = 0; i < 112; ++i)
+                binaryWriter.Write(this.Rec_StudioSetCommonReverb[i]);
+            for (int i = 0; i < 29; ++i)
+                binaryWriter.Write(this.Rec_StudioSetCommonMS[i]);
+            for (int i = 0; i < 20; ++i)
+                binaryWriter.Write(this.Rec_StudioSetMasterEQ[i]);
             // Each part block is 22128 bytes, so the file is 415 + 16*22128 = 354463 bytes.
-            for (int index1 = 0; index1 < 16; ++index1)
+            for (int part = 0; part < 16; ++part)
             {
-                for (int index2 = 0; index2 < 14; ++index2)
-                    binaryWriter.Write(this.Rec_StudioSetMIDI[index1, index2]);
-                for (int index2 = 0; index2 < 90; ++index2)
-                    binaryWriter.Write(this.Rec_StudioSetPart[index1, index2]);
-                for (int index2 = 0; index2 < 21; ++index2)
-                    binaryWriter.Write(this.Rec_StudioSetPartEQ[index1, index2]);
-                for (int index2 = 0; index2 < 83; ++index2)
-                    binaryWriter.Write(this.Rec_SNA[index1, index2]);
-                for (int index2 = 0; index2 < 77; ++index2)
-                    binaryWriter.Write(this.Rec_SNS[index1, index2]);
+                for (int i = 0; i < 14; ++i)
+                    binaryWriter.Write(this.Rec_StudioSetMIDI[part, i]);
+                for (int i = 0; i < 90; ++i)
+                    binaryWriter.Write(this.Rec_StudioSetPart[part, i]);
+                for (int i = 0; i < 21; ++i)
+                    binaryWriter.Write(this.Rec_StudioSetPartEQ[part, i]);
+                for (int i = 0; i < 83; ++i)
+                    binaryWriter.Write(this.Rec_SNA[part, i]);
+                for (int i = 0; i < 77; ++i)
+                    binaryWriter.Write(this.Rec_SNS[part, i]);
                 // 3 partials of 74 bytes each.
-                for (int index2 = 0; index2 < 3; ++index2)
+                for (int partial = 0; partial < 3; ++partial)
                 {
-                    for (int index3 = 0; index3 < 74; ++index3)
-                        binaryWriter.Write(this.Rec_SNS_Partial[index1, index2, index3]);
+                    for (int i = 0; i < 74; ++i)
+                        binaryWriter.Write(this.Rec_SNS_Partial[part, partial, i]);
                 }
-                for (int index2 = 0; index2 < 63; ++index2)
-                    binaryWriter.Write(this.Rec_SNS_MISC[index1, index2]);
-                for (int index2 = 0; index2 < 33; ++index2)
-                    binaryWriter.Write(this.Rec_SND[index1, index2]);
+                for (int i = 0; i < 63; ++i)
+                    binaryWriter.Write(this.Rec_SNS_MISC[part, i]);
+                for (int i = 0; i < 33; ++i)
+                    binaryWriter.Write(this.Rec_SND[part, i]);
                 // 62 partials of 32 bytes each, 1984 bytes in all.
-                for (int index2 = 0; index2 < 62; ++index2)
+                for (int partial = 0; partial < 62; ++partial)
                 {
-                    for (int index3 = 0; index3 < 32; ++index3)
-                        binaryWriter.Write(this.Rec_SND_Partial[index1, index2, index3]);
+                    for (int i = 0; i < 32; ++i)
+                        binaryWriter.Write(this.Rec_SND_Partial[part, partial, i]);
                 }
-                for (int index2 = 0; index2 < 93; ++index2)
-                    binaryWriter.Write(this.Rec_PCMS[index1, index2]);
-                for (int index2 = 0; index2 < 54; ++index2)
-                    binaryWriter.Write(this.Rec_PCMS_PMT[index1, index2]);
-                for (int index2 = 0; index2 < 4; ++index2)
+                for (int i = 0; i < 93; ++i)
+                    binaryWriter.Write(this.Rec_PCMS[part, i]);
+                for (int i = 0; i < 54; ++i)
+                    binaryWriter.Write(this.Rec_PCMS_PMT[part, i]);
+                for (int partial = 0; partial < 4; ++partial)
                 {
-                    for (int index3 = 0; index3 < 167; ++index3)
-                        binaryWriter.Write(this.Rec_PCMS_Partial[index1, index2, index3]);
+                    for (int i = 0; i < 167; ++i)
+                        binaryWriter.Write(this.Rec_PCMS_Partial[part, partial, i]);
                 }
-                for (int index2 = 0; index2 < 73; ++index2)
-                    binaryWriter.Write(this.Rec_PCMS2[index1, index2]);
-                for (int index2 = 0; index2 < 31; ++index2)
-                    binaryWriter.Write(this.Rec_PCMD[index1, index2]);
-                for (int index2 = 0; index2 < 88; ++index2)
+                for (int i = 0; i < 73; ++i)
+                    binaryWriter.Write(this.Rec_PCMS2[part, i]);
+                for (int i = 0; i < 31; ++i)
+                    binaryWriter.Write(this.Rec_PCMD[part, i]);
+                for (int partial = 0; partial < 88; ++partial)
                 {
                     // 88 partials of 208 bytes each, 18304 bytes in all, which makes this the
                     // largest part of each block.
-                    for (int index3 = 0; index3 < 208; ++index3)
-                        binaryWriter.Write(this.Rec_PCMD_Partial[index1, index2, index3]);
+                    for (int i = 0; i < 208; ++i)
+                        binaryWriter.Write(this.Rec_PCMD_Partial[part, partial, i]);
                 }
-                for (int index2 = 0; index2 < 63; ++index2)
-                    binaryWriter.Write(this.Rec_PCMD2[index1, index2]);
-                for (int index2 = 0; index2 < 158; ++index2)
-                    binaryWriter.Write(this.Rec_MFX[index1, index2]);
-                for (int index2 = 0; index2 < 97; ++index2)
-                    binaryWriter.Write(this.Rec_CompEQ[index1, index2]);
+                for (int i = 0; i < 63; ++i)
+                    binaryWriter.Write(this.Rec_PCMD2[part, i]);
+                for (int i = 0; i < 158; ++i)
+                    binaryWriter.Write(this.Rec_MFX[part, i]);
+                for (int i = 0; i < 97; ++i)
+                    binaryWriter.Write(this.Rec_CompEQ[part, i]);
             }
             fileStream.Close();
         }
@@ -661,68 +661,68 @@ namespace Integra_7Editor
             // CopyTo leaves the memory stream positioned at its end, so it must be rewound before
             // reading.
             memoryStream.Seek(0L, SeekOrigin.Begin);
-            for (int index = 0; index < 60; ++index)
-                this.Rec_SystemCommon[index] = binaryReader.ReadByte();
-            for (int index = 0; index < 97; ++index)
-                this.Rec_StudioSetCommon[index] = binaryReader.ReadByte();
-            for (int index = 0; index < 97; ++index)
-                this.Rec_StudioSetCommonChorus[index] = binaryReader.ReadByte();
-            for (int index = 0; index < 112; ++index)
-                this.Rec_StudioSetCommonReverb[index] = binaryReader.ReadByte();
-            for (int index = 0; index < 29; ++index)
-                this.Rec_StudioSetCommonMS[index] = binaryReader.ReadByte();
-            for (int index = 0; index < 20; ++index)
-                this.Rec_StudioSetMasterEQ[index] = binaryReader.ReadByte();
-            for (int index1 = 0; index1 < 16; ++index1)
+            for (int i = 0; i < 60; ++i)
+                this.Rec_SystemCommon[i] = binaryReader.ReadByte();
+            for (int i = 0; i < 97; ++i)
+                this.Rec_StudioSetCommon[i] = binaryReader.ReadByte();
+            for (int i = 0; i < 97; ++i)
+                this.Rec_StudioSetCommonChorus[i] = binaryReader.ReadByte();
+            for (int i = 0; i < 112; ++i)
+                this.Rec_StudioSetCommonReverb[i] = binaryReader.ReadByte();
+            for (int i = 0; i < 29; ++i)
+                this.Rec_StudioSetCommonMS[i] = binaryReader.ReadByte();
+            for (int i = 0; i < 20; ++i)
+                this.Rec_StudioSetMasterEQ[i] = binaryReader.ReadByte();
+            for (int part = 0; part < 16; ++part)
             {
-                for (int index2 = 0; index2 < 14; ++index2)
-                    this.Rec_StudioSetMIDI[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 90; ++index2)
-                    this.Rec_StudioSetPart[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 21; ++index2)
-                    this.Rec_StudioSetPartEQ[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 83; ++index2)
-                    this.Rec_SNA[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 77; ++index2)
-                    this.Rec_SNS[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 3; ++index2)
+                for (int i = 0; i < 14; ++i)
+                    this.Rec_StudioSetMIDI[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 90; ++i)
+                    this.Rec_StudioSetPart[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 21; ++i)
+                    this.Rec_StudioSetPartEQ[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 83; ++i)
+                    this.Rec_SNA[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 77; ++i)
+                    this.Rec_SNS[part, i] = binaryReader.ReadByte();
+                for (int partial = 0; partial < 3; ++partial)
                 {
-                    for (int index3 = 0; index3 < 74; ++index3)
-                        this.Rec_SNS_Partial[index1, index2, index3] = binaryReader.ReadByte();
+                    for (int i = 0; i < 74; ++i)
+                        this.Rec_SNS_Partial[part, partial, i] = binaryReader.ReadByte();
                 }
-                for (int index2 = 0; index2 < 63; ++index2)
-                    this.Rec_SNS_MISC[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 33; ++index2)
-                    this.Rec_SND[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 62; ++index2)
+                for (int i = 0; i < 63; ++i)
+                    this.Rec_SNS_MISC[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 33; ++i)
+                    this.Rec_SND[part, i] = binaryReader.ReadByte();
+                for (int partial = 0; partial < 62; ++partial)
                 {
-                    for (int index3 = 0; index3 < 32; ++index3)
-                        this.Rec_SND_Partial[index1, index2, index3] = binaryReader.ReadByte();
+                    for (int i = 0; i < 32; ++i)
+                        this.Rec_SND_Partial[part, partial, i] = binaryReader.ReadByte();
                 }
-                for (int index2 = 0; index2 < 93; ++index2)
-                    this.Rec_PCMS[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 54; ++index2)
-                    this.Rec_PCMS_PMT[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 4; ++index2)
+                for (int i = 0; i < 93; ++i)
+                    this.Rec_PCMS[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 54; ++i)
+                    this.Rec_PCMS_PMT[part, i] = binaryReader.ReadByte();
+                for (int partial = 0; partial < 4; ++partial)
                 {
-                    for (int index3 = 0; index3 < 167; ++index3)
-                        this.Rec_PCMS_Partial[index1, index2, index3] = binaryReader.ReadByte();
+                    for (int i = 0; i < 167; ++i)
+                        this.Rec_PCMS_Partial[part, partial, i] = binaryReader.ReadByte();
                 }
-                for (int index2 = 0; index2 < 73; ++index2)
-                    this.Rec_PCMS2[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 31; ++index2)
-                    this.Rec_PCMD[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 88; ++index2)
+                for (int i = 0; i < 73; ++i)
+                    this.Rec_PCMS2[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 31; ++i)
+                    this.Rec_PCMD[part, i] = binaryReader.ReadByte();
+                for (int partial = 0; partial < 88; ++partial)
                 {
-                    for (int index3 = 0; index3 < 208; ++index3)
-                        this.Rec_PCMD_Partial[index1, index2, index3] = binaryReader.ReadByte();
+                    for (int i = 0; i < 208; ++i)
+                        this.Rec_PCMD_Partial[part, partial, i] = binaryReader.ReadByte();
                 }
-                for (int index2 = 0; index2 < 63; ++index2)
-                    this.Rec_PCMD2[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 158; ++index2)
-                    this.Rec_MFX[index1, index2] = binaryReader.ReadByte();
-                for (int index2 = 0; index2 < 97; ++index2)
-                    this.Rec_CompEQ[index1, index2] = binaryReader.ReadByte();
+                for (int i = 0; i < 63; ++i)
+                    this.Rec_PCMD2[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 158; ++i)
+                    this.Rec_MFX[part, i] = binaryReader.ReadByte();
+                for (int i = 0; i < 97; ++i)
+                    this.Rec_CompEQ[part, i] = binaryReader.ReadByte();
             }
             memoryStream.Close();
         }
