@@ -131,55 +131,55 @@ namespace Integra_7Editor
 					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int j = 0; j <= 3; j++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[j].Substring(0, 5) == "ExSN2" && this.Sav_PartPara[0].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN2" && this.Sav_PartPara[0].Tone_Type == 0)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[j]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[j].Substring(0, 5) == "SRX02" && this.Sav_PartPara[0].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX02" && this.Sav_PartPara[0].Tone_Type == 3)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[j]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int k = 0; k <= 3; k++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[k].Substring(0, 5) == "ExSN3" && this.Sav_PartPara[0].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN3" && this.Sav_PartPara[0].Tone_Type == 0)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[k]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[k].Substring(0, 5) == "SRX03" && this.Sav_PartPara[0].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX03" && this.Sav_PartPara[0].Tone_Type > 2)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[k]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int l = 0; l <= 3; l++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[l].Substring(0, 5) == "ExSN4" && this.Sav_PartPara[0].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN4" && this.Sav_PartPara[0].Tone_Type == 0)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[l]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[l].Substring(0, 5) == "SRX04" && this.Sav_PartPara[0].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX04" && this.Sav_PartPara[0].Tone_Type == 3)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[l]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int m = 0; m <= 3; m++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[m].Substring(0, 5) == "ExSN5" && this.Sav_PartPara[0].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN5" && this.Sav_PartPara[0].Tone_Type == 0)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[m]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[m].Substring(0, 5) == "SRX05" && this.Sav_PartPara[0].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX05" && this.Sav_PartPara[0].Tone_Type > 2)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[m]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int n = 0; n <= 3; n++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[n].Substring(0, 5) == "SRX06" && this.Sav_PartPara[0].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX06" && this.Sav_PartPara[0].Tone_Type > 2)
 				{
-					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[n]);
+					this.PartView_Bank01ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
 			for (int i = 0; i <= 3; i++)
@@ -301,12 +301,12 @@ namespace Integra_7Editor
 					this.Sav_PartPara[0].Tone_Bank = (byte)this.PartView_Bank01ComboBox.SelectedIndex;
 				}
 				this.PartView_ToneNum01ComboBox.Items.Clear();
-				int selectedIndex = this.PartView_Type01ComboBox.SelectedIndex;
+				int toneType = this.PartView_Type01ComboBox.SelectedIndex;
 				string bankName;
 				// The tone table is chosen by tone type index (0 to 4) and by the bank's display
 				// text, so these strings must match the VSlot names added in PertView_Bank01Setup
 				// exactly. A bank with no match leaves the tone list empty.
-				switch (selectedIndex)
+				switch (toneType)
 				{
 				case 0:
 					bankName = this.PartView_Bank01ComboBox.SelectedValue.ToString();

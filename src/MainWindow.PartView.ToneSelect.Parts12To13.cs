@@ -41,25 +41,25 @@ namespace Integra_7Editor
                         switch (PartView_Bank12ComboBox.SelectedValue.ToString())
                         {
                             case "Preset":
-                                for (int j = 0; j < PresetToneTable[0].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[0][j]);
+                                for (int i = 0; i < PresetToneTable[0].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[0][i]);
                                 break;
                             case "User":
-                                for (int j = 0; j < UserToneTable[1].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[1][j]);
+                                for (int i = 0; i < UserToneTable[1].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[1][i]);
                                 break;
                             case "ExSN1: Ethnic":
-                                for (int j = 0; j < PresetToneTable[7].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[7][j]);
+                                for (int i = 0; i < PresetToneTable[7].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[7][i]);
                                 break;
                             case "ExSN2: Wood Winds":
-                                for (int j = 0; j < PresetToneTable[8].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[8][j]);
+                                for (int i = 0; i < PresetToneTable[8].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[8][i]);
                                 break;
                             case "ExSN3: Session":
-                                for (int j = 0; j < PresetToneTable[9].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[9][j]);
+                                for (int i = 0; i < PresetToneTable[9].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[9][i]);
                                 break;
                             case "ExSN4: A.Guitar":
-                                for (int j = 0; j < PresetToneTable[10].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[10][j]);
+                                for (int i = 0; i < PresetToneTable[10].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[10][i]);
                                 break;
                             case "ExSN5: Brass":
-                                for (int j = 0; j < PresetToneTable[11].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[11][j]);
+                                for (int i = 0; i < PresetToneTable[11].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[11][i]);
                                 break;
                         }
                         break;
@@ -68,10 +68,10 @@ namespace Integra_7Editor
                         switch (PartView_Bank12ComboBox.SelectedValue.ToString())
                         {
                             case "Preset":
-                                for (int j = 0; j < PresetToneTable[1].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[1][j]);
+                                for (int i = 0; i < PresetToneTable[1].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[1][i]);
                                 break;
                             case "User":
-                                for (int j = 0; j < UserToneTable[2].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[2][j]);
+                                for (int i = 0; i < UserToneTable[2].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[2][i]);
                                 break;
                         }
                         break;
@@ -80,13 +80,13 @@ namespace Integra_7Editor
                         switch (PartView_Bank12ComboBox.SelectedValue.ToString())
                         {
                             case "Preset":
-                                for (int j = 0; j < PresetToneTable[2].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[2][j]);
+                                for (int i = 0; i < PresetToneTable[2].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[2][i]);
                                 break;
                             case "User":
-                                for (int j = 0; j < UserToneTable[3].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[3][j]);
+                                for (int i = 0; i < UserToneTable[3].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[3][i]);
                                 break;
                             case "ExSN6: SFX":
-                                for (int j = 0; j < PresetToneTable[12].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[12][j]);
+                                for (int i = 0; i < PresetToneTable[12].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[12][i]);
                                 break;
                         }
                         break;
@@ -95,53 +95,53 @@ namespace Integra_7Editor
                         switch (PartView_Bank12ComboBox.SelectedValue.ToString())
                         {
                             case "Preset":
-                                for (int j = 0; j < PresetToneTable[3].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[3][j]);
+                                for (int i = 0; i < PresetToneTable[3].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[3][i]);
                                 break;
                             case "User":
-                                for (int j = 0; j < UserToneTable[4].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[4][j]);
+                                for (int i = 0; i < UserToneTable[4].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[4][i]);
                                 break;
                             case "GM2":
-                                for (int j = 0; j < PresetToneTable[5].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[5][j]);
+                                for (int i = 0; i < PresetToneTable[5].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[5][i]);
                                 break;
 
                             case "SRX01: Dynamic Drum Kits":
-                                for (int j = 0; j < PresetToneTable[13].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[13][j]);
+                                for (int i = 0; i < PresetToneTable[13].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[13][i]);
                                 break;
                             case "SRX02: Concert Piano":
-                                for (int j = 0; j < PresetToneTable[15].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[15][j]);
+                                for (int i = 0; i < PresetToneTable[15].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[15][i]);
                                 break;
                             case "SRX03: Studio SRX":
-                                for (int j = 0; j < PresetToneTable[16].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[16][j]);
+                                for (int i = 0; i < PresetToneTable[16].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[16][i]);
                                 break;
                             case "SRX04: Symphonique Strings":
-                                for (int j = 0; j < PresetToneTable[18].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[18][j]);
+                                for (int i = 0; i < PresetToneTable[18].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[18][i]);
                                 break;
                             case "SRX05: Supreme Dance":
-                                for (int j = 0; j < PresetToneTable[19].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[19][j]);
+                                for (int i = 0; i < PresetToneTable[19].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[19][i]);
                                 break;
                             case "SRX06: Complete Orchestra":
-                                for (int j = 0; j < PresetToneTable[21].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[21][j]);
+                                for (int i = 0; i < PresetToneTable[21].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[21][i]);
                                 break;
                             case "SRX07: Ultimate Keys":
-                                for (int j = 0; j < PresetToneTable[23].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[23][j]);
+                                for (int i = 0; i < PresetToneTable[23].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[23][i]);
                                 break;
                             case "SRX08: Platinum Trax":
-                                for (int j = 0; j < PresetToneTable[25].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[25][j]);
+                                for (int i = 0; i < PresetToneTable[25].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[25][i]);
                                 break;
                             case "SRX09: World Collection":
-                                for (int j = 0; j < PresetToneTable[27].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[27][j]);
+                                for (int i = 0; i < PresetToneTable[27].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[27][i]);
                                 break;
                             case "SRX10: Big Brass Ensemble":
-                                for (int j = 0; j < PresetToneTable[29].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[29][j]);
+                                for (int i = 0; i < PresetToneTable[29].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[29][i]);
                                 break;
                             case "SRX11: Complete Piano":
-                                for (int j = 0; j < PresetToneTable[30].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[30][j]);
+                                for (int i = 0; i < PresetToneTable[30].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[30][i]);
                                 break;
                             case "SRX12: Classic EPs":
-                                for (int j = 0; j < PresetToneTable[31].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[31][j]);
+                                for (int i = 0; i < PresetToneTable[31].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[31][i]);
                                 break;
                             case "ExPCM: HQ GM2+HQ PCM":
-                                for (int j = 0; j < PresetToneTable[32].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[32][j]);
+                                for (int i = 0; i < PresetToneTable[32].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[32][i]);
                                 break;
                         }
                         break;
@@ -150,38 +150,38 @@ namespace Integra_7Editor
                         switch (PartView_Bank12ComboBox.SelectedValue.ToString())
                         {
                             case "Preset":
-                                for (int j = 0; j < PresetToneTable[4].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[4][j]);
+                                for (int i = 0; i < PresetToneTable[4].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[4][i]);
                                 break;
                             case "User":
-                                for (int j = 0; j < UserToneTable[5].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[5][j]);
+                                for (int i = 0; i < UserToneTable[5].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(UserToneTable[5][i]);
                                 break;
                             case "GM2":
-                                for (int j = 0; j < PresetToneTable[6].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[6][j]);
+                                for (int i = 0; i < PresetToneTable[6].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[6][i]);
                                 break;
 
                             case "SRX01: Dynamic Drum Kits":
-                                for (int j = 0; j < PresetToneTable[14].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[14][j]);
+                                for (int i = 0; i < PresetToneTable[14].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[14][i]);
                                 break;
                             case "SRX03: Studio SRX":
-                                for (int j = 0; j < PresetToneTable[17].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[17][j]);
+                                for (int i = 0; i < PresetToneTable[17].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[17][i]);
                                 break;
                             case "SRX05: Supreme Dance":
-                                for (int j = 0; j < PresetToneTable[20].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[20][j]);
+                                for (int i = 0; i < PresetToneTable[20].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[20][i]);
                                 break;
                             case "SRX06: Complete Orchestra":
-                                for (int j = 0; j < PresetToneTable[22].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[22][j]);
+                                for (int i = 0; i < PresetToneTable[22].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[22][i]);
                                 break;
                             case "SRX07: Ultimate Keys":
-                                for (int j = 0; j < PresetToneTable[24].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[24][j]);
+                                for (int i = 0; i < PresetToneTable[24].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[24][i]);
                                 break;
                             case "SRX08: Platinum Trax":
-                                for (int j = 0; j < PresetToneTable[26].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[26][j]);
+                                for (int i = 0; i < PresetToneTable[26].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[26][i]);
                                 break;
                             case "SRX09: World Collection":
-                                for (int j = 0; j < PresetToneTable[28].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[28][j]);
+                                for (int i = 0; i < PresetToneTable[28].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[28][i]);
                                 break;
                             case "ExPCM: HQ GM2+HQ PCM":
-                                for (int j = 0; j < PresetToneTable[33].Count(); j++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[33][j]);
+                                for (int i = 0; i < PresetToneTable[33].Count(); i++) PartView_ToneNum12ComboBox.Items.Add(PresetToneTable[33][i]);
                                 break;
                         }
                         break;

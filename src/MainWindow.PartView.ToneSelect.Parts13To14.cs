@@ -28,12 +28,12 @@ namespace Integra_7Editor
 				// The tone list is rebuilt from scratch on every bank change; a bank name not
 				// matched below leaves it empty.
 				PartView_ToneNum13ComboBox.Items.Clear();
-				int s = PartView_Type13ComboBox.SelectedIndex;
+				int toneType = PartView_Type13ComboBox.SelectedIndex;
 				string[] toneList = null;
 				// The outer switch is the tone type index and the inner switch the bank label; the
 				// same label maps to different tables per type, e.g. "GM2" is table 5 for type 3
 				// and table 6 for type 4.
-				switch (s)
+				switch (toneType)
 				{
 					case 0:
 						switch (PartView_Bank13ComboBox.SelectedValue.ToString())
@@ -264,104 +264,104 @@ namespace Integra_7Editor
 					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int j = 0; j <= 3; j++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[j].Substring(0, 5) == "ExSN2" && (int)Sav_PartPara[13].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN2" && (int)Sav_PartPara[13].Tone_Type == 0)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[j]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[j].Substring(0, 5) == "SRX02" && (int)Sav_PartPara[13].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX02" && (int)Sav_PartPara[13].Tone_Type == 3)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[j]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int k = 0; k <= 3; k++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[k].Substring(0, 5) == "ExSN3" && (int)Sav_PartPara[13].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN3" && (int)Sav_PartPara[13].Tone_Type == 0)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[k]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[k].Substring(0, 5) == "SRX03" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX03" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[k]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int l = 0; l <= 3; l++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[l].Substring(0, 5) == "ExSN4" && (int)Sav_PartPara[13].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN4" && (int)Sav_PartPara[13].Tone_Type == 0)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[l]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[l].Substring(0, 5) == "SRX04" && (int)Sav_PartPara[13].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX04" && (int)Sav_PartPara[13].Tone_Type == 3)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[l]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int m = 0; m <= 3; m++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[m].Substring(0, 5) == "ExSN5" && (int)Sav_PartPara[13].Tone_Type == 0)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExSN5" && (int)Sav_PartPara[13].Tone_Type == 0)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[m]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
-				if (MainWindow.VSlot[m].Substring(0, 5) == "SRX05" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX05" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[m]);
-				}
-			}
-			for (int n = 0; n <= 3; n++)
-			{
-				if (MainWindow.VSlot[n].Substring(0, 5) == "SRX06" && (int)Sav_PartPara[13].Tone_Type > 2)
-				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[n]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num = 0; num <= 3; num++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num].Substring(0, 5) == "SRX07" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX06" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num2 = 0; num2 <= 3; num2++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num2].Substring(0, 5) == "SRX08" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX07" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num2]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num3 = 0; num3 <= 3; num3++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num3].Substring(0, 5) == "SRX09" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX08" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num3]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num4 = 0; num4 <= 3; num4++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num4].Substring(0, 5) == "SRX10" && (int)Sav_PartPara[13].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX09" && (int)Sav_PartPara[13].Tone_Type > 2)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num4]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num5 = 0; num5 <= 3; num5++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num5].Substring(0, 5) == "SRX11" && (int)Sav_PartPara[13].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX10" && (int)Sav_PartPara[13].Tone_Type == 3)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num5]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num6 = 0; num6 <= 3; num6++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num6].Substring(0, 5) == "SRX12" && (int)Sav_PartPara[13].Tone_Type == 3)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX11" && (int)Sav_PartPara[13].Tone_Type == 3)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num6]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
-			for (int num7 = 0; num7 <= 3; num7++)
+			for (int i = 0; i <= 3; i++)
 			{
-				if (MainWindow.VSlot[num7].Substring(0, 5) == "ExPCM" && (int)Sav_PartPara[13].Tone_Type > 2)
+				if (MainWindow.VSlot[i].Substring(0, 5) == "SRX12" && (int)Sav_PartPara[13].Tone_Type == 3)
 				{
-					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[num7]);
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
+				}
+			}
+			for (int i = 0; i <= 3; i++)
+			{
+				if (MainWindow.VSlot[i].Substring(0, 5) == "ExPCM" && (int)Sav_PartPara[13].Tone_Type > 2)
+				{
+					this.PartView_Bank14ComboBox.Items.Add(MainWindow.VSlot[i]);
 				}
 			}
 			SetFlag = false;

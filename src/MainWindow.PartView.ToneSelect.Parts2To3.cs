@@ -227,261 +227,260 @@ public partial class MainWindow : System.Windows.Window, IDisposable, System.Win
 				Sav_PartPara[1].Tone_Bank = (byte)PartView_Bank02ComboBox.SelectedIndex;
 			}
 			PartView_ToneNum02ComboBox.Items.Clear();
-			int selectedIndex = PartView_Type02ComboBox.SelectedIndex;
-			string text;
-			int num;
+			int toneType = PartView_Type02ComboBox.SelectedIndex;
+			string bankName;
 			// The tone list comes from the tone type index and the bank's display text. Preset
 			// uses table 0-4 (the type index itself). User uses UserToneTable[type + 1]. GM2 uses
 			// PresetToneTable 5 for type 3 and 6 for type 4. Each library that serves both types 3
 			// and 4 has two adjacent tables, e.g. SRX01 is 13 for type 3 and 14 for type 4. A bank
 			// text with no case leaves the tone list empty.
-			switch (selectedIndex)
+			switch (toneType)
 			{
 			case 0:
 				// The case labels must equal the VSlot strings added by PertView_Bank02Setup
 				// character for character, or no tones are listed.
-				text = PartView_Bank02ComboBox.SelectedValue.ToString();
-				switch (text)
+				bankName = PartView_Bank02ComboBox.SelectedValue.ToString();
+				switch (bankName)
 				{
 				case "Preset":
 					{
-						for (num = 0; num < PresetToneTable[0].Count(); num++)
+						for (int i = 0; i < PresetToneTable[0].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[0][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[0][i]);
 						}
 						break;
 					}
 				case "User":
 					{
-						for (num = 0; num < UserToneTable[1].Count(); num++)
+						for (int i = 0; i < UserToneTable[1].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[1][num]);
+							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[1][i]);
 						}
 						break;
 					}
 				case "ExSN1: Ethnic":
 					{
-						for (num = 0; num < PresetToneTable[7].Count(); num++)
+						for (int i = 0; i < PresetToneTable[7].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[7][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[7][i]);
 						}
 						break;
 					}
 				case "ExSN2: Wood Winds":
 					{
-						for (num = 0; num < PresetToneTable[8].Count(); num++)
+						for (int i = 0; i < PresetToneTable[8].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[8][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[8][i]);
 						}
 						break;
 					}
 				case "ExSN3: Session":
 					{
-						for (num = 0; num < PresetToneTable[9].Count(); num++)
+						for (int i = 0; i < PresetToneTable[9].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[9][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[9][i]);
 						}
 						break;
 					}
 				case "ExSN4: A.Guitar":
 					{
-						for (num = 0; num < PresetToneTable[10].Count(); num++)
+						for (int i = 0; i < PresetToneTable[10].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[10][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[10][i]);
 						}
 						break;
 					}
 				case "ExSN5: Brass":
 					{
-						for (num = 0; num < PresetToneTable[11].Count(); num++)
+						for (int i = 0; i < PresetToneTable[11].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[11][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[11][i]);
 						}
 						break;
 					}
 				}
 				break;
 			case 1:
-				text = PartView_Bank02ComboBox.SelectedValue.ToString();
-				switch (text)
+				bankName = PartView_Bank02ComboBox.SelectedValue.ToString();
+				switch (bankName)
 				{
 				case "Preset":
 					{
-						for (num = 0; num < PresetToneTable[1].Count(); num++)
+						for (int i = 0; i < PresetToneTable[1].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[1][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[1][i]);
 						}
 						break;
 					}
 				case "User":
 					{
-						for (num = 0; num < UserToneTable[2].Count(); num++)
+						for (int i = 0; i < UserToneTable[2].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[2][num]);
+							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[2][i]);
 						}
 						break;
 					}
 				}
 				break;
 			case 2:
-				text = PartView_Bank02ComboBox.SelectedValue.ToString();
-				switch (text)
+				bankName = PartView_Bank02ComboBox.SelectedValue.ToString();
+				switch (bankName)
 				{
 				case "Preset":
 					{
-						for (num = 0; num < PresetToneTable[2].Count(); num++)
+						for (int i = 0; i < PresetToneTable[2].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[2][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[2][i]);
 						}
 						break;
 					}
 				case "User":
 					{
-						for (num = 0; num < UserToneTable[3].Count(); num++)
+						for (int i = 0; i < UserToneTable[3].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[3][num]);
+							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[3][i]);
 						}
 						break;
 					}
 				case "ExSN6: SFX":
 					{
-						for (num = 0; num < PresetToneTable[12].Count(); num++)
+						for (int i = 0; i < PresetToneTable[12].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[12][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[12][i]);
 						}
 						break;
 					}
 				}
 				break;
 			case 3:
-				text = PartView_Bank02ComboBox.SelectedValue.ToString();
-				switch (text)
+				bankName = PartView_Bank02ComboBox.SelectedValue.ToString();
+				switch (bankName)
 				{
 				case "Preset":
 					{
-						for (num = 0; num < PresetToneTable[3].Count(); num++)
+						for (int i = 0; i < PresetToneTable[3].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[3][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[3][i]);
 						}
 						break;
 					}
 				case "User":
 					{
-						for (num = 0; num < UserToneTable[4].Count(); num++)
+						for (int i = 0; i < UserToneTable[4].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[4][num]);
+							PartView_ToneNum02ComboBox.Items.Add(UserToneTable[4][i]);
 						}
 						break;
 					}
 				case "GM2":
 					{
-						for (num = 0; num < PresetToneTable[5].Count(); num++)
+						for (int i = 0; i < PresetToneTable[5].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[5][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[5][i]);
 						}
 						break;
 					}
 				case "SRX01: Dynamic Drum Kits":
 					{
-						for (num = 0; num < PresetToneTable[13].Count(); num++)
+						for (int i = 0; i < PresetToneTable[13].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[13][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[13][i]);
 						}
 						break;
 					}
 				case "SRX02: Concert Piano":
 					{
-						for (num = 0; num < PresetToneTable[15].Count(); num++)
+						for (int i = 0; i < PresetToneTable[15].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[15][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[15][i]);
 						}
 						break;
 					}
 				case "SRX03: Studio SRX":
 					{
-						for (num = 0; num < PresetToneTable[16].Count(); num++)
+						for (int i = 0; i < PresetToneTable[16].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[16][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[16][i]);
 						}
 						break;
 					}
 				case "SRX04: Symphonique Strings":
 					{
-						for (num = 0; num < PresetToneTable[18].Count(); num++)
+						for (int i = 0; i < PresetToneTable[18].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[18][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[18][i]);
 						}
 						break;
 					}
 				case "SRX05: Supreme Dance":
 					{
-						for (num = 0; num < PresetToneTable[19].Count(); num++)
+						for (int i = 0; i < PresetToneTable[19].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[19][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[19][i]);
 						}
 						break;
 					}
 				case "SRX06: Complete Orchestra":
 					{
-						for (num = 0; num < PresetToneTable[21].Count(); num++)
+						for (int i = 0; i < PresetToneTable[21].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[21][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[21][i]);
 						}
 						break;
 					}
 				case "SRX07: Ultimate Keys":
 					{
-						for (num = 0; num < PresetToneTable[23].Count(); num++)
+						for (int i = 0; i < PresetToneTable[23].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[23][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[23][i]);
 						}
 						break;
 					}
 				case "SRX08: Platinum Trax":
 					{
-						for (num = 0; num < PresetToneTable[25].Count(); num++)
+						for (int i = 0; i < PresetToneTable[25].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[25][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[25][i]);
 						}
 						break;
 					}
 				case "SRX09: World Collection":
 					{
-						for (num = 0; num < PresetToneTable[27].Count(); num++)
+						for (int i = 0; i < PresetToneTable[27].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[27][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[27][i]);
 						}
 						break;
 					}
 				case "SRX10: Big Brass Ensemble":
 					{
-						for (num = 0; num < PresetToneTable[29].Count(); num++)
+						for (int i = 0; i < PresetToneTable[29].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[29][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[29][i]);
 						}
 						break;
 					}
 				case "SRX11: Complete Piano":
 					{
-						for (num = 0; num < PresetToneTable[30].Count(); num++)
+						for (int i = 0; i < PresetToneTable[30].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[30][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[30][i]);
 						}
 						break;
 					}
 				case "SRX12: Classic EPs":
 					{
-						for (num = 0; num < PresetToneTable[31].Count(); num++)
+						for (int i = 0; i < PresetToneTable[31].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[31][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[31][i]);
 						}
 						break;
 					}
 				case "ExPCM: HQ GM2+HQ PCM":
 					{
-						for (num = 0; num < PresetToneTable[32].Count(); num++)
+						for (int i = 0; i < PresetToneTable[32].Count(); i++)
 						{
-							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[32][num]);
+							PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[32][i]);
 						}
 						break;
 					}
@@ -489,94 +488,94 @@ public partial class MainWindow : System.Windows.Window, IDisposable, System.Win
 				break;
 			case 4:
 				{
-					text = PartView_Bank02ComboBox.SelectedValue.ToString();
-					switch (text)
+					bankName = PartView_Bank02ComboBox.SelectedValue.ToString();
+					switch (bankName)
 					{
 					case "Preset":
 						{
-							for (num = 0; num < PresetToneTable[4].Count(); num++)
+							for (int i = 0; i < PresetToneTable[4].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[4][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[4][i]);
 							}
 							break;
 						}
 					case "User":
 						{
-							for (num = 0; num < UserToneTable[5].Count(); num++)
+							for (int i = 0; i < UserToneTable[5].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(UserToneTable[5][num]);
+								PartView_ToneNum02ComboBox.Items.Add(UserToneTable[5][i]);
 							}
 							break;
 						}
 					case "GM2":
 						{
-							for (num = 0; num < PresetToneTable[6].Count(); num++)
+							for (int i = 0; i < PresetToneTable[6].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[6][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[6][i]);
 							}
 							break;
 						}
 					case "SRX01: Dynamic Drum Kits":
 						{
-							for (num = 0; num < PresetToneTable[14].Count(); num++)
+							for (int i = 0; i < PresetToneTable[14].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[14][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[14][i]);
 							}
 							break;
 						}
 					case "SRX03: Studio SRX":
 						{
-							for (num = 0; num < PresetToneTable[17].Count(); num++)
+							for (int i = 0; i < PresetToneTable[17].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[17][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[17][i]);
 							}
 							break;
 						}
 					case "SRX05: Supreme Dance":
 						{
-							for (num = 0; num < PresetToneTable[20].Count(); num++)
+							for (int i = 0; i < PresetToneTable[20].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[20][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[20][i]);
 							}
 							break;
 						}
 					case "SRX06: Complete Orchestra":
 						{
-							for (num = 0; num < PresetToneTable[22].Count(); num++)
+							for (int i = 0; i < PresetToneTable[22].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[22][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[22][i]);
 							}
 							break;
 						}
 					case "SRX07: Ultimate Keys":
 						{
-							for (num = 0; num < PresetToneTable[24].Count(); num++)
+							for (int i = 0; i < PresetToneTable[24].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[24][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[24][i]);
 							}
 							break;
 						}
 					case "SRX08: Platinum Trax":
 						{
-							for (num = 0; num < PresetToneTable[26].Count(); num++)
+							for (int i = 0; i < PresetToneTable[26].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[26][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[26][i]);
 							}
 							break;
 						}
 					case "SRX09: World Collection":
 						{
-							for (num = 0; num < PresetToneTable[28].Count(); num++)
+							for (int i = 0; i < PresetToneTable[28].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[28][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[28][i]);
 							}
 							break;
 						}
 					case "ExPCM: HQ GM2+HQ PCM":
 						{
-							for (num = 0; num < PresetToneTable[33].Count(); num++)
+							for (int i = 0; i < PresetToneTable[33].Count(); i++)
 							{
-								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[33][num]);
+								PartView_ToneNum02ComboBox.Items.Add(PresetToneTable[33][i]);
 							}
 							break;
 						}

@@ -30,11 +30,11 @@ namespace Integra_7Editor
                 if (!ParaDataSetFlag)
                     Sav_PartPara[7].Tone_Bank = (byte)PartView_Bank08ComboBox.SelectedIndex;
                 PartView_ToneNum08ComboBox.Items.Clear();
-                int ParSet = PartView_Type08ComboBox.SelectedIndex;
+                int ToneType = PartView_Type08ComboBox.SelectedIndex;
                 // The bank name is read only for the five known tone types, 0 to 4. Any other type
-                // leaves Slot null, so no case matches and the tone list stays empty.
-                string Slot = ParSet >= 0 && ParSet <= 4 ? PartView_Bank08ComboBox.SelectedValue.ToString() : null;
-                if (ParSet == 0)
+                // leaves BankName null, so no case matches and the tone list stays empty.
+                string BankName = ToneType >= 0 && ToneType <= 4 ? PartView_Bank08ComboBox.SelectedValue.ToString() : null;
+                if (ToneType == 0)
                 {
 
                     // Each case copies one row of a tone table into the list. For the preset bank,
@@ -42,110 +42,110 @@ namespace Integra_7Editor
                     // is the type plus one, so type 0 reads UserToneTable[1]. Expansion banks use
                     // the fixed rows from 7 upward. A bank name not listed under the current type
                     // adds nothing.
-                    switch (Slot)
+                    switch (BankName)
                     {
                         case "Preset":
                             {
-                                for (int i = 0, loopTo = Enumerable.Count(PresetToneTable[0]) - 1; i <= loopTo; i++)
+                                for (int i = 0; i < PresetToneTable[0].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[0][i]);
                                 break;
                             }
                         case "User":
                             {
-                                for (int i = 0, loopTo1 = Enumerable.Count(UserToneTable[1]) - 1; i <= loopTo1; i++)
+                                for (int i = 0; i < UserToneTable[1].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(UserToneTable[1][i]);
                                 break;
                             }
                         case "ExSN1: Ethnic":
                             {
-                                for (int i = 0, loopTo2 = Enumerable.Count(PresetToneTable[7]) - 1; i <= loopTo2; i++)
+                                for (int i = 0; i < PresetToneTable[7].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[7][i]);
                                 break;
                             }
                         case "ExSN2: Wood Winds":
                             {
-                                for (int i = 0, loopTo3 = Enumerable.Count(PresetToneTable[8]) - 1; i <= loopTo3; i++)
+                                for (int i = 0; i < PresetToneTable[8].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[8][i]);
                                 break;
                             }
                         case "ExSN3: Session":
                             {
-                                for (int i = 0, loopTo4 = Enumerable.Count(PresetToneTable[9]) - 1; i <= loopTo4; i++)
+                                for (int i = 0; i < PresetToneTable[9].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[9][i]);
                                 break;
                             }
                         case "ExSN4: A.Guitar":
                             {
-                                for (int i = 0, loopTo5 = Enumerable.Count(PresetToneTable[10]) - 1; i <= loopTo5; i++)
+                                for (int i = 0; i < PresetToneTable[10].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[10][i]);
                                 break;
                             }
                         case "ExSN5: Brass":
                             {
-                                for (int i = 0, loopTo6 = Enumerable.Count(PresetToneTable[11]) - 1; i <= loopTo6; i++)
+                                for (int i = 0; i < PresetToneTable[11].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[11][i]);
                                 break;
                             }
                     }
                 }
 
-                else if (ParSet == 1)
+                else if (ToneType == 1)
                 {
-                    switch (Slot)
+                    switch (BankName)
                     {
                         case "Preset":
                             {
-                                for (int i = 0, loopTo7 = Enumerable.Count(PresetToneTable[1]) - 1; i <= loopTo7; i++)
+                                for (int i = 0; i < PresetToneTable[1].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[1][i]);
                                 break;
                             }
                         case "User":
                             {
-                                for (int i = 0, loopTo8 = Enumerable.Count(UserToneTable[2]) - 1; i <= loopTo8; i++)
+                                for (int i = 0; i < UserToneTable[2].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(UserToneTable[2][i]);
                                 break;
                             }
                     }
                 }
 
-                else if (ParSet == 2)
+                else if (ToneType == 2)
                 {
-                    switch (Slot)
+                    switch (BankName)
                     {
                         case "Preset":
                             {
-                                for (int i = 0, loopTo9 = Enumerable.Count(PresetToneTable[2]) - 1; i <= loopTo9; i++)
+                                for (int i = 0; i < PresetToneTable[2].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[2][i]);
                                 break;
                             }
                         case "User":
                             {
-                                for (int i = 0, loopTo10 = Enumerable.Count(UserToneTable[3]) - 1; i <= loopTo10; i++)
+                                for (int i = 0; i < UserToneTable[3].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(UserToneTable[3][i]);
                                 break;
                             }
                         case "ExSN6: SFX":
                             {
-                                for (int i = 0, loopTo11 = Enumerable.Count(PresetToneTable[12]) - 1; i <= loopTo11; i++)
+                                for (int i = 0; i < PresetToneTable[12].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[12][i]);
                                 break;
                             }
                     }
                 }
 
-                else if (ParSet == 3)
+                else if (ToneType == 3)
                 {
-                    switch (Slot)
+                    switch (BankName)
                     {
                         case "Preset":
                             {
-                                for (int i = 0, loopTo12 = Enumerable.Count(PresetToneTable[3]) - 1; i <= loopTo12; i++)
+                                for (int i = 0; i < PresetToneTable[3].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[3][i]);
                                 break;
                             }
                         case "User":
                             {
-                                for (int i = 0, loopTo13 = Enumerable.Count(UserToneTable[4]) - 1; i <= loopTo13; i++)
+                                for (int i = 0; i < UserToneTable[4].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(UserToneTable[4][i]);
                                 break;
                             }
@@ -155,158 +155,158 @@ namespace Integra_7Editor
                         // type 3.
                         case "GM2":
                             {
-                                for (int i = 0, loopTo14 = Enumerable.Count(PresetToneTable[5]) - 1; i <= loopTo14; i++)
+                                for (int i = 0; i < PresetToneTable[5].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[5][i]);
                                 break;
                             }
                         case "SRX01: Dynamic Drum Kits":
                             {
-                                for (int i = 0, loopTo15 = Enumerable.Count(PresetToneTable[13]) - 1; i <= loopTo15; i++)
+                                for (int i = 0; i < PresetToneTable[13].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[13][i]);
                                 break;
                             }
                         case "SRX02: Concert Piano":
                             {
-                                for (int i = 0, loopTo16 = Enumerable.Count(PresetToneTable[15]) - 1; i <= loopTo16; i++)
+                                for (int i = 0; i < PresetToneTable[15].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[15][i]);
                                 break;
                             }
                         case "SRX03: Studio SRX":
                             {
-                                for (int i = 0, loopTo17 = Enumerable.Count(PresetToneTable[16]) - 1; i <= loopTo17; i++)
+                                for (int i = 0; i < PresetToneTable[16].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[16][i]);
                                 break;
                             }
                         case "SRX04: Symphonique Strings":
                             {
-                                for (int i = 0, loopTo18 = Enumerable.Count(PresetToneTable[18]) - 1; i <= loopTo18; i++)
+                                for (int i = 0; i < PresetToneTable[18].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[18][i]);
                                 break;
                             }
                         case "SRX05: Supreme Dance":
                             {
-                                for (int i = 0, loopTo19 = Enumerable.Count(PresetToneTable[19]) - 1; i <= loopTo19; i++)
+                                for (int i = 0; i < PresetToneTable[19].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[19][i]);
                                 break;
                             }
                         case "SRX06: Complete Orchestra":
                             {
-                                for (int i = 0, loopTo20 = Enumerable.Count(PresetToneTable[21]) - 1; i <= loopTo20; i++)
+                                for (int i = 0; i < PresetToneTable[21].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[21][i]);
                                 break;
                             }
                         case "SRX07: Ultimate Keys":
                             {
-                                for (int i = 0, loopTo21 = Enumerable.Count(PresetToneTable[23]) - 1; i <= loopTo21; i++)
+                                for (int i = 0; i < PresetToneTable[23].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[23][i]);
                                 break;
                             }
                         case "SRX08: Platinum Trax":
                             {
-                                for (int i = 0, loopTo22 = Enumerable.Count(PresetToneTable[25]) - 1; i <= loopTo22; i++)
+                                for (int i = 0; i < PresetToneTable[25].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[25][i]);
                                 break;
                             }
                         case "SRX09: World Collection":
                             {
-                                for (int i = 0, loopTo23 = Enumerable.Count(PresetToneTable[27]) - 1; i <= loopTo23; i++)
+                                for (int i = 0; i < PresetToneTable[27].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[27][i]);
                                 break;
                             }
                         case "SRX10: Big Brass Ensemble":
                             {
-                                for (int i = 0, loopTo24 = Enumerable.Count(PresetToneTable[29]) - 1; i <= loopTo24; i++)
+                                for (int i = 0; i < PresetToneTable[29].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[29][i]);
                                 break;
                             }
                         case "SRX11: Complete Piano":
                             {
-                                for (int i = 0, loopTo25 = Enumerable.Count(PresetToneTable[30]) - 1; i <= loopTo25; i++)
+                                for (int i = 0; i < PresetToneTable[30].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[30][i]);
                                 break;
                             }
                         case "SRX12: Classic EPs":
                             {
-                                for (int i = 0, loopTo26 = Enumerable.Count(PresetToneTable[31]) - 1; i <= loopTo26; i++)
+                                for (int i = 0; i < PresetToneTable[31].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[31][i]);
                                 break;
                             }
                         case "ExPCM: HQ GM2+HQ PCM":
                             {
-                                for (int i = 0, loopTo27 = Enumerable.Count(PresetToneTable[32]) - 1; i <= loopTo27; i++)
+                                for (int i = 0; i < PresetToneTable[32].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[32][i]);
                                 break;
                             }
                     }
                 }
 
-                else if (ParSet == 4)
+                else if (ToneType == 4)
                 {
-                    switch (Slot)
+                    switch (BankName)
                     {
                         case "Preset":
                             {
-                                for (int i = 0, loopTo28 = Enumerable.Count(PresetToneTable[4]) - 1; i <= loopTo28; i++)
+                                for (int i = 0; i < PresetToneTable[4].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[4][i]);
                                 break;
                             }
                         case "User":
                             {
-                                for (int i = 0, loopTo29 = Enumerable.Count(UserToneTable[5]) - 1; i <= loopTo29; i++)
+                                for (int i = 0; i < UserToneTable[5].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(UserToneTable[5][i]);
                                 break;
                             }
                         case "GM2":
                             {
-                                for (int i = 0, loopTo30 = Enumerable.Count(PresetToneTable[6]) - 1; i <= loopTo30; i++)
+                                for (int i = 0; i < PresetToneTable[6].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[6][i]);
                                 break;
                             }
                         case "SRX01: Dynamic Drum Kits":
                             {
-                                for (int i = 0, loopTo31 = Enumerable.Count(PresetToneTable[14]) - 1; i <= loopTo31; i++)
+                                for (int i = 0; i < PresetToneTable[14].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[14][i]);
                                 break;
                             }
                         case "SRX03: Studio SRX":
                             {
-                                for (int i = 0, loopTo32 = Enumerable.Count(PresetToneTable[17]) - 1; i <= loopTo32; i++)
+                                for (int i = 0; i < PresetToneTable[17].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[17][i]);
                                 break;
                             }
                         case "SRX05: Supreme Dance":
                             {
-                                for (int i = 0, loopTo33 = Enumerable.Count(PresetToneTable[20]) - 1; i <= loopTo33; i++)
+                                for (int i = 0; i < PresetToneTable[20].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[20][i]);
                                 break;
                             }
                         case "SRX06: Complete Orchestra":
                             {
-                                for (int i = 0, loopTo34 = Enumerable.Count(PresetToneTable[22]) - 1; i <= loopTo34; i++)
+                                for (int i = 0; i < PresetToneTable[22].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[22][i]);
                                 break;
                             }
                         case "SRX07: Ultimate Keys":
                             {
-                                for (int i = 0, loopTo35 = Enumerable.Count(PresetToneTable[24]) - 1; i <= loopTo35; i++)
+                                for (int i = 0; i < PresetToneTable[24].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[24][i]);
                                 break;
                             }
                         case "SRX08: Platinum Trax":
                             {
-                                for (int i = 0, loopTo36 = Enumerable.Count(PresetToneTable[26]) - 1; i <= loopTo36; i++)
+                                for (int i = 0; i < PresetToneTable[26].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[26][i]);
                                 break;
                             }
                         case "SRX09: World Collection":
                             {
-                                for (int i = 0, loopTo37 = Enumerable.Count(PresetToneTable[28]) - 1; i <= loopTo37; i++)
+                                for (int i = 0; i < PresetToneTable[28].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[28][i]);
                                 break;
                             }
                         case "ExPCM: HQ GM2+HQ PCM":
                             {
-                                for (int i = 0, loopTo38 = Enumerable.Count(PresetToneTable[33]) - 1; i <= loopTo38; i++)
+                                for (int i = 0; i < PresetToneTable[33].Count(); i++)
                                     PartView_ToneNum08ComboBox.Items.Add(PresetToneTable[33][i]);
                                 break;
                             }
