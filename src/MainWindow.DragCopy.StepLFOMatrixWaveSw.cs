@@ -53,14 +53,14 @@ namespace Integra_7Editor
 
             // The digit after the 17-character prefix is the 1-based source number. For
             // "PCMS_TVAEnvCanvas2", Substring(17,1) is "2", which gives index 1.
-            int DestEnv = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(17,1)) - 1;
+            int SrcEnv = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(17,1)) - 1;
 
             // Both flags are switched only around the copy and put back right after. The copied
             // values go out as a bulk send while partial selection is off.
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
             // The last argument is this target's zero-based index, 3 for envelope 4.
-            PCMS_TVADataSet(Sav_StudioSetPara.SelectedPart, DestEnv, 3);
+            PCMS_TVADataSet(Sav_StudioSetPara.SelectedPart, SrcEnv, 3);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -157,14 +157,14 @@ namespace Integra_7Editor
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
             // For "PCMS_StepLFOCanvas3", Substring(18,1) is "3", which gives source index 2.
-            int DestLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
+            int SrcLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
 
             // The flags wrap only the copy call so that it is sent in bulk, then they are
             // restored.
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
             // The last argument is the destination index, 0 for LFO 1.
-            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, DestLFO, 0);
+            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, SrcLFO, 0);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -238,11 +238,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
+            int SrcLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, DestLFO, 1);
+            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, SrcLFO, 1);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -316,11 +316,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
+            int SrcLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, DestLFO, 2);
+            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, SrcLFO, 2);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -394,11 +394,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
+            int SrcLFO = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(18,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, DestLFO, 3);
+            PCMS_StepLFODataSet(Sav_StudioSetPara.SelectedPart, SrcLFO, 3);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -480,13 +480,13 @@ namespace Integra_7Editor
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
             // For "PCMS_MatrixCtrlTextBlock4", Substring(24,1) is "4", which gives source index 3.
-            int DestMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
+            int SrcMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
 
             // The flags wrap only the copy call so that it is sent in bulk, then they are
             // restored.
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, DestMatrixCtrl, 0);
+            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, SrcMatrixCtrl, 0);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -558,11 +558,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
+            int SrcMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, DestMatrixCtrl, 1);
+            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, SrcMatrixCtrl, 1);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -634,11 +634,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
+            int SrcMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, DestMatrixCtrl, 2);
+            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, SrcMatrixCtrl, 2);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -710,11 +710,11 @@ namespace Integra_7Editor
             UndoDataCreate();       // Save data for undo
             UndoPart = Sav_StudioSetPara.SelectedPart;
 
-            int DestMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
+            int SrcMatrixCtrl = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(24,1)) - 1;
 
             PartialSelectFlag = false;
             BulkDataSendFlag = true;
-            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, DestMatrixCtrl, 3);
+            PCMS_MatrixCtrlDataSet(Sav_StudioSetPara.SelectedPart, SrcMatrixCtrl, 3);
             BulkDataSendFlag = false;
             PartialSelectFlag = true;
         }
@@ -802,7 +802,7 @@ namespace Integra_7Editor
                 UndoPart = Sav_StudioSetPara.SelectedPart;
 
                 // For "PCMD_WaveSwTextBlock3", Substring(20,1) is "3", which gives source index 2.
-                int DestSwitch = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(20,1)) - 1;
+                int SrcSwitch = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(20,1)) - 1;
 
                 // The flags wrap both copy calls so that they go out together in bulk, then they
                 // are restored.
@@ -810,8 +810,8 @@ namespace Integra_7Editor
                 BulkDataSendFlag = true;
                 // Both the switch values and the WMT values are copied. Both use the part's
                 // current partial, so the copy stays within one partial.
-                PCMD_WaveSwDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, DestSwitch, 0);
-                PCMD_Wave_WMTDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, DestSwitch, 0);
+                PCMD_WaveSwDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, SrcSwitch, 0);
+                PCMD_Wave_WMTDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, SrcSwitch, 0);
                 BulkDataSendFlag = false;
                 PartialSelectFlag = true;
             }
@@ -886,13 +886,13 @@ namespace Integra_7Editor
                 UndoDataCreate();       // Save data for undo
                 UndoPart = Sav_StudioSetPara.SelectedPart;
 
-                int DestSwitch = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(20,1)) - 1;
+                int SrcSwitch = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(20,1)) - 1;
 
                 PartialSelectFlag = false;
                 BulkDataSendFlag = true;
                 // The last argument is this target's zero-based index, 1 for switch 2.
-                PCMD_WaveSwDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, DestSwitch, 1);
-                PCMD_Wave_WMTDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, DestSwitch, 1);
+                PCMD_WaveSwDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, SrcSwitch, 1);
+                PCMD_Wave_WMTDataSet(Sav_StudioSetPara.SelectedPart, Sav_PCMD_Common[Sav_StudioSetPara.SelectedPart].CurrentPartial, SrcSwitch, 1);
                 BulkDataSendFlag = false;
                 PartialSelectFlag = true;
             }

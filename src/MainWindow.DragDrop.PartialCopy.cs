@@ -29,38 +29,38 @@ namespace Integra_7Editor
 				// is read, so this works only for numbers 1 to 9. int.Parse throws if that
 				// character is not a digit. The DragOver filter is what keeps other text from
 				// reaching this point.
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
 				// These two flags stay changed while the copies run and are put back afterwards.
 				// The DataSet calls below run between them, so a new step added here must also sit
 				// between the flags.
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				// In every DataSet call the arguments are part, source partial (num), then
+				// In every DataSet call the arguments are part, source partial (source), then
 				// destination partial, which is zero-based. This handler is the drop target for
 				// partial 1, so the destination is 0. The partial switch is copied on every
 				// allowed tab, before the tab's own group.
-				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 				// Only the parameter group of the open tab is copied. The cases follow the tab
 				// order of SNS_TabCtrl, so reordering the tabs changes which group is sent.
 				switch (this.SNS_TabCtrl.SelectedIndex)
 				{
 					case 0:
-						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 1:
-						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 2:
-						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 3:
-						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 4:
-						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 5:
-						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 				}
 				// The flags go back in reverse order of how they were set.
@@ -153,29 +153,29 @@ namespace Integra_7Editor
 			{
 				this.UndoDataCreate();
 				MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 				switch (this.SNS_TabCtrl.SelectedIndex)
 				{
 					case 0:
-						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 1:
-						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 2:
-						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 3:
-						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 4:
-						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 5:
-						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -244,29 +244,29 @@ namespace Integra_7Editor
 			{
 				this.UndoDataCreate();
 				MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(22, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+				this.SNS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 				switch (this.SNS_TabCtrl.SelectedIndex)
 				{
 					case 0:
-						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_OSCDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 1:
-						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 2:
-						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_FilterDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 3:
-						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_AMPDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 4:
-						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 5:
-						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.SNS_ModLFO_ATDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -339,40 +339,40 @@ namespace Integra_7Editor
 				// "PCMS_PartialSwTextBlock" is 23 characters long, so the digit is at index 23,
 				// e.g. "PCMS_PartialSwTextBlock4" gives 3. Only one digit is read, so this works
 				// only for partials 1 to 9.
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
 				// Destination is partial 1, which is zero-based 0.
-				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 				switch (this.PCMS_TabCtrl.SelectedIndex)
 				{
 					case 1:
-						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 2:
-						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 3:
-						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 4:
-						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 5:
-						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 6:
 						// The LFO copy also passes the part's current LFO_Current value from
 						// Sav_PCMS_Common. That value is indexed by the selected part, so the part
 						// must be a valid index into that array. The destination index comes last
 						// in this call, not third.
-						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 0);
+						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 0);
 						break;
 					case 7:
-						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 					case 8:
-						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -441,35 +441,35 @@ namespace Integra_7Editor
 			{
 				this.UndoDataCreate();
 				MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 				switch (this.PCMS_TabCtrl.SelectedIndex)
 				{
 					case 1:
-						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 2:
-						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 3:
-						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 4:
-						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 5:
-						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 6:
-						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 1);
+						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 1);
 						break;
 					case 7:
-						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 					case 8:
-						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -538,35 +538,35 @@ namespace Integra_7Editor
 			{
 				this.UndoDataCreate();
 				MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 				switch (this.PCMS_TabCtrl.SelectedIndex)
 				{
 					case 1:
-						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 2:
-						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 3:
-						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 4:
-						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 5:
-						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 6:
-						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 2);
+						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 2);
 						break;
 					case 7:
-						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 					case 8:
-						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, num, 2);
+						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, source, 2);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -636,35 +636,35 @@ namespace Integra_7Editor
 			{
 				this.UndoDataCreate();
 				MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-				int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
+				int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(23, 1)) - 1;
 				MainWindow.PartialSelectFlag = false;
 				MainWindow.BulkDataSendFlag = true;
-				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+				this.PCMS_PartialSwDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 				switch (this.PCMS_TabCtrl.SelectedIndex)
 				{
 					case 1:
-						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_WaveDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 2:
-						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_PMTDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 3:
-						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 4:
-						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_TVFDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 5:
-						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_TVADataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 6:
-						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, num, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 3);
+						this.PCMS_LFODataSet(this.Sav_StudioSetPara.SelectedPart, source, this.Sav_PCMS_Common[(int)this.Sav_StudioSetPara.SelectedPart].LFO_Current, 3);
 						break;
 					case 7:
-						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_StepLFODataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 					case 8:
-						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, num, 3);
+						this.PCMS_OutputCtrlDataSet(this.Sav_StudioSetPara.SelectedPart, source, 3);
 						break;
 				}
 				MainWindow.BulkDataSendFlag = false;
@@ -739,12 +739,12 @@ namespace Integra_7Editor
 			MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
 			// "PCMS_PitchEnvCanvas" is 19 characters long, so the envelope number is at index 19,
 			// e.g. "PCMS_PitchEnvCanvas2" gives 1.
-			int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(19, 1)) - 1;
+			int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(19, 1)) - 1;
 			MainWindow.PartialSelectFlag = false;
 			MainWindow.BulkDataSendFlag = true;
 			// Copies pitch data from the source partial onto partial 1, which is destination index
 			// 0.
-			this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 0);
+			this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 0);
 			MainWindow.BulkDataSendFlag = false;
 			MainWindow.PartialSelectFlag = true;
 		}
@@ -808,10 +808,10 @@ namespace Integra_7Editor
 		{
 			this.UndoDataCreate();
 			MainWindow.UndoPart = this.Sav_StudioSetPara.SelectedPart;
-			int num = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(19, 1)) - 1;
+			int source = int.Parse(((string)e.Data.GetData(DataFormats.UnicodeText)).Substring(19, 1)) - 1;
 			MainWindow.PartialSelectFlag = false;
 			MainWindow.BulkDataSendFlag = true;
-			this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, num, 1);
+			this.PCMS_PitchDataSet(this.Sav_StudioSetPara.SelectedPart, source, 1);
 			MainWindow.BulkDataSendFlag = false;
 			MainWindow.PartialSelectFlag = true;
 		}

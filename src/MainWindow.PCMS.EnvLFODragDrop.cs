@@ -34,15 +34,15 @@ namespace Integra_7Editor
 
         private void PCMS_PitchEnv3Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
             // Only text starting with the pitch-envelope prefix is accepted. Dragging a TVF, TVA
             // or LFO item here shows no copy cursor, so each kind of panel only takes its own
             // kind.
-            if (text != null && text.StartsWith("PCMS_PitchEnvCanvas", StringComparison.Ordinal))
+            if (dragText != null && dragText.StartsWith("PCMS_PitchEnvCanvas", StringComparison.Ordinal))
             {
                 // Dropping a panel on itself is refused, because copying a panel onto itself would
                 // change nothing.
-                if (text == "PCMS_PitchEnvCanvas3")
+                if (dragText == "PCMS_PitchEnvCanvas3")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -134,10 +134,10 @@ namespace Integra_7Editor
 
         private void PCMS_PitchEnv4Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_PitchEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_PitchEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_PitchEnvCanvas4")
+                if (dragText == "PCMS_PitchEnvCanvas4")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -201,12 +201,12 @@ namespace Integra_7Editor
 
         private void PCMS_TVFEnv1Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
             // The TVF prefix is checked the same way, so only TVF envelopes can be copied between
             // TVF panels.
-            if (text != null && text.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
+            if (dragText != null && dragText.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVFEnvCanvas1")
+                if (dragText == "PCMS_TVFEnvCanvas1")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -269,10 +269,10 @@ namespace Integra_7Editor
 
         private void PCMS_TVFEnv2Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVFEnvCanvas2")
+                if (dragText == "PCMS_TVFEnvCanvas2")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -331,10 +331,10 @@ namespace Integra_7Editor
 
         private void PCMS_TVFEnv3Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVFEnvCanvas3")
+                if (dragText == "PCMS_TVFEnvCanvas3")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -393,10 +393,10 @@ namespace Integra_7Editor
 
         private void PCMS_TVFEnv4Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_TVFEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVFEnvCanvas4")
+                if (dragText == "PCMS_TVFEnvCanvas4")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -459,12 +459,12 @@ namespace Integra_7Editor
 
         private void PCMS_LFO1TextBlock_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
             // Only LFO blocks are accepted here. LFO1 refuses its own payload, just as the
             // envelope panels refuse theirs.
-            if (text != null && text.StartsWith("PCMS_LFOTextBlock", StringComparison.Ordinal))
+            if (dragText != null && dragText.StartsWith("PCMS_LFOTextBlock", StringComparison.Ordinal))
             {
-                if (text == "PCMS_LFOTextBlock1")
+                if (dragText == "PCMS_LFOTextBlock1")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -534,10 +534,10 @@ namespace Integra_7Editor
 
         private void PCMS_LFO2TextBlock_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_LFOTextBlock", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_LFOTextBlock", StringComparison.Ordinal))
             {
-                if (text == "PCMS_LFOTextBlock2")
+                if (dragText == "PCMS_LFOTextBlock2")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -606,11 +606,11 @@ namespace Integra_7Editor
 
         private void PCMS_TVAEnv1Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
             // The TVA envelopes accept only payloads with the TVA prefix.
-            if (text != null && text.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
+            if (dragText != null && dragText.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVAEnvCanvas1")
+                if (dragText == "PCMS_TVAEnvCanvas1")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -671,10 +671,10 @@ namespace Integra_7Editor
 
         private void PCMS_TVAEnv2Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVAEnvCanvas2")
+                if (dragText == "PCMS_TVAEnvCanvas2")
                 {
                     e.Effects = DragDropEffects.None;
                     return;
@@ -733,10 +733,10 @@ namespace Integra_7Editor
 
         private void PCMS_TVAEnv3Canvas_DragOver(object sender, DragEventArgs e)
         {
-            string text = e.Data.GetData(DataFormats.UnicodeText) as string;
-            if (text != null && text.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
+            string dragText = e.Data.GetData(DataFormats.UnicodeText) as string;
+            if (dragText != null && dragText.StartsWith("PCMS_TVAEnvCanvas", StringComparison.Ordinal))
             {
-                if (text == "PCMS_TVAEnvCanvas3")
+                if (dragText == "PCMS_TVAEnvCanvas3")
                 {
                     e.Effects = DragDropEffects.None;
                     return;

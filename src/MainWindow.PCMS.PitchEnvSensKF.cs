@@ -46,16 +46,12 @@ namespace Integra_7Editor
 				// Linking only applies when partial selection is turned on.
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
-					bool flag = true;
 					// The edit spreads to other partials only if the partial being edited is
 					// itself ticked. An edit on an unticked partial stays local. A null
 					// (indeterminate) check state counts as unticked.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox1.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							// Setting another slider's Value raises that slider's own handler,
 							// which stores and sends the value for its own partial. Because its
@@ -64,15 +60,11 @@ namespace Integra_7Editor
 							// after one pass.
 							this.PCMS_PitchEnvT1VSens2ScrollBar.Value = this.PCMS_PitchEnvT1VSens1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens3ScrollBar.Value = this.PCMS_PitchEnvT1VSens1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens4ScrollBar.Value = this.PCMS_PitchEnvT1VSens1ScrollBar.Value;
 						}
@@ -102,26 +94,18 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 1);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
-					bool flag = true;
 					// Partial 2 must be ticked for its edit to reach the other ticked partials.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox2.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens1ScrollBar.Value = this.PCMS_PitchEnvT1VSens2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens3ScrollBar.Value = this.PCMS_PitchEnvT1VSens2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens4ScrollBar.Value = this.PCMS_PitchEnvT1VSens2ScrollBar.Value;
 						}
@@ -149,26 +133,18 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 2);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
-					bool flag = true;
 					// Partial 3 must be ticked for its edit to reach the others.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox3.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens1ScrollBar.Value = this.PCMS_PitchEnvT1VSens3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens2ScrollBar.Value = this.PCMS_PitchEnvT1VSens3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens4ScrollBar.Value = this.PCMS_PitchEnvT1VSens3ScrollBar.Value;
 						}
@@ -196,26 +172,18 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT1VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT1VSens, (int)this.Sav_StudioSetPara.SelectedPart, 3);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
-					bool flag = true;
 					// Partial 4 must be ticked for its edit to reach the others.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox4.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens1ScrollBar.Value = this.PCMS_PitchEnvT1VSens4ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens2ScrollBar.Value = this.PCMS_PitchEnvT1VSens4ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT1VSens3ScrollBar.Value = this.PCMS_PitchEnvT1VSens4ScrollBar.Value;
 						}
@@ -246,27 +214,19 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 0);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
-					bool flag = true;
 					// The edit spreads only when partial 1 is ticked. Each copied value re-enters
 					// that partial's handler and is sent under that partial's index.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox1.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens2ScrollBar.Value = this.PCMS_PitchEnvT4VSens1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens3ScrollBar.Value = this.PCMS_PitchEnvT4VSens1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens4ScrollBar.Value = this.PCMS_PitchEnvT4VSens1ScrollBar.Value;
 						}
@@ -294,25 +254,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 1);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox2.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens1ScrollBar.Value = this.PCMS_PitchEnvT4VSens2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens3ScrollBar.Value = this.PCMS_PitchEnvT4VSens2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens4ScrollBar.Value = this.PCMS_PitchEnvT4VSens2ScrollBar.Value;
 						}
@@ -340,25 +292,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 2);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox3.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens1ScrollBar.Value = this.PCMS_PitchEnvT4VSens3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens2ScrollBar.Value = this.PCMS_PitchEnvT4VSens3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens4ScrollBar.Value = this.PCMS_PitchEnvT4VSens3ScrollBar.Value;
 						}
@@ -386,25 +330,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvT4VSens", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvT4VSens, (int)this.Sav_StudioSetPara.SelectedPart, 3);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox4.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens1ScrollBar.Value = this.PCMS_PitchEnvT4VSens4ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens2ScrollBar.Value = this.PCMS_PitchEnvT4VSens4ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvT4VSens3ScrollBar.Value = this.PCMS_PitchEnvT4VSens4ScrollBar.Value;
 						}
@@ -430,28 +366,20 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 0].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 0);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
-					bool flag = true;
 					// The edit spreads only when partial 1 is ticked. Setting SelectedIndex on
 					// another list raises that list's handler, which sends for its own partial.
 					// Re-setting the same index raises no further change, so the chain ends.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox1.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex;
 						}
@@ -471,25 +399,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 1].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 1);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox2.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex;
 						}
@@ -509,25 +429,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 2].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 2);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox3.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex;
 						}
@@ -547,25 +459,17 @@ namespace Integra_7Editor
 				this.SendPCMSParaMIDIData("PCMS_PitchEnvTimeKF", this.Sav_PCMS_Pitch[(int)this.Sav_StudioSetPara.SelectedPart, 3].PitchEnvTimeKF, (int)this.Sav_StudioSetPara.SelectedPart, 3);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox4.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox4.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF1ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF2ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTimeKF3ComboBox.SelectedIndex = this.PCMS_PitchEnvTimeKF4ComboBox.SelectedIndex;
 						}
@@ -593,27 +497,19 @@ namespace Integra_7Editor
 				this.PCM_PitchEnvImageRendering(0);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox1.IsChecked;
-					bool flag = true;
 					// The edit spreads only when partial 1 is ticked. Each linked slider's handler
 					// then stores, sends and redraws for its own partial.
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox1.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_2ScrollBar.Value = this.PCMS_PitchEnvTime1_1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_3ScrollBar.Value = this.PCMS_PitchEnvTime1_1ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_4ScrollBar.Value = this.PCMS_PitchEnvTime1_1ScrollBar.Value;
 						}
@@ -637,25 +533,17 @@ namespace Integra_7Editor
 				this.PCM_PitchEnvImageRendering(1);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox2.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox2.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_1ScrollBar.Value = this.PCMS_PitchEnvTime1_2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox3.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox3.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_3ScrollBar.Value = this.PCMS_PitchEnvTime1_2ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_4ScrollBar.Value = this.PCMS_PitchEnvTime1_2ScrollBar.Value;
 						}
@@ -679,25 +567,17 @@ namespace Integra_7Editor
 				this.PCM_PitchEnvImageRendering(2);
 				if (PartialSelectFlag)
 				{
-					bool? isChecked = this.PCMS_PartialSelBox3.IsChecked;
-					bool flag = true;
-					if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+					if (this.PCMS_PartialSelBox3.IsChecked == true)
 					{
-						isChecked = this.PCMS_PartialSelBox1.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox1.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_1ScrollBar.Value = this.PCMS_PitchEnvTime1_3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox2.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox2.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_2ScrollBar.Value = this.PCMS_PitchEnvTime1_3ScrollBar.Value;
 						}
-						isChecked = this.PCMS_PartialSelBox4.IsChecked;
-						flag = true;
-						if (isChecked.GetValueOrDefault() == flag & isChecked != null)
+						if (this.PCMS_PartialSelBox4.IsChecked == true)
 						{
 							this.PCMS_PitchEnvTime1_4ScrollBar.Value = this.PCMS_PitchEnvTime1_3ScrollBar.Value;
 						}
