@@ -15,7 +15,6 @@ using System.Windows.Threading;
 using System.Windows.Shapes;
 using Path = System.IO.Path;
 using System.Windows.Media.Animation;
-using System.Windows.Threading;
 using Colors = System.Windows.Media.Colors;
 using System.Security.Permissions;
 using System.Windows.Interop;
