@@ -156,10 +156,8 @@ namespace Integra_7Editor
             for (int i = 0; i < 4; i++) Sav_VS_Slot[i] = VSlot[i];
             //MIDIINの登録とMIDIINの接続
             midiInProc = new NativeMethods.MidiInProc(MidiProc);
-            int runs = MIDISettingDialogRuns;
-            MIDIInOutOpen();
             //MIDI入力バッファ作成
-            if (runs == MIDISettingDialogRuns) MIDIInBufferCreate();
+            if (MIDIInOutOpen()) MIDIInBufferCreate();
 
             CheckConnection();
 

@@ -50,7 +50,6 @@ namespace Integra_7Editor
 		private bool MIDIInLongDataReceivedFlag;
 
 		private IntPtr headerPtr;
-		private int MIDISettingDialogRuns;
 
 		#region MIDIIn long
 
@@ -142,9 +141,9 @@ namespace Integra_7Editor
 		/// <summary>
 		/// Opens each port whose name matches the stored name; an empty name leaves that port
 		/// closed. On an open failure it shows the error and reopens the settings dialog, which
-		/// calls this method again.
+		/// calls this method again, and returns false, since that dialog has already done the rest.
 		/// </summary>
-		private void MIDIInOutOpen() 
+		private bool MIDIInOutOpen() 
         {
             var OutCap = default(MidiOutCapsW);
             var InCap = default(MidiInCapsW);
@@ -164,7 +163,7 @@ namespace Integra_7Editor
                             NativeMethods.midiInGetErrorTextW(retMIDIOut, ErrorSB, 64);
                             MessageBox.Show("MIDIOut Open Error: " + ErrorSB);
                             CallMIDISettingDialog();
-                            return;
+                            return false;
                         }
                         MIDIOutOpenFlag = true;
                     }
@@ -186,7 +185,7 @@ namespace Integra_7Editor
                             NativeMethods.midiInGetErrorTextW(retMIDIIn, ErrorSB, 64);
                             MessageBox.Show("MIDIIn Open Error: " + ErrorSB);
                             CallMIDISettingDialog();
-                            return;
+                            return false;
                         }
                         MIDIInOpenFlag = true;
                     }
@@ -206,7 +205,7 @@ namespace Integra_7Editor
                             NativeMethods.midiInGetErrorTextW(retMIDIKeyboard, ErrorSB, 64);
                             MessageBox.Show("MIDI Keyboard Open Error: " + ErrorSB);
                             CallMIDISettingDialog();
-                            return;
+                            return false;
                         }
 
                         //MIDIケーブル
@@ -220,6 +219,7 @@ namespace Integra_7Editor
                     }
                 }
             }
+            return true;
         }
 
 		private void MidiProc(IntPtr hMidiIn, uint wMsg, IntPtr dwInstance, uint dwParam1, uint dwParam2)
@@ -425,7 +425,6 @@ namespace Integra_7Editor
 		/// </summary>
 		private void CallMIDISettingDialog()
 		{
-			var runs = ++MIDISettingDialogRuns;
 			MIDIInBufferDelete();
 			if (MIDIOutOpenFlag)
 			{
@@ -442,8 +441,7 @@ namespace Integra_7Editor
 
 			BankComboBoxInitialize();
 			OtherInitialize();
-			MIDIInOutOpen();
-			if (runs != MIDISettingDialogRuns) return;
+			if (!MIDIInOutOpen()) return;
 			MIDIInBufferCreate();
 			CheckConnection();
 			ParaDataSet();
