@@ -602,10 +602,21 @@ namespace Integra_7Editor
 				MIDIInBufferReuse();
 				NativeMethods.midiInStart(hMidiIn);
 				MIDIInLongDataReceivedFlag = false;
-                // This wait has no timeout; it ends only when the device sends the completion
-                // message.
+                // The completion wait is given the same 30000 sleeps as the start reply above.
+                j = 0;
                 while (!MIDIInLongDataReceivedFlag) 
-                {Thread.Sleep(1);}
+                {
+                    Thread.Sleep(1);
+                    j++;
+                    if (j == 30000)
+                    {
+                        MessageBox.Show("VSlot Loading Failed!", "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+                        VSlotLoadingProgressWindow.Hide();
+                        SysexType4[6] = 0x12;
+                        EditorWindow.IsEnabled = true;
+                        return;
+                    }
+                }
                 var LoadCheck = true;
                 for (var inindex = 0; inindex < MIDIInLongDataLength; inindex++)
 				{
@@ -623,9 +634,19 @@ namespace Integra_7Editor
 						MIDIInBufferReuse();
 						NativeMethods.midiInStart(hMidiIn);
 						MIDIInLongDataReceivedFlag = false;
+						j = 0;
 						while (!MIDIInLongDataReceivedFlag)
 						{
 							Thread.Sleep(1);
+							j++;
+							if (j == 30000)
+							{
+								MessageBox.Show("VSlot Loading Failed!", "Integra-7 Sound Editor", MessageBoxButton.OK, MessageBoxImage.Information);
+								VSlotLoadingProgressWindow.Hide();
+								SysexType4[6] = 0x12;
+								EditorWindow.IsEnabled = true;
+								return;
+							}
 						}
                         for (var inindex2 = 0; inindex2 < MIDIInLongDataLength; inindex2++)
 						{
