@@ -534,7 +534,8 @@ namespace Integra_7Editor
 
         /// <summary>
         /// This handler stores and sends Type1 for partial index 1. Here the copy to other partials
-        /// sits outside the ParaDataSetFlag check, so it runs even while data is being loaded.
+        /// sits outside the ParaDataSetFlag check, but every data set holds PartialSelectFlag
+        /// false, so it still runs only for a user change.
         /// </summary>
         private void PCMS_StepLFOTypeType1_2RadioBtn_Checked(object sender, RoutedEventArgs e)
         {
